@@ -1,0 +1,36 @@
+namespace MelveTro.v3_wsSupport
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:types.nmvs.eu:v3.0")]
+    public class ResponseHeaderResultTransactionData_Type : ResponseHeaderTransactionData_Type {
+        
+        private CatalogUseCase_Type reqTypeField;
+        
+        private bool reqTypeFieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public CatalogUseCase_Type ReqType {
+            get {
+                return this.reqTypeField;
+            }
+            set {
+                this.reqTypeField = value;
+                this.RaisePropertyChanged("ReqType");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReqTypeSpecified {
+            get {
+                return this.reqTypeFieldSpecified;
+            }
+            set {
+                this.reqTypeFieldSpecified = value;
+                this.RaisePropertyChanged("ReqTypeSpecified");
+            }
+        }
+    }
+}
