@@ -26,11 +26,11 @@ namespace RalteNex
       lvwServers.AppendColumn("Server", "Nome", 105, HorizontalAlignment.Left);
       lvwServers.AppendColumn("DB", "Código", 50, HorizontalAlignment.Left);
       lvwServers.AppendColumn("Descricao", "Descrição", 441, HorizontalAlignment.Left);
-      lvwServers.AppendColumn("Versão", "MvoVersion", 0, HorizontalAlignment.Right, ColumnType.eNumber);
+      lvwServers.AppendColumn("Versão", "MvoVersion", 0, HorizontalAlignment.Right, ColumnType.colValor);
       // Width 0 hides the column. It holds the key that selection and status updates match on.
-      lvwServers.AppendColumn("NumRegisto", "NumRegisto", 0, HorizontalAlignment.Left, ColumnType.eString, 0, "", true);
-      lvwServers.AppendColumn("EmpresaParada", "NumRegisto", 0, HorizontalAlignment.Left, ColumnType.eString, 0, "", true);
-      lvwServers.AppendColumn("EmpresaParadaErrorDesc", "Erro", 500, HorizontalAlignment.Left, ColumnType.eString);
+      lvwServers.AppendColumn("NumRegisto", "NumRegisto", 0, HorizontalAlignment.Left, ColumnType.colString, 0, "", true);
+      lvwServers.AppendColumn("EmpresaParada", "NumRegisto", 0, HorizontalAlignment.Left, ColumnType.colString, 0, "", true);
+      lvwServers.AppendColumn("EmpresaParadaErrorDesc", "Erro", 500, HorizontalAlignment.Left, ColumnType.colString);
 
       // Single selection keeps the index-less getColumnValue calls in edit and delete pointing at
       // one row.
