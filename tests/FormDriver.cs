@@ -21,6 +21,18 @@ namespace Tests
         public static string ConfigDir => MainMod.getConfigPath("Jalridor_Mvo");
         public static string SettingsFile => Path.Combine(ConfigDir, "JalridorMvo.db");
 
+        /// <summary>A value of stubs/sample.env, the sample company of the stand-ins.</summary>
+        public static string Sample(string key)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "sample.env"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            foreach (string line in File.ReadAllLines(Path.Combine(dir, "stubs", "sample.env")))
+            {
+                if (line.StartsWith(key + "=")) return line.Substring(key.Length + 1);
+            }
+            return null;
+        }
+
         public static void ResetSettings()
         {
             File.Delete(SettingsFile);

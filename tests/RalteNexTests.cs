@@ -19,6 +19,26 @@ namespace Tests
         private static string Cell(eListView lvw, int row, string col) => lvw.getColumnValue(row, col, false).ToString();
 
         [Fact]
+        public void Open_lists_the_servers_with_company_and_year_or_the_connection_error()
+        {
+            FormDriver.ResetSettings();
+            AddServer(FormDriver.Sample("SQL_SERVER"), FormDriver.Sample("SQL_DB"), FormDriver.Sample("SQL_LOGIN"), FormDriver.Sample("SQL_PASSWORD"));
+            AddServer(FormDriver.Sample("SQL_SERVER"), FormDriver.Sample("SQL_DB"), FormDriver.Sample("SQL_LOGIN"), "errada");
+            FormDriver.OnUiThread(() =>
+            {
+                frmServiceConfig form = new frmServiceConfig();
+                eListView lvw = FormDriver.Get<eListView>(form, "lvwServers");
+                Assert.Equal(2, lvw.Items.Count);
+                Assert.Equal(FormDriver.Sample("SQL_SERVER"), Cell(lvw, 0, "Server"));
+                Assert.Equal("0001", Cell(lvw, 0, "DB"));
+                Assert.Equal("0001 - Farmácia Exemplo (2026)", Cell(lvw, 0, "Descricao"));
+                Assert.StartsWith("Ocorreu uma falha ao ligar ao servidor: ", Cell(lvw, 1, "Descricao"));
+                Assert.Contains("Login failed", Cell(lvw, 1, "Descricao"));
+                form.Dispose();
+            });
+        }
+
+        [Fact]
         public void Add_saves_the_server_with_its_password_encrypted_and_selects_the_new_row()
         {
             FormDriver.ResetSettings();
