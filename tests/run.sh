@@ -12,6 +12,7 @@ sh stubs/certs/make_certs.sh
 sh stubs/certs/trust_ca.sh >/dev/null
 sh stubs/sqlserver/make_sample_db.sh
 python3 stubs/sqlserver/tds_server.py & sql=$!
-trap 'kill $sql 2>/dev/null' EXIT
+python3 stubs/hub/hub_server.py & hub=$!
+trap 'kill $sql $hub 2>/dev/null' EXIT
 sleep 1
 MONO_IOMAP=all xvfb-run -a dotnet test tests/Tests.csproj --no-build --logger "console;verbosity=normal"

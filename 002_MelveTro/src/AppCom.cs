@@ -1,4 +1,3 @@
-using JalridorUtils;
 using System;
 
 namespace MelveTro

@@ -7,7 +7,8 @@ using System.Timers;
 
 namespace MelveTro
 {
-    public class MelveTro : ServiceBase
+    // O nome da classe difere do namespace MelveTro, senão MelveTro.vN_ws... deixaria de resolver.
+    public class MelveTroService : ServiceBase
     {
         private Timer tmrConfig;
         private Timer tmrVerSePara = null;
@@ -18,7 +19,7 @@ namespace MelveTro
         private Timer tmrUpdate;
         private System.ComponentModel.IContainer components = null;
 
-        public MelveTro()
+        public MelveTroService()
         {
             InitializeComponent();
         }

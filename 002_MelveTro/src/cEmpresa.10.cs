@@ -8,28 +8,12 @@ using System.ServiceProcess;
 using System.Configuration.Install;
 
 using JalridorComUtils;
-using CyriVia.MTXBDadosTableAdapters;
 using CyriVia;
 
 // -- WS ------------------------------------------
-using MelveTro.v3_wsMaster;
 using MelveTro.v3_wsBulk;
-using MelveTro.v3_wsConnect;
-using MelveTro.v3_wsQuery;
-using MelveTro.v3_wsMonitor;
-using MelveTro.v3_wsSITracker;
-using MelveTro.v4_wsMaster;
 using MelveTro.v4_wsBulk;
-using MelveTro.v4_wsConnect;
-using MelveTro.v4_wsMonitor;
-using MelveTro.v4_wsQuery;
-using MelveTro.v4_wsSITracker;
-using MelveTro.v5_wsMaster;
 using MelveTro.v5_wsBulk;
-using MelveTro.v5_wsConnect;
-using MelveTro.v5_wsMonitor;
-using MelveTro.v5_wsQuery;
-using MelveTro.v5_wsSITracker;
 // ------------------------------------------------
 #endregion
 
@@ -172,7 +156,7 @@ namespace MelveTro
                 MelveTro.v3_wsBulk.G127Request Request2 = new MelveTro.v3_wsBulk.G127Request();
                 // Every bulk call uses the "wsBulk" service name and the stored login, user and
                 // password. The empty last argument and false flag are the same for all versions.
-                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)this.v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The v3 body has no NHRN field, so NumeroNacional is not passed on at this
                 // version.
                 Request2.Body = (MelveTro.v3_wsBulk.RequestUndoBulkData_Type)v3_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
@@ -207,7 +191,7 @@ namespace MelveTro
             {
                 MelveTro.v4_wsBulk.G127BulkUndoDispenseRequest Request = new MelveTro.v4_wsBulk.G127BulkUndoDispenseRequest();
                 MelveTro.v4_wsBulk.G127Request Request2 = new MelveTro.v4_wsBulk.G127Request();
-                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)this.v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // RefIdentifica becomes RefClientTrxId, which ties this undo to the earlier client
                 // transaction it reverses.
                 Request2.Body = (MelveTro.v4_wsBulk.RequestUndoBulkData_Type)this.v4_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
@@ -232,7 +216,7 @@ namespace MelveTro
             {
                 MelveTro.v5_wsBulk.G127BulkUndoDispenseRequest Request = new MelveTro.v5_wsBulk.G127BulkUndoDispenseRequest();
                 MelveTro.v5_wsBulk.G127Request Request2 = new MelveTro.v5_wsBulk.G127Request();
-                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)this.v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 Request2.Body = (MelveTro.v5_wsBulk.RequestUndoBulkData_Type)this.v5_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
                 Request.G127Request = Request2;
                 MelveTro.v5_wsBulk.G127Response Response = null;
@@ -431,7 +415,7 @@ namespace MelveTro
             {
                 MelveTro.v3_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v3_wsBulk.G135BulkDestroyRequest();
                 MelveTro.v3_wsBulk.G135Request Request2 = new MelveTro.v3_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)this.v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // v3 destroy bodies carry no NHRN, so NumeroNacional is ignored for version 3.
                 Request2.Body = (MelveTro.v3_wsBulk.RequestBulkData_Type)v3_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
                 Request.G135Request = Request2;
@@ -456,7 +440,7 @@ namespace MelveTro
             {
                 MelveTro.v4_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v4_wsBulk.G135BulkDestroyRequest();
                 MelveTro.v4_wsBulk.G135Request Request2 = new MelveTro.v4_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)this.v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 Request2.Body = (MelveTro.v4_wsBulk.RequestBulkData_Type)v4_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 Request.G135Request = Request2;
                 MelveTro.v4_wsBulk.G135Response Response = null;
@@ -480,7 +464,7 @@ namespace MelveTro
             {
                 MelveTro.v5_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v5_wsBulk.G135BulkDestroyRequest();
                 MelveTro.v5_wsBulk.G135Request Request2 = new MelveTro.v5_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)this.v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 Request2.Body = (MelveTro.v5_wsBulk.RequestBulkData_Type)v5_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 Request.G135Request = Request2;
                 MelveTro.v5_wsBulk.G135Response Response = null;

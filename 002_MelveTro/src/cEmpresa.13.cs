@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
 
-using Gml = Jalridor.Global.LogManager;
 
 using MelveTro.v3_wsBulk;
 using MelveTro.v4_wsBulk;

@@ -196,7 +196,7 @@ namespace MelveTro
                 {
                     string[] fileNameParts = certFileLoc.Split('\\');
                     string tempDir = System.IO.Path.GetTempPath();
-                    if (!tempDir.EndsWith("\\")) { tempDir = String.Format("{0}\\"); }
+                    if (!tempDir.EndsWith("\\")) { tempDir = String.Format("{0}\\", tempDir); }
                     certFileLoc = String.Format("{0}{1}", tempDir, fileNameParts[fileNameParts.Length - 1]);
                 }
 

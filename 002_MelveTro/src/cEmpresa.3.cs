@@ -2,7 +2,6 @@ using System;
 using System.ServiceProcess;
 using System.Data.Odbc;
 using CyriVia;
-using JalridorCom;
 using System.Data.SqlClient;
 using JalridorComUtils;
 

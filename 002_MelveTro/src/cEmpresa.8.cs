@@ -34,7 +34,7 @@ namespace MelveTro
             {
                 v3_wsSinglePack.G161UndoFreeSampleRequest v3_G161Request = new v3_wsSinglePack.G161UndoFreeSampleRequest();
                 v3_wsSinglePack.G161Request v3_UndoSingleRequest = new v3_wsSinglePack.G161Request();
-                Object requestHeader = this.v3_Header.SetHeaderRequest(
+                Object requestHeader = v3_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false
@@ -119,7 +119,7 @@ namespace MelveTro
             {
                 v4_wsSinglePack.G161UndoFreeSampleRequest v5_G161Request = new v4_wsSinglePack.G161UndoFreeSampleRequest();
                 v4_wsSinglePack.G161Request v4_UndoSingleRequest = new v4_wsSinglePack.G161Request();
-                Object requestHeader = this.v4_Header.SetHeaderRequest(
+                Object requestHeader = v4_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false
@@ -189,7 +189,7 @@ namespace MelveTro
             {
                 v5_wsSinglePack.G161UndoFreeSampleRequest v5_G161Request = new v5_wsSinglePack.G161UndoFreeSampleRequest();
                 v5_wsSinglePack.G161Request v5_UndoSingleRequest = new v5_wsSinglePack.G161Request();
-                Object requestHeader = this.v5_Header.SetHeaderRequest(
+                Object requestHeader = v5_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false
@@ -436,7 +436,7 @@ namespace MelveTro
             {
                 v3_wsSinglePack.G170LockRequest v3_G170Request = new v3_wsSinglePack.G170LockRequest();
                 v3_wsSinglePack.G170Request v3_LockSingleRequest = new v3_wsSinglePack.G170Request();
-                Object requestHeader = this.v3_Header.SetHeaderRequest(
+                Object requestHeader = v3_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false
@@ -510,7 +510,7 @@ namespace MelveTro
 
                 v4_wsSinglePack.G170LockRequest v4_G170Request = new v4_wsSinglePack.G170LockRequest();
                 v4_wsSinglePack.G170Request v4_LockSingleRequest = new v4_wsSinglePack.G170Request();
-                Object requestHeader = this.v4_Header.SetHeaderRequest(
+                Object requestHeader = v4_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false
@@ -578,7 +578,7 @@ namespace MelveTro
             {
                 v5_wsSinglePack.G170LockRequest v5_G170Request = new v5_wsSinglePack.G170LockRequest();
                 v5_wsSinglePack.G170Request v5_LockSingleRequest = new v5_wsSinglePack.G170Request();
-                Object requestHeader = this.v5_Header.SetHeaderRequest(
+                Object requestHeader = v5_Header.SetHeaderRequest(
                         "wsSinglePack"
                         , Identifica
                         , false

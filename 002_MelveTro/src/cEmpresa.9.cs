@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 
 using MelveTro.v3_wsSinglePack;
-using JalridorComUtils.CipherServices;
 
 
 namespace MelveTro

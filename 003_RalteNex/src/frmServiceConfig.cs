@@ -338,7 +338,7 @@ namespace RalteNex
           try
           {
             bool stopped = false;
-            if (butStop.Enabled == false) { stopped = true; butStop_Click(null, null); }
+            if (butStop.Enabled == true) { stopped = true; butStop_Click(null, null); }
             cfg.wcfServerName = txtWcfServerName.Text;
             cfg.wcfPortNumber = wcfPortNumber;
             cfg.RequestLog = MainMod.BoolToInt(chkRequestLog.Checked);

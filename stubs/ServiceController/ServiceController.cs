@@ -59,6 +59,8 @@ namespace System.ServiceProcess
             {
                 throw new InvalidOperationException(string.Format("O serviço {0} já está a correr.", ServiceName));
             }
+            // A lock file left by a service that died keeps mono-service from starting.
+            File.Delete(LockFile);
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MelveTro.exe");
             ProcessStartInfo psi = new ProcessStartInfo("mono-service", string.Format("-l:\"{0}\" -n:{1} \"{2}\"", LockFile, ServiceName, exe));
             psi.UseShellExecute = false;
