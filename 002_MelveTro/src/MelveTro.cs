@@ -242,6 +242,9 @@ namespace MelveTro
                 string actualVersion = "";
                 bool updateRunning = false;
                 bool canUpdateWega = false;
+                // Sob o Mono o ServiceHost deixa uma TransactionScope aberta na thread que o abre (a do
+                // OnStart, que faz a primeira verificação): as ligações abertas aqui ficam fora dela.
+                using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
                 foreach (CyriVia.RegServer rs in mCfg.Servers)
                 {
                     System.Data.SqlClient.SqlConnection tmpCon = new System.Data.SqlClient.SqlConnection(CyriVia.MainMod.ConnStrManual(rs.Server, rs.DB, rs.Login, rs.Password));
@@ -290,13 +293,17 @@ namespace MelveTro
                 {
                     //terminar a aplicação RalteNex
                     System.Diagnostics.Process[] myProcess = System.Diagnostics.Process.GetProcessesByName("RalteNex");
+                    if (myProcess.Length == 0)
+                        myProcess = ProcessosMono("RalteNex.exe");
                     if (myProcess.Length > 0)
                     {
                         //indicar que é para para de correr
                         try
                         {
                             System.IO.File.Create(String.Format(@"{0}\{1}", mCfg.GetConfigDir(), CyriVia.MainMod.SCMExitFileName));
-                            myProcess[0].WaitForExit(60000);
+                            // Espera até 60 s que o RalteNex feche (sob o Mono, WaitForExit não espera por um processo que não é filho deste).
+                            for (int i = 0; i < 600 && !myProcess[0].HasExited; i++)
+                                System.Threading.Thread.Sleep(100);
                         }
                         catch 
                         {
@@ -309,7 +316,8 @@ namespace MelveTro
                     {
                         //carregar na aplicação de atualizaçao
                         string appPath = String.Format(@"{0}\WebServiceUpdater.exe", AppDomain.CurrentDomain.BaseDirectory);
-                        string appParams = String.Format("Jalridor_MvoSrv|{0}|{1}|3", fileName, 30);
+                        // Entre aspas: sob o Mono as barras \ fora de aspas perdem-se na linha de comando.
+                        string appParams = String.Format("\"Jalridor_MvoSrv|{0}|{1}|3\"", fileName, 30);
                         System.Diagnostics.Process.Start(appPath, appParams);
                     }
                     catch (Exception ex)
@@ -322,6 +330,9 @@ namespace MelveTro
 
                     //terminar este serviço
                     this.Stop();
+                    // Sob o mono-service, Stop só chama OnStop e o processo ficaria a correr.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        Environment.Exit(0);
                 }
                 tmrUpdate.Start();
             }
@@ -329,6 +340,21 @@ namespace MelveTro
             {
                 tmrUpdate.Start();
             }
+        }
+
+        /// <summary>
+        /// Sob o Mono um programa corre como "mono Programa.exe" e o processo tem o nome do mono:
+        /// procura-se o programa na linha de comando (/proc/ID/cmdline).
+        /// </summary>
+        private static System.Diagnostics.Process[] ProcessosMono(string exeName)
+        {
+            if (!System.IO.Directory.Exists("/proc"))
+                return new System.Diagnostics.Process[0];
+            return Array.FindAll(System.Diagnostics.Process.GetProcesses(), p =>
+            {
+                try { return Array.Exists(System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'), a => System.IO.Path.GetFileName(a) == exeName); }
+                catch { return false; }
+            });
         }
 
         private void tmrVerSePara_Elapsed(object sender, ElapsedEventArgs e)
@@ -412,7 +438,7 @@ namespace MelveTro
                         if (emp.EmpresaParada)
                         {
                             mCfg.SetEmpresaParada(emp.SQLServer, emp.SQLDB, false, "");
-                            emp.EmpresaParada = true;
+                            emp.EmpresaParada = false;
                             emp.EmpresaParadaErrorDesc = "";
                         }
                         if (!emp.LoadParams(false, sr.Server, sr.Login, sr.Password, sr.DB, mCfg.RequestLog))
@@ -420,7 +446,7 @@ namespace MelveTro
                             StaticMembers.Empresas.Remove(emp);
                             break;
                         }
-                        if (emp.EmpresaParada)
+                        if (wasParada)
                         {
                             emp.ResetClients();
                             emp.SinglePackPing();

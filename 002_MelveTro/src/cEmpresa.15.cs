@@ -272,7 +272,9 @@ namespace MelveTro
 
                     foreach (System.Security.Cryptography.X509Certificates.X509Certificate2 c in store.Certificates)
                     {
-                        if (c.SerialNumber.Equals(mMVOCertSN) && c.NotAfter.ToString("yyyy-MM-dd").Equals(mMVOCertDtValidade))
+                        // Without its private key (Mono's store keeps none) the certificate cannot
+                        // authenticate, so it is extracted again.
+                        if (c.SerialNumber.Equals(mMVOCertSN) && c.NotAfter.ToString("yyyy-MM-dd").Equals(mMVOCertDtValidade) && c.HasPrivateKey)
                         {
                             jaExisteNaTS = true;
                             break;
@@ -303,8 +305,9 @@ namespace MelveTro
 
                     // PersistKeySet keeps the private key in the user's key store after this
                     // object is gone. WCF client authentication needs that key later.
-                    store.Add(new System.Security.Cryptography.X509Certificates.X509Certificate2(certFileLoc, mMVOCertPwd,
-                        System.Security.Cryptography.X509Certificates.X509KeyStorageFlags.PersistKeySet));
+                    mMVOCert = new System.Security.Cryptography.X509Certificates.X509Certificate2(certFileLoc, mMVOCertPwd,
+                        System.Security.Cryptography.X509Certificates.X509KeyStorageFlags.PersistKeySet);
+                    store.Add(mMVOCert);
 
                     store.Close();
                 }
@@ -315,11 +318,11 @@ namespace MelveTro
 
                     storeGetCert.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadOnly);
 
-                    // The certificate handed to the clients is taken from the store, not the file.
-                    // If no match is found, mMVOCert keeps its previous value.
+                    // The certificate handed to the clients is taken from the store when the store
+                    // holds its private key; otherwise mMVOCert keeps the one read from the file.
                     foreach (System.Security.Cryptography.X509Certificates.X509Certificate2 c in storeGetCert.Certificates)
                     {
-                        if (c.SerialNumber.Equals(mMVOCertSN) && c.NotAfter.ToString("yyyy-MM-dd").Equals(mMVOCertDtValidade))
+                        if (c.SerialNumber.Equals(mMVOCertSN) && c.NotAfter.ToString("yyyy-MM-dd").Equals(mMVOCertDtValidade) && c.HasPrivateKey)
                         {
                             mMVOCert = c;
                             break;

@@ -315,8 +315,12 @@ namespace MelveTro
             )
         {
             // Parameters are reloaded on every call, so configuration changes made between passes
-            // take effect for each worker.
-            this.LoadParams(false, mServer, mUid, mPwd, mDB, mRequestLog);
+            // take effect for each worker. The workers run at the same time and LoadParams rewrites
+            // the certificate file and mMVOCert, so they reload one at a time.
+            lock (workers)
+            {
+                this.LoadParams(false, mServer, mUid, mPwd, mDB, mRequestLog);
+            }
 
             string numeroNacional = "";
 
@@ -370,12 +374,13 @@ namespace MelveTro
                     numeroNacional = drRegs["NumeroNacional"].ToString();
                 }
                 serialPacks.Add(drRegs["NumeroSerie"].ToString());
+                // An undo refers to the transaction it reverses: the Identifica of the original row.
+                dr.IdentificaRel = drRegs["IdentificaRelacionado"].ToString();
             }
             drRegs.Close();
             cmd.Dispose();
 
             dr.Identifica = identifica;
-            dr.IdentificaRel = dr.Identifica;
 
             if (agrupado == 0)
             {
@@ -702,7 +707,12 @@ namespace MelveTro
             b.MaxReceivedMessageSize = 2147483647;
             b.ReaderQuotas.MaxArrayLength = int.MaxValue;
             b.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
-            return b;
+            // Under Mono a WSHttpBinding always carries a TransactionFlowBindingElement whose channel
+            // leaves a TransactionScope open on the thread that opens it, and SQL connections opened
+            // later on that thread fail to enlist in it: the same binding is used without it.
+            CustomBinding cb = new CustomBinding(b);
+            cb.Elements.Remove<TransactionFlowBindingElement>();
+            return cb;
         }
 
 

@@ -148,8 +148,9 @@ class Request:
         return '<Body xmlns="urn:types.nmvs.eu:v%d.0">%s</Body>' % (self.v, ''.join(content))
 
 
-def pack_action(op, scheme, code, sn, batch, exp, manual):
-    """Applies op to one pack. Returns (return code, state, reasons, pack record or None, notification)."""
+def pack_action(op, scheme, code, sn, batch, exp, manual, trx='', ref=None):
+    """Applies op (ClientTrxId trx; ref: an undo's RefClientTrxId, None when it has none) to one pack.
+    Returns (return code, state, reasons, pack record or None, notification)."""
     p = PACKS.get((scheme, code, sn))
     if p is None or (not manual and (batch != p['batch'] or (exp and yymmdd(exp) != yymmdd(p['expiry'])))):
         rc = UNKNOWN_PACK if any(k[:2] == (scheme, code) for k in PACKS) else UNKNOWN_PRODUCT
@@ -163,9 +164,9 @@ def pack_action(op, scheme, code, sn, batch, exp, manual):
     if op in SET:
         if state != 'ACTIVE':
             return INACTIVE, state, reasons, p, note
-        p.update(state='INACTIVE', reason=SET[op], undo=SET[op])
+        p.update(state='INACTIVE', reason=SET[op], undo=SET[op], trx=trx)
         return OK, 'INACTIVE', [SET[op]], p, None
-    if state == 'ACTIVE' or p['undo'] != UNDO[op]:     # an undo reverts its own action only
+    if state == 'ACTIVE' or p['undo'] != UNDO[op] or ref not in (None, p.get('trx')):  # its own action only, by ClientTrxId
         return UNDO_ERR, state, reasons, p, note
     p.update(state='ACTIVE', reason='', undo=None)
     return OK, 'ACTIVE', [], p, None
@@ -190,7 +191,8 @@ def handle_single(r):
     pk, manual = child(r.body, 'Pack'), r.op in MANUAL
     sn = (pk.get('sn') or '').strip() if pk is not None else ''
     batch, exp = text(r.body, 'Product', 'Batch', 'Id'), text(r.body, 'Product', 'Batch', 'ExpDate')
-    rc, state, reasons, p, note = pack_action(r.op, scheme, code, sn, batch, exp, manual)
+    rc, state, reasons, p, note = pack_action(r.op, scheme, code, sn, batch, exp, manual, r.client_trx,
+                                              None if manual else text(r.body, 'RefClientTrxId'))
     if note:
         r.notes.append((NOTIFY, note))
     return r.header() + r.body_xml(pack_xml(sn, state, reasons), product_xml(scheme, code, batch, exp, p, manual),
@@ -217,7 +219,8 @@ def handle_bulk(r):
     packs = child(r.body, 'Packs')
     for pk in (c for c in (packs if packs is not None else []) if local(c.tag) == 'Pack'):
         sn = (pk.get('sn') or '').strip()
-        rc, state, reasons, p, note = pack_action(r.op, scheme, code, sn, batch, exp, False)
+        rc, state, reasons, p, note = pack_action(r.op, scheme, code, sn, batch, exp, False, r.client_trx,
+                                                  text(r.body, 'RefClientTrxId'))
         if note:
             r.notes.append((NOTIFY, note))
         results.append((sn, state, reasons, rc))

@@ -326,7 +326,7 @@ class Handler(socketserver.BaseRequestHandler):
                         reply = message(SqlError(50000, 'Stand-in internal error: %r' % e)) + done(DONE, DONE_ERROR)
                     self.send(reply)
                 else:
-                    self.send(message(SqlError(50000, 'Request type 0x%02X is not supported by the stand-in.'))
+                    self.send(message(SqlError(50000, 'Request type 0x%02X is not supported by the stand-in.' % kind))
                               + done(DONE, DONE_ERROR))
         except (ConnectionError, OSError):
             pass
