@@ -15,7 +15,7 @@ days=3650
 
 if [ ! -f ca.crt ]; then
     openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days $days -sha256 \
-        -subj "/C=PT/O=Stand-in NMVS/CN=Stand-in NMVS Test CA" \
+        -subj "/C=PT/O=Stand-in NMVS/CN=Stand-in NMVS Test CA $(date +%s)" \
         -addext "basicConstraints=critical,CA:TRUE" -addext "keyUsage=critical,keyCertSign,cRLSign" 2>/dev/null
     rm -f server.crt client.crt client.p12
 fi

@@ -6,5 +6,6 @@ set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 [ -f "$here/out/ca.crt" ] || sh "$here/make_certs.sh"
 mkdir -p /usr/local/share/ca-certificates
-cp "$here/out/ca.crt" /usr/local/share/ca-certificates/mvo-standin-ca.crt
+# One file per CA (each make_certs.sh run names its CA anew), so that the Mono hook is told of it.
+cp "$here/out/ca.crt" "/usr/local/share/ca-certificates/mvo-standin-ca-$(openssl x509 -in "$here/out/ca.crt" -noout -subject_hash).crt"
 update-ca-certificates
