@@ -38,20 +38,27 @@ namespace Tests
             return Path.Combine(dir, "stubs");
         }
 
-        private static RegServer Registered() => new ServiceConfig().Servers.Single();
+        /// <summary>The registered server as the settings file holds it now (a read only: a new
+        /// ServiceConfig would also write, upgrading the file, and could lock the service out).</summary>
+        private static RegServer Registered(ServiceConfig cfg)
+        {
+            cfg.RefreshConfig();
+            return cfg.Servers.Single();
+        }
 
         [Fact]
         public void Ping_answers_while_the_hub_runs_and_a_failing_ping_halts_the_company_until_the_retry_finds_the_hub()
         {
             ServiceDriver.Configure(0, ServiceDriver.SampleServer());
+            ServiceConfig settings = new ServiceConfig();
             ServiceDriver.Start();
             try
             {
                 Assert.Equal("abc", ServiceDriver.Client().TestSinglePack("abc"));
                 Hub(false);
                 Assert.Equal("", ServiceDriver.Client().TestSinglePack("abc"));
-                ServiceDriver.WaitFor(() => Registered().EmpresaParada == 1, true, 15);
-                Assert.StartsWith("SinglePackPing", Registered().EmpresaParadaErrorDesc);
+                ServiceDriver.WaitFor(() => Registered(settings).EmpresaParada == 1, true, 15);
+                Assert.StartsWith("SinglePackPing", Registered(settings).EmpresaParadaErrorDesc);
                 FormDriver.OnUiThread(() =>
                 {
                     frmServiceConfig form = new frmServiceConfig();
@@ -64,7 +71,7 @@ namespace Tests
                     form.Close();
                 });
                 Hub(true);
-                ServiceDriver.WaitFor(() => Registered().EmpresaParada == 0, true, 120);
+                ServiceDriver.WaitFor(() => Registered(settings).EmpresaParada == 0, true, 120);
                 Assert.Equal("abc", ServiceDriver.Client().TestSinglePack("abc"));
             }
             finally
