@@ -35,7 +35,8 @@ namespace Tests
 
         public static void ResetSettings()
         {
-            File.Delete(SettingsFile);
+            // With its journal: a journal left by a service stopped mid-write would be rolled into the new file.
+            foreach (string suffix in new[] { "", "-journal", "-wal", "-shm" }) File.Delete(SettingsFile + suffix);
             File.Delete(Path.Combine(ConfigDir, MainMod.SCMExitFileName));
         }
 

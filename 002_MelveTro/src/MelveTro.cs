@@ -368,12 +368,11 @@ namespace MelveTro
                 }
             }
 
+            // The state is written whether halted or not: the retry's own write of the cleared
+            // state can collide with this timer's (same phase) and be lost.
             foreach (cEmpresa emp in StaticMembers.Empresas)
             {
-                if (emp.EmpresaParada)
-                {
-                    mCfg.SetEmpresaParada(emp.SQLServer, emp.SQLDB, true, emp.EmpresaParadaErrorDesc);
-                }
+                mCfg.SetEmpresaParada(emp.SQLServer, emp.SQLDB, emp.EmpresaParada, emp.EmpresaParadaErrorDesc);
             }
         }
 
