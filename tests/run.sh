@@ -11,8 +11,11 @@ dotnet build MelveTro.slnx
 sh stubs/certs/make_certs.sh
 sh stubs/certs/trust_ca.sh >/dev/null
 sh stubs/sqlserver/make_sample_db.sh
-python3 stubs/sqlserver/tds_server.py & sql=$!
-python3 stubs/hub/hub_server.py & hub=$!
-trap 'kill $sql $hub 2>/dev/null' EXIT
+# the hub stand-in is restarted by the tests that stop it, so it is stopped by name
+stop() { pkill -f "[s]tubs/sqlserver/tds_server.py"; pkill -f "[s]tubs/hub/hub_server.py"; }
+stop; sleep 1
+python3 stubs/sqlserver/tds_server.py &
+python3 stubs/hub/hub_server.py &
+trap stop EXIT
 sleep 1
 MONO_IOMAP=all xvfb-run -a dotnet test tests/Tests.csproj --no-build --logger "console;verbosity=normal"
