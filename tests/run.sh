@@ -12,7 +12,7 @@ sh stubs/certs/make_certs.sh
 sh stubs/certs/trust_ca.sh >/dev/null
 sh stubs/sqlserver/make_sample_db.sh
 # the hub stand-in is restarted by the tests that stop it, so it is stopped by name
-stop() { pkill -f "[s]tubs/sqlserver/tds_server.py"; pkill -f "[s]tubs/hub/hub_server.py"; }
+stop() { pkill -f "[s]tubs/sqlserver/tds_server.py" || true; pkill -f "[s]tubs/hub/hub_server.py" || true; }
 stop; sleep 1
 python3 stubs/sqlserver/tds_server.py &
 python3 stubs/hub/hub_server.py &
