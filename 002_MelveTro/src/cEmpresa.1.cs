@@ -343,7 +343,7 @@ namespace MelveTro
 
                     v3_wsMasterData.G101Response resp = v3_wsMasterDataClient.G101DownloadProductMasterData(req);
                     SaveNotifications(resp.Header, Identifica);
-                    ret = MasterData_CheckReturnOK(resp.Header.Transaction.ReturnCode.code);
+                    ret = resp.Header.Transaction.ReturnCode.code == v3_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS;
                 }
                 else if (mMVOVersao == 4)
                 {
@@ -354,7 +354,7 @@ namespace MelveTro
 
                     v4_wsMasterData.G101Response resp = v4_wsMasterDataClient.G101DownloadProductMasterData(req);
                     SaveNotifications(resp.Header, Identifica);
-                    ret = MasterData_CheckReturnOK(resp.Header.Transaction.ReturnCode.code);
+                    ret = resp.Header.Transaction.ReturnCode.code == v4_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS;
                 }
                 else if (mMVOVersao == 5)
                 {
@@ -365,7 +365,7 @@ namespace MelveTro
 
                     v5_wsMasterData.G101Response resp = v5_wsMasterDataClient.G101DownloadProductMasterData(req);
                     SaveNotifications(resp.Header, Identifica);
-                    ret = MasterData_CheckReturnOK(resp.Header.Transaction.ReturnCode.code);
+                    ret = resp.Header.Transaction.ReturnCode.code == v5_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS;
                 }
             }
             catch (Exception ex)
@@ -408,43 +408,6 @@ namespace MelveTro
             v5_wsMasterData.I9_DownloadMasterdataTransactionData_Type Ret = new v5_wsMasterData.I9_DownloadMasterdataTransactionData_Type();
             Ret.ProductCode = productId;
             return Ret;
-        }
-
-        /// <summary>
-        /// Same rule as SinglePack_CheckReturnOK, for the three MasterData catalog enums.
-        /// </summary>
-        private Boolean MasterData_CheckReturnOK(object code)
-        {
-            Boolean ret = false;
-            try
-            {
-                if (code.GetType() == typeof(v3_wsMasterData.CatalogReturnCode_Type))
-                {
-                    v3_wsMasterData.CatalogReturnCode_Type tmpEnum = (v3_wsMasterData.CatalogReturnCode_Type)code;
-                    if (tmpEnum == v3_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS)
-                    {
-                        ret = true;
-                    }
-                }
-                else if (code.GetType() == typeof(v4_wsMasterData.CatalogReturnCode_Type))
-                {
-                    v4_wsMasterData.CatalogReturnCode_Type tmpEnum = (v4_wsMasterData.CatalogReturnCode_Type)code;
-                    if (tmpEnum == v4_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS)
-                    {
-                        ret = true;
-                    }
-                }
-                else if (code.GetType() == typeof(v5_wsMasterData.CatalogReturnCode_Type))
-                {
-                    v5_wsMasterData.CatalogReturnCode_Type tmpEnum = (v5_wsMasterData.CatalogReturnCode_Type)code;
-                    if (tmpEnum == v5_wsMasterData.CatalogReturnCode_Type.NMVS_SUCCESS)
-                    {
-                        ret = true;
-                    }
-                }
-            }
-            catch { }
-            return ret;
         }
     }
 }
