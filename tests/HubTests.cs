@@ -17,18 +17,22 @@ namespace Tests
         private static string Db => FormDriver.Sample("SQL_DB");
         private static string Sql => FormDriver.Sample("SQL_SERVER");
 
-        /// <summary>Stops the hub stand-in (that tests/run.sh started) or starts it again.</summary>
+        /// <summary>Stops the hub stand-in by the id in hub.pid (written by tests/run.sh) or starts it
+        /// again, writing its id there so that tests/run.sh stops it at exit.</summary>
         private static void Hub(bool running)
         {
+            Func<bool> listening = () => { try { new TcpClient("127.0.0.1", 8443).Close(); return true; } catch (SocketException) { return false; } };
+            if (listening() == running) return;
+            string pidFile = Path.Combine(FindStubs(), "hub", "hub.pid");
             if (!running)
             {
-                Process.Start("pkill", "-f hub_server.py").WaitForExit();
+                Process.Start("kill", File.ReadAllText(pidFile).Trim()).WaitForExit();
             }
             else
             {
-                Process.Start(new ProcessStartInfo("python3", Path.Combine(FindStubs(), "hub", "hub_server.py")) { UseShellExecute = false });
+                File.WriteAllText(pidFile, Process.Start(new ProcessStartInfo("python3", Path.Combine(FindStubs(), "hub", "hub_server.py")) { UseShellExecute = false }).Id.ToString());
             }
-            ServiceDriver.WaitFor(() => { try { new TcpClient("127.0.0.1", 8443).Close(); return true; } catch (SocketException) { return false; } }, running, 20);
+            ServiceDriver.WaitFor(listening, running, 20);
         }
 
         private static string FindStubs()

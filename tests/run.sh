@@ -11,11 +11,9 @@ dotnet build MelveTro.slnx
 sh stubs/certs/make_certs.sh
 sh stubs/certs/trust_ca.sh >/dev/null
 sh stubs/sqlserver/make_sample_db.sh
-# the hub stand-in is restarted by the tests that stop it, so it is stopped by name
-stop() { pkill -f "[s]tubs/sqlserver/tds_server.py" || true; pkill -f "[s]tubs/hub/hub_server.py" || true; }
-stop; sleep 1
-python3 stubs/sqlserver/tds_server.py &
-python3 stubs/hub/hub_server.py &
-trap stop EXIT
+# the tests that stop and restart the hub stand-in write the id of the one they start to hub.pid
+python3 stubs/sqlserver/tds_server.py & sql_pid=$!
+python3 stubs/hub/hub_server.py & echo $! > stubs/hub/hub.pid
+trap 'kill $sql_pid $(cat stubs/hub/hub.pid) 2>/dev/null || true; rm -f stubs/hub/hub.pid' EXIT
 sleep 1
 MONO_IOMAP=all xvfb-run -a dotnet test tests/Tests.csproj --no-build --logger "console;verbosity=normal"
