@@ -21,12 +21,21 @@ namespace Tests
         public static string ConfigDir => MainMod.getConfigPath("Jalridor_Mvo");
         public static string SettingsFile => Path.Combine(ConfigDir, "JalridorMvo.db");
 
+        /// <summary>The stubs/ folder of this clone, found upwards from the test binaries.</summary>
+        public static string Stubs
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return Path.Combine(dir, "stubs");
+            }
+        }
+
         /// <summary>A value of stubs/sample.env, the sample company of the stand-ins.</summary>
         public static string Sample(string key)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "sample.env"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            foreach (string line in File.ReadAllLines(Path.Combine(dir, "stubs", "sample.env")))
+            foreach (string line in File.ReadAllLines(Path.Combine(Stubs, "sample.env")))
             {
                 if (line.StartsWith(key + "=")) return line.Substring(key.Length + 1);
             }

@@ -23,23 +23,17 @@ namespace Tests
         {
             Func<bool> listening = () => { try { new TcpClient("127.0.0.1", 8443).Close(); return true; } catch (SocketException) { return false; } };
             if (listening() == running) return;
-            string pidFile = Path.Combine(FindStubs(), "hub", "hub.pid");
+            string hub = Path.Combine(FormDriver.Stubs, "hub");
+            string pidFile = Path.Combine(hub, "hub.pid");
             if (!running)
             {
                 Process.Start("kill", File.ReadAllText(pidFile).Trim()).WaitForExit();
             }
             else
             {
-                File.WriteAllText(pidFile, Process.Start(new ProcessStartInfo("python3", Path.Combine(FindStubs(), "hub", "hub_server.py")) { UseShellExecute = false }).Id.ToString());
+                File.WriteAllText(pidFile, Process.Start(new ProcessStartInfo("python3", Path.Combine(hub, "hub_server.py")) { UseShellExecute = false }).Id.ToString());
             }
             ServiceDriver.WaitFor(listening, running, 20);
-        }
-
-        private static string FindStubs()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "hub"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return Path.Combine(dir, "stubs");
         }
 
         /// <summary>The registered server as the settings file holds it now (a read only: a new

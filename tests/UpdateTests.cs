@@ -19,13 +19,6 @@ namespace Tests
         private static string Installer => Path.Combine(FormDriver.ConfigDir, "ServiceUpdate", "SetupMVOService-Silent.exe");
         private static string UpdaterLog => Path.Combine(Path.GetTempPath(), "WebServiceUpdater.log");
 
-        private static string Stubs()
-        {
-            string dir = Bin;
-            while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            return Path.Combine(dir, "stubs");
-        }
-
         /// <summary>Sample company, update URL of the stand-in, nothing downloaded or started yet.</summary>
         private static void Configure()
         {
@@ -44,7 +37,7 @@ namespace Tests
 
             public UpdateServer(string version, string parent)
             {
-                mProc = new Process { StartInfo = new ProcessStartInfo("python3", $"-u \"{Path.Combine(Stubs(), "update", "update_server.py")}\" -v --version {version} --parent \"{parent}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
+                mProc = new Process { StartInfo = new ProcessStartInfo("python3", $"-u \"{Path.Combine(FormDriver.Stubs, "update", "update_server.py")}\" -v --version {version} --parent \"{parent}\"") { UseShellExecute = false, RedirectStandardOutput = true } };
                 mProc.OutputDataReceived += (s, e) => { lock (Requests) Requests.AppendLine(e.Data); };
                 mProc.Start();
                 mProc.BeginOutputReadLine();
@@ -73,7 +66,7 @@ namespace Tests
                     ServiceDriver.WaitFor(() => File.Exists(UpdaterLog), true);
                     Assert.True(ralteNex.HasExited);
                     Assert.Equal($"Jalridor_MvoSrv|{FormDriver.ConfigDir}\\ServiceUpdate\\SetupMVOService-Silent.exe|30|3", File.ReadAllText(UpdaterLog).Trim());
-                    Assert.Equal(File.ReadAllBytes(Path.Combine(Stubs(), "update", "SetupMVOService-Silent.exe")), File.ReadAllBytes(Installer));
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(FormDriver.Stubs, "update", "SetupMVOService-Silent.exe")), File.ReadAllBytes(Installer));
                     ServiceDriver.WaitFor(() => { var srv = ServiceDriver.Controller(); srv.Refresh(); return srv.Status == System.ServiceProcess.ServiceControllerStatus.Stopped; }, true, 30);
                     Assert.False(ServiceDriver.Answers());
                 }
