@@ -172,12 +172,15 @@ namespace CyriVia
                 sqCmd.Parameters.Add("@RequestLog", DbType.Int32).Value = mRequestLog;
                 sqCmd.Parameters.Add("@JalridorURL", DbType.String).Value = mJalridorURL;
                 sqCmd.ExecuteNonQuery();
-                sqLiteConn.Close();
-                sqLiteConn.Dispose();
             }
             catch (Exception ex)
             {
                 throw (ex);
+            }
+            finally
+            {
+                sqLiteConn.Close();
+                sqLiteConn.Dispose();
             }
         }
 
@@ -188,6 +191,7 @@ namespace CyriVia
             mPassaConfig = false;
             mServers = new List<RegServer>();
             SQLiteConnection sqLiteConn = new SQLiteConnection(mConnectionString);
+            SQLiteDataReader sqReg = null;
             try
             {
                 CSSL cTextCrypt = new CSSL();
@@ -199,7 +203,7 @@ namespace CyriVia
                 mWcfServerName = System.Net.Dns.GetHostName();
                 mWcfPortNumber = 8000;
                 sqCmd.CommandText = "Select * from WcfConfig";
-                SQLiteDataReader sqReg = sqCmd.ExecuteReader();
+                sqReg = sqCmd.ExecuteReader();
                 // Only the first WcfConfig row is read.
                 if (sqReg.Read())
                 {
@@ -234,25 +238,25 @@ namespace CyriVia
             {
                 throw (ex);
             }
-            // The connection is closed only when loading succeeds.
-            sqLiteConn.Close();
-            sqLiteConn.Dispose();
+            finally
+            {
+                if (sqReg != null) sqReg.Dispose();
+                sqLiteConn.Close();
+                sqLiteConn.Dispose();
+            }
         }
 
         public void DeleteServer(int numRegisto)
         {
+            SQLiteConnection sqLiteConn = new SQLiteConnection(mConnectionString);
+            SQLiteCommand sqCmd = new SQLiteCommand();
             try
             {
-                SQLiteConnection sqLiteConn = new SQLiteConnection(mConnectionString);
                 sqLiteConn.Open();
-                SQLiteCommand sqCmd = new SQLiteCommand();
                 sqCmd.Connection = sqLiteConn;
                 sqCmd.CommandText = "Delete from Servers Where NumRegisto=@NumRegisto";
                 sqCmd.Parameters.Add("@NumRegisto", DbType.Int64).Value = numRegisto;
                 sqCmd.ExecuteNonQuery();
-                sqCmd.Dispose();
-                sqLiteConn.Close();
-                sqLiteConn.Dispose();
                 // The in-memory list is updated only after the database delete succeeds. The loop
                 // breaks right after Remove, because changing the list during foreach would throw
                 // on the next step.
@@ -268,6 +272,12 @@ namespace CyriVia
             catch (Exception ex)
             {
                 throw (ex);
+            }
+            finally
+            {
+                sqCmd.Dispose();
+                sqLiteConn.Close();
+                sqLiteConn.Dispose();
             }
         }
 
