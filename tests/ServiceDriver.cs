@@ -16,7 +16,8 @@ namespace Tests
     public static class ServiceDriver
     {
         public const int Port = 8123;
-        public static string Url => $"http://localhost:{Port}/wcfMVO";
+        public static string Url => Address(Port);
+        public static string Address(int port) => $"http://localhost:{port}/wcfMVO";
 
         /// <summary>Fresh settings file: host, port, request log, and the given servers.</summary>
         public static void Configure(int requestLog, params (string server, string db, string login, string password)[] servers)
@@ -53,11 +54,13 @@ namespace Tests
         }
 
         /// <summary>True when the endpoint serves its WSDL.</summary>
-        public static bool Answers()
+        public static bool Answers() => Answers(Port);
+
+        public static bool Answers(int port)
         {
             try
             {
-                using (WebClient web = new WebClient()) { return web.DownloadString(Url + "?wsdl").Contains("ComEnabled"); }
+                using (WebClient web = new WebClient()) { return web.DownloadString(Address(port) + "?wsdl").Contains("ComEnabled"); }
             }
             catch (WebException) { return false; }
         }

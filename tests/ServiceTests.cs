@@ -52,10 +52,15 @@ namespace Tests
                 ServiceDriver.WaitFor(ServiceDriver.Answers, true);
                 FormDriver.Invoke(form, "tmrServiceRefresh_Tick");
                 Assert.True(!start.Enabled && stop.Enabled);
+                // Saving while it runs restarts it on the new settings.
+                FormDriver.Set(form, "txtWcfPortNumber", (ServiceDriver.Port + 1).ToString());
+                Assert.Empty(FormDriver.Click(form, "butGravar_Click"));
+                ServiceDriver.WaitFor(() => ServiceDriver.Answers(ServiceDriver.Port + 1), true);
+                FormDriver.Invoke(form, "tmrServiceRefresh_Tick");
                 FormDriver.Invoke(form, "butStop_Click");
                 ServiceDriver.WaitFor(() => { FormDriver.Invoke(form, "tmrServiceRefresh_Tick"); return start.Enabled; }, true);
                 Assert.False(stop.Enabled);
-                Assert.False(ServiceDriver.Answers());
+                Assert.False(ServiceDriver.Answers(ServiceDriver.Port + 1));
                 form.Close();
             });
         }

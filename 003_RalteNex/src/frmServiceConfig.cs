@@ -76,9 +76,10 @@ namespace RalteNex
     private string getServerDescription(RegServer srv)
     {
       string retValue = "";
+      SqlConnection laco = null;
       try
       {
-        SqlConnection laco = new SqlConnection(MainMod.ConnStrManual(srv.Server, srv.DB, srv.Login, srv.Password));
+        laco = new SqlConnection(MainMod.ConnStrManual(srv.Server, srv.DB, srv.Login, srv.Password));
         laco.Open();
         SqlCommand smd = new SqlCommand();
         smd.Connection = laco;
@@ -92,12 +93,14 @@ namespace RalteNex
         }
         myReader.Close();
         smd.Dispose();
-        laco.Close();
-        laco.Dispose();
       }
       catch (Exception erro)
       {
         retValue = string.Format("Ocorreu uma falha ao ligar ao servidor: {0}", erro.Message);
+      }
+      finally
+      {
+        if (laco != null) { laco.Close(); laco.Dispose(); }
       }
       return retValue;
     }
@@ -325,7 +328,7 @@ namespace RalteNex
       {
         // The value is range-checked before anything is written to the config.
         int wcfPortNumber = MainMod.drint(txtWcfPortNumber.Text);
-        if ((wcfPortNumber < 0) | (wcfPortNumber > 65535))
+        if ((wcfPortNumber < 1) | (wcfPortNumber > 65535))
         {
           MessageBox.Show("O valor indicado para o porto não está dentro dos limites aceitáveis\r\nNúmero inteiro entre 1 e 65535.\r\nVerifique o seu sistema para portos reservados."
             , "Atenção"
@@ -344,7 +347,8 @@ namespace RalteNex
             cfg.RequestLog = MainMod.BoolToInt(chkRequestLog.Checked);
             cfg.JalridorURL = txtJalridorURL.Text;
             cfg.SaveWcFConfig();
-            if (stopped) { butStart_Click(null, null); }
+            // Stop only asks the service to stop: it can start again once it has stopped.
+            if (stopped) { srvCont.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(60)); butStart_Click(null, null); }
           }
           catch (Exception Oops)
           {

@@ -69,6 +69,19 @@ namespace System.ServiceProcess
             Status = ServiceControllerStatus.StartPending;
         }
 
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime end = DateTime.Now + timeout;
+            for (Refresh(); Status != desiredStatus; Refresh())
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException(string.Format("O serviço {0} não chegou ao estado {1} a tempo.", ServiceName, desiredStatus));
+                }
+                System.Threading.Thread.Sleep(250);
+            }
+        }
+
         public void Stop()
         {
             int pid = RunningPid();
