@@ -24,13 +24,15 @@ namespace Tests
         [Fact]
         public void Start_loads_the_registered_company_and_its_certificate()
         {
-            ServiceDriver.Configure(0, ServiceDriver.SampleServer());
+            // A second company whose database refuses the login is not loaded.
+            ServiceDriver.Configure(0, ServiceDriver.SampleServer(), (FormDriver.Sample("SQL_SERVER"), "FARM0002", FormDriver.Sample("SQL_LOGIN"), "wrong"));
             ServiceDriver.Scalar("Update MVO_Config Set Certificado_NumSerie='', Certificado_DataValidade=''");
             ServiceDriver.Start();
             try
             {
                 Assert.Equal(1, ServiceDriver.Client().ComEnabled(" " + FormDriver.Sample("SQL_SERVER").ToUpper(), FormDriver.Sample("SQL_DB").ToLower() + " "));
                 Assert.Equal(-1, ServiceDriver.Client().ComEnabled(FormDriver.Sample("SQL_SERVER"), "FARM0099"));
+                Assert.Equal(-1, ServiceDriver.Client().ComEnabled(FormDriver.Sample("SQL_SERVER"), "FARM0002"));
             }
             finally { ServiceDriver.Stop(); }
             Assert.NotEqual("", ServiceDriver.Scalar("Select Certificado_NumSerie from MVO_Config").ToString());

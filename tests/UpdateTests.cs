@@ -95,7 +95,8 @@ namespace Tests
                 }
                 finally { ServiceDriver.Stop(); }
             }
-            using (UpdateServer update = new UpdateServer("20991231", "WEGA:4.5.511|"))
+            // 4.5.510 is below 4.10.0: the parts compare as numbers.
+            using (UpdateServer update = new UpdateServer("20991231", "WEGA:4.10.0|"))
             {
                 ServiceDriver.Start();
                 try

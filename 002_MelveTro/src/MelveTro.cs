@@ -104,7 +104,8 @@ namespace MelveTro
                 tmrUpdate.AutoReset = true;
                 tmrUpdate.Interval = 1000 * 60;
                 tmrUpdate.Elapsed += new ElapsedEventHandler(tmrUpdate_Elapsed);
-                tmrUpdate_Elapsed(null, null);
+                // A primeira verificação corre numa thread do pool: o arranque não espera pela rede nem pelo download.
+                System.Threading.ThreadPool.QueueUserWorkItem(s => tmrUpdate_Elapsed(null, null));
             }
         }
 
@@ -243,7 +244,7 @@ namespace MelveTro
                 bool updateRunning = false;
                 bool canUpdateWega = false;
                 // Sob o Mono o ServiceHost deixa uma TransactionScope aberta na thread que o abre (a do
-                // OnStart, que faz a primeira verificação): as ligações abertas aqui ficam fora dela.
+                // OnStart): as ligações abertas aqui ficam fora dela.
                 using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
                 foreach (CyriVia.RegServer rs in mCfg.Servers)
                 {
@@ -267,7 +268,7 @@ namespace MelveTro
 
                             if (actualVersion.Length == 0)
                                 actualVersion = dbVersion;
-                            else if (dbVersion.CompareTo(actualVersion) < 0)
+                            else if (new Version(dbVersion) < new Version(actualVersion))
                                 actualVersion = dbVersion;
                         }
                     }
@@ -284,7 +285,9 @@ namespace MelveTro
                     }
                 }
 
-                if (actualVersion.CompareTo(strWegaVersion) >= 0)
+                // As partes comparam-se como números (4.5.510 < 4.10.0); sem versão mínima pode sempre atualizar.
+                Version vWega, vActual;
+                if (!Version.TryParse(strWegaVersion, out vWega) || (Version.TryParse(actualVersion, out vActual) && vActual >= vWega))
                     canUpdateWega = true;
                 if (updateRunning)
                     canUpdateWega = false;
@@ -300,7 +303,7 @@ namespace MelveTro
                         //indicar que é para para de correr
                         try
                         {
-                            System.IO.File.Create(String.Format(@"{0}\{1}", mCfg.GetConfigDir(), CyriVia.MainMod.SCMExitFileName));
+                            System.IO.File.Create(String.Format(@"{0}\{1}", mCfg.GetConfigDir(), CyriVia.MainMod.SCMExitFileName)).Close();
                             // Espera até 60 s que o RalteNex feche (sob o Mono, WaitForExit não espera por um processo que não é filho deste).
                             for (int i = 0; i < 600 && !myProcess[0].HasExited; i++)
                                 System.Threading.Thread.Sleep(100);
@@ -333,6 +336,7 @@ namespace MelveTro
                     // Sob o mono-service, Stop só chama OnStop e o processo ficaria a correr.
                     if (Type.GetType("Mono.Runtime") != null)
                         Environment.Exit(0);
+                    return;
                 }
                 tmrUpdate.Start();
             }
@@ -370,7 +374,8 @@ namespace MelveTro
 
             // The state is written whether halted or not: the retry's own write of the cleared
             // state can collide with this timer's (same phase) and be lost.
-            foreach (cEmpresa emp in StaticMembers.Empresas)
+            // Sobre uma cópia: o RefreshConfig do tmrRetry pode alterar a lista entretanto.
+            foreach (cEmpresa emp in StaticMembers.Empresas.ToArray())
             {
                 mCfg.SetEmpresaParada(emp.SQLServer, emp.SQLDB, emp.EmpresaParada, emp.EmpresaParadaErrorDesc);
             }
@@ -382,6 +387,7 @@ namespace MelveTro
             RefreshConfig();
             CyriVia.MainMod.comRetrySeconds += 30;
 
+            tmrRetry.Dispose();
             tmrRetry = null;
         }
 

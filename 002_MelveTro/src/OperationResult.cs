@@ -43,10 +43,8 @@ namespace MelveTro
         [DataMember]
         public bool RetOk = false;
 
-        /// <summary>
-        /// Without DataMember this list is left out of DataContract serialization, so remote
-        /// callers receive no bulk pack results.
-        /// </summary>
+        //  resultados de cada embalagem das operações bulk
+        [DataMember]
         public List<BulkPack> BulkPackResults = new List<BulkPack>();
     }
 

@@ -86,7 +86,7 @@ namespace MelveTro
         /// Stores the SQL connection details first, because buildConn and the message inspectors
         /// use them. Returns false when the database has MVO control switched off, the certificate
         /// password is empty, or the certificate file cannot be opened. An exception caught by the
-        /// outer handler is logged, and the return value stays whatever it was at that point.
+        /// outer handler, such as a connection that fails to open, is logged and returns false.
         /// </summary>
         public bool LoadParams(bool stopProcesses, string sqlServer, string sqlUid, string sqlPwd, string sqlDB, int RequestLog)
         {
@@ -341,6 +341,7 @@ namespace MelveTro
             catch (Exception ex)
             {
                 MainMod.WriteEventLog(ex, StaticMembers.eventLogKey, "loadParams", "", EventLogEntryType.Error);
+                b_Return = false;
             }
 
             myConn.Dispose();

@@ -203,8 +203,8 @@ namespace MelveTro
             sb.AppendFormat("DtValIn {0} - DtValOut {1}\r\n", DtValIn, DtValOut);
             sb.AppendFormat("LoteIn {0} - LoteOut {1}\r\n", LoteIn, LoteOut);
             sb.AppendFormat("SnIn {0} - SnOut {1}\r\n", SNIn, SNOut);
-            EventLog log = new EventLog("Application", ".", StaticMembers.eventLogKey);
-            log.WriteEntry(sb.ToString(), EventLogEntryType.Information);
+            using (EventLog log = new EventLog("Application", ".", StaticMembers.eventLogKey))
+                log.WriteEntry(sb.ToString(), EventLogEntryType.Information);
         }
         /// <summary>
         /// Stores each notification in a v3, v4 or v5 single-pack or bulk response header as one

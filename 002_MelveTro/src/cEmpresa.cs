@@ -355,6 +355,7 @@ namespace MelveTro
             sb.AppendLine("and Produto = @Produto ");
             sb.AppendLine("and TipoCodigo = @TipoCodigo ");
             sb.AppendLine("and Lote = @Lote");
+            sb.AppendLine("and DataValidade = @DataValidade ");
             cmd.CommandText = sb.ToString();
 
             var dr = new OperationResult();
@@ -768,7 +769,7 @@ namespace MelveTro
         {
             OperationResult res = null;
 
-            Guid guidOperationId = new Guid();
+            Guid guidOperationId = Guid.NewGuid();
             PingBulk(this.TiraTracinhosGuid(guidOperationId.ToString()));
 
             res = null;

@@ -771,12 +771,11 @@ namespace MelveTro
                                 try { packs = (v5_wsBulk.ResponseResultTransactionData_TypePacks)res.Body.Items[1]; } catch { }
                                 try
                                 {
-                                    // Unlike v3 and v4, a null packs does not throw here, so
-                                    // invalid stays false when only slot 1 is missing. The
-                                    // packs.Pack read below then throws, and that exception is
-                                    // only logged.
-                                    if (packs != null)
-                                        if (packs.Pack != null)
+                                    // As in v3 and v4, a missing slot 1 marks the reply invalid,
+                                    // so it is asked for again.
+                                    if (packs == null)
+                                        invalid = true;
+                                    else if (packs.Pack != null)
                                         {
                                             if (packs.Pack.Length == 0)
                                             {
