@@ -50,7 +50,7 @@ namespace Tests
             srv.Refresh();
             if (srv.Status == System.ServiceProcess.ServiceControllerStatus.Stopped) return;
             srv.Stop();
-            WaitFor(() => { srv.Refresh(); return srv.Status == System.ServiceProcess.ServiceControllerStatus.Stopped; }, true);
+            srv.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(90));
         }
 
         /// <summary>True when the endpoint serves its WSDL.</summary>

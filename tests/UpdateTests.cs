@@ -67,7 +67,7 @@ namespace Tests
                     Assert.True(ralteNex.HasExited);
                     Assert.Equal($"Jalridor_MvoSrv|{FormDriver.ConfigDir}\\ServiceUpdate\\SetupMVOService-Silent.exe|30|3", File.ReadAllText(UpdaterLog).Trim());
                     Assert.Equal(File.ReadAllBytes(Path.Combine(FormDriver.Stubs, "update", "SetupMVOService-Silent.exe")), File.ReadAllBytes(Installer));
-                    ServiceDriver.WaitFor(() => { var srv = ServiceDriver.Controller(); srv.Refresh(); return srv.Status == System.ServiceProcess.ServiceControllerStatus.Stopped; }, true, 30);
+                    ServiceDriver.Controller().WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                     Assert.False(ServiceDriver.Answers());
                 }
                 finally
