@@ -5,11 +5,11 @@ namespace CyriVia
         public string ServiceVersion()
         {
             // The version is returned as a fixed string, shown in ServiceVersion.
-            return $"20231023";
+            return "20231023";
         }
         public string MinParentVersion()
         {
-            return $"GARRITIX:4.0.510|";
+            return "GARRITIX:4.0.510|";
         }
     }
     public enum ColumnType

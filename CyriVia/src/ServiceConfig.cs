@@ -96,7 +96,8 @@ namespace CyriVia
 
             // The file name is appended to the config directory, for example a directory D gives
             // D\JalridorMvo.db.
-            mConfigPath = $"{mConfigPath}\\JalridorMvo.db"; try
+            mConfigPath = $"{mConfigPath}\\JalridorMvo.db";
+            try
             {
                 if (!File.Exists(mConfigPath))
                 {

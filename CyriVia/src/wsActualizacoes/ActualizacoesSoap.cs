@@ -1,7 +1,6 @@
 namespace CyriVia.wsActualizacoes {
     using System.Data;
     using System;
-    using System.Data.SQLite;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
