@@ -21,8 +21,7 @@ namespace RalteNex
     {
 
       InitializeComponent();
-      ServerVersion aqui = new ServerVersion();
-      this.Text = string.Format("MelveTro Config (v{0})", aqui.ServiceVersion());
+      this.Text = string.Format("MelveTro Config (v{0})", new ServerVersion().ServiceVersion());
       lvwServers.AppendColumn("Server", "Nome", 105, HorizontalAlignment.Left);
       lvwServers.AppendColumn("DB", "Código", 50, HorizontalAlignment.Left);
       lvwServers.AppendColumn("Descricao", "Descrição", 441, HorizontalAlignment.Left);
@@ -76,15 +75,15 @@ namespace RalteNex
     private string getServerDescription(RegServer srv)
     {
       string retValue = "";
-      SqlConnection laco = null;
+      SqlConnection conn = null;
       try
       {
-        laco = new SqlConnection(MainMod.ConnStrManual(srv.Server, srv.DB, srv.Login, srv.Password));
-        laco.Open();
-        SqlCommand smd = new SqlCommand();
-        smd.Connection = laco;
-        smd.CommandText = "Select ParamGeral.NomeEmpresa, ParamGeral.Ano from ParamGeral";
-        SqlDataReader myReader = smd.ExecuteReader();
+        conn = new SqlConnection(MainMod.ConnStrManual(srv.Server, srv.DB, srv.Login, srv.Password));
+        conn.Open();
+        SqlCommand cmd = new SqlCommand();
+        cmd.Connection = conn;
+        cmd.CommandText = "Select ParamGeral.NomeEmpresa, ParamGeral.Ano from ParamGeral";
+        SqlDataReader myReader = cmd.ExecuteReader();
         if (myReader.Read())
         {
           // Keeps the last four characters of the database name, e.g. "XYZ0001" gives "0001". A
@@ -92,7 +91,7 @@ namespace RalteNex
           retValue = string.Format("{0} - {1} ({2})", srv.DB.Substring((srv.DB.Length - 4), 4), myReader["NomeEmpresa"].ToString(), myReader["Ano"].ToString());
         }
         myReader.Close();
-        smd.Dispose();
+        cmd.Dispose();
       }
       catch (Exception erro)
       {
@@ -100,7 +99,7 @@ namespace RalteNex
       }
       finally
       {
-        if (laco != null) { laco.Close(); laco.Dispose(); }
+        if (conn != null) { conn.Close(); conn.Dispose(); }
       }
       return retValue;
     }
@@ -152,12 +151,11 @@ namespace RalteNex
       }
       if (SelectedNumRegisto != 0)
       {
-        int lsp = 0;
-        for (lsp = 0; lsp < lvwServers.Items.Count; lsp++)
+        for (int counter = 0; counter < lvwServers.Items.Count; counter++)
         {
-          if ((MainMod.drint(lvwServers.getColumnValue(lsp, "NumRegisto", false))) == SelectedNumRegisto)
+          if ((MainMod.drint(lvwServers.getColumnValue(counter, "NumRegisto", false))) == SelectedNumRegisto)
           {
-            lvwServers.setSelectedItem(lsp);
+            lvwServers.setSelectedItem(counter);
             break;
           }
         }
@@ -313,8 +311,7 @@ namespace RalteNex
     /// </summary>
     private void txtEnter(object sender, EventArgs e)
     {
-      TextBox aqui = (TextBox)sender;
-      aqui.SelectAll();
+      ((TextBox)sender).SelectAll();
     }
 
     private void butGravar_Click(object sender, EventArgs e)
