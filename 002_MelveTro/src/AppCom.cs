@@ -15,14 +15,14 @@ namespace MelveTro
             // The lookup key is server and database, each trimmed and lower-cased, joined with no
             // separator, so " SRV " and "Db1" give "srvdb1". A null argument throws here before
             // any lookup.
-            string keyAssembly = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
+            string keyEmpresa = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
 
             // Linear scan over the shared company list; the first company whose key matches wins,
             // and the rest are never checked.
             for (int i = 0; i < StaticMembers.Empresas.Count; i++)
             {
                 cEmpresa empresa = StaticMembers.Empresas[i];
-                if (empresa.KeyEmpresa.Equals(keyAssembly))
+                if (empresa.KeyEmpresa.Equals(keyEmpresa))
                 {
                     empresa.ProcessaPedidos(Uid);
                     // Status 1 is set only after ProcessaPedidos returns without throwing; an
@@ -42,12 +42,12 @@ namespace MelveTro
         {
             bool retorno = false;
 
-            string keyAssembly = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
+            string keyEmpresa = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
 
             for (int i = 0; i < StaticMembers.Empresas.Count; i++)
             {
                 cEmpresa empresa = StaticMembers.Empresas[i];
-                if (empresa.KeyEmpresa.Equals(keyAssembly))
+                if (empresa.KeyEmpresa.Equals(keyEmpresa))
                 {
                     // False is returned both when no company matches and when the company's own
                     // change fails, so callers cannot tell the two apart.
@@ -66,12 +66,12 @@ namespace MelveTro
         {
             bool retorno = false;
 
-            string keyAssembly = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
+            string keyEmpresa = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
 
             for (int i = 0; i < StaticMembers.Empresas.Count; i++)
             {
                 cEmpresa empresa = StaticMembers.Empresas[i];
-                if (empresa.KeyEmpresa.Equals(keyAssembly))
+                if (empresa.KeyEmpresa.Equals(keyEmpresa))
                 {
                     // The host argument plays no part in the lookup and is not passed on.
                     retorno = empresa.DownloadMasterData(EsquemaCodigoProduto, ProdutoFiltrar);
@@ -96,12 +96,12 @@ namespace MelveTro
             //  inicializa como empresa inexistente
             int retorno = -1;
 
-            string keyAssembly = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
+            string keyEmpresa = string.Format("{0}{1}", SQLServer.Trim().ToLower(), DbName.Trim().ToLower());
 
             for (int i = 0; i < StaticMembers.Empresas.Count; i++)
             {
                 cEmpresa empresa = StaticMembers.Empresas[i];
-                if (empresa.KeyEmpresa.Equals(keyAssembly))
+                if (empresa.KeyEmpresa.Equals(keyEmpresa))
                 {
                     // Reports only that a matching company is in the list; nothing here checks
                     // that its connection is live.

@@ -363,7 +363,7 @@ namespace MelveTro
 
         private void tmrVerSePara_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (CyriVia.MainMod.comunicationErrorRetry)
+            if (CyriVia.MainMod.communicationErrorRetry)
             {
                 if (tmrRetry == null)
                 {

@@ -21,7 +21,7 @@ namespace MelveTro
         private string mMvoAddress_SinglePack = "";
         private string mMvoAddress_Bulk = "";
         private string mMvoAddress_MasterDataServices = "";
-        private string mMvoAddress_Suppport = "";
+        private string mMvoAddress_Support = "";
         private string mMVOClientLoginID = "";
         private string mMVOUserID = "";
         private string mMVOPassword = "";
@@ -50,9 +50,9 @@ namespace MelveTro
         private v4_wsSupport.SupportServicesClient v4_wsSupportClient = null;
         private v5_wsSupport.SupportServicesClient v5_wsSupportClient = null;
 
-        private v3_wsPki.PkiServicesClient v3_wsPkIClient = null;
-        private v4_wsPki.PkiServicesClient v4_wsPkIClient = null;
-        private v5_wsPki.PkiServicesClient v5_wsPkIClient = null;
+        private v3_wsPki.PkiServicesClient v3_wsPkiClient = null;
+        private v4_wsPki.PkiServicesClient v4_wsPkiClient = null;
+        private v5_wsPki.PkiServicesClient v5_wsPkiClient = null;
 
         private v3_wsMasterData.MasterDataServicesClient v3_wsMasterDataClient = null;
         private v4_wsMasterData.MasterDataServicesClient v4_wsMasterDataClient = null;
@@ -200,9 +200,9 @@ namespace MelveTro
             AbortClient(v3_wsSupportClient);
             AbortClient(v4_wsSupportClient);
             AbortClient(v5_wsSupportClient);
-            AbortClient(v3_wsPkIClient);
-            AbortClient(v4_wsPkIClient);
-            AbortClient(v5_wsPkIClient);
+            AbortClient(v3_wsPkiClient);
+            AbortClient(v4_wsPkiClient);
+            AbortClient(v5_wsPkiClient);
             AbortClient(v3_wsMasterDataClient);
             AbortClient(v4_wsMasterDataClient);
             AbortClient(v5_wsMasterDataClient);
@@ -216,9 +216,9 @@ namespace MelveTro
             v3_wsSupportClient = null;
             v4_wsSupportClient = null;
             v5_wsSupportClient = null;
-            v3_wsPkIClient = null;
-            v4_wsPkIClient = null;
-            v5_wsPkIClient = null;
+            v3_wsPkiClient = null;
+            v4_wsPkiClient = null;
+            v5_wsPkiClient = null;
             v3_wsMasterDataClient = null;
             v4_wsMasterDataClient = null;
             v5_wsMasterDataClient = null;

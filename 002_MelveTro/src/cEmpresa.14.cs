@@ -168,7 +168,7 @@ namespace MelveTro
                     // A successful round trip clears the shared retry state and resets the retry
                     // interval to 30 seconds. These are static on MainMod, so they affect every
                     // caller, not just this company.
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     this.mEmpresaParada = false;
@@ -193,7 +193,7 @@ namespace MelveTro
                             ret.RetCode = "ex_Error";
                             ret.RetMsg = cexMsg.Message;
                             ret.RetOk = false;
-                            MainMod.comunicationErrorRetry = true;
+                            MainMod.communicationErrorRetry = true;
                             this.mEmpresaParada = false;
                             this.mEmpresaParadaErrorDesc = String.Format("BlukPing {0}", cexMsg.Message);
                         }
@@ -228,7 +228,7 @@ namespace MelveTro
                     ret.RetCode = "";
                     ret.RetOk = response.Output.Equals(req.Input);
 
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     this.mEmpresaParada = false;
@@ -247,7 +247,7 @@ namespace MelveTro
                             ret.RetCode = "ex_Error";
                             ret.RetMsg = cexMsg.Message;
                             ret.RetOk = false;
-                            MainMod.comunicationErrorRetry = true;
+                            MainMod.communicationErrorRetry = true;
                             this.mEmpresaParada = false;
                             this.mEmpresaParadaErrorDesc = String.Format("BlukPing {0}", cexMsg.Message);
                         }
@@ -279,7 +279,7 @@ namespace MelveTro
                     ret.RetCode = "";
                     ret.RetOk = response.Output.Equals(req.Input);
 
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     this.mEmpresaParada = false;
@@ -298,7 +298,7 @@ namespace MelveTro
                             ret.RetCode = "ex_Error";
                             ret.RetMsg = cexMsg.Message;
                             ret.RetOk = false;
-                            MainMod.comunicationErrorRetry = true;
+                            MainMod.communicationErrorRetry = true;
                             this.mEmpresaParada = false;
                             this.mEmpresaParadaErrorDesc = String.Format("BlukPing {0}", cexMsg.Message);
                         }
@@ -414,41 +414,41 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHpps = null;
+                EndpointAddress mvoAddressHttps = null;
 
                 // The endpoint is resolved on every call, even when the client already exists and
                 // the value is not used.
-                mvoAddressHpps = getEndpoint("wspki");
+                mvoAddressHttps = getEndpoint("wspki");
 
                 if (mMVOVersao == 3)
                 {
-                    if (v3_wsPkIClient == null)
+                    if (v3_wsPkiClient == null)
                     {
-                        v3_wsPkIClient = new v3_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v3_wsPkiClient = new v3_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHttps);
                         // The client certificate must be assigned before the first call opens the
                         // channel, because WCF rejects credential changes after that.
-                        v3_wsPkIClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
+                        v3_wsPkiClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         // Every PKI message passes through the inspector, which is given the
                         // database connection values and the request log setting.
-                        v3_wsPkIClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
+                        v3_wsPkiClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
                 }
                 else if (mMVOVersao == 4)
                 {
-                    if (v4_wsPkIClient == null)
+                    if (v4_wsPkiClient == null)
                     {
-                        v4_wsPkIClient = new v4_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHpps);
-                        v4_wsPkIClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
-                        v4_wsPkIClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
+                        v4_wsPkiClient = new v4_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHttps);
+                        v4_wsPkiClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
+                        v4_wsPkiClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
                 }
                 else if (mMVOVersao == 5)
                 {
-                    if (v5_wsPkIClient == null)
+                    if (v5_wsPkiClient == null)
                     {
-                        v5_wsPkIClient = new v5_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHpps);
-                        v5_wsPkIClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
-                        v5_wsPkIClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
+                        v5_wsPkiClient = new v5_wsPki.PkiServicesClient(mvoBindingHttps, mvoAddressHttps);
+                        v5_wsPkiClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
+                        v5_wsPkiClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
                 }
             }
@@ -469,15 +469,15 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHpps = null;
+                EndpointAddress mvoAddressHttps = null;
 
-                mvoAddressHpps = getEndpoint("wsSupport"); ;
+                mvoAddressHttps = getEndpoint("wsSupport"); ;
 
                 if (mMVOVersao == 3)
                 {
                     if (v3_wsSupportClient == null)
                     {
-                        v3_wsSupportClient = new v3_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v3_wsSupportClient = new v3_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v3_wsSupportClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v3_wsSupportClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -486,7 +486,7 @@ namespace MelveTro
                 {
                     if (v4_wsSupportClient == null)
                     {
-                        v4_wsSupportClient = new v4_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v4_wsSupportClient = new v4_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v4_wsSupportClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v4_wsSupportClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -495,7 +495,7 @@ namespace MelveTro
                 {
                     if (v5_wsSupportClient == null)
                     {
-                        v5_wsSupportClient = new v5_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v5_wsSupportClient = new v5_wsSupport.SupportServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v5_wsSupportClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v5_wsSupportClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -660,7 +660,7 @@ namespace MelveTro
 
                 // The call goes through the shared PKI client, which uses the binding from
                 // getBinding.
-                v3_wsPki.G615Response response = v3_wsPkIClient.G615DownloadClientCertificate(pkiReq);
+                v3_wsPki.G615Response response = v3_wsPkiClient.G615DownloadClientCertificate(pkiReq);
 
                 string respHeader = response.Header.ToString();
                 string respBody = response.Body.ToString();
@@ -682,7 +682,7 @@ namespace MelveTro
                 wsPkiBinding.Security.Mode = SecurityMode.Transport;
                 wsPkiBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Certificate;
 
-                v4_wsPki.G615Response response = v4_wsPkIClient.G615DownloadClientCertificate(pkiReq);
+                v4_wsPki.G615Response response = v4_wsPkiClient.G615DownloadClientCertificate(pkiReq);
 
                 string respHeader = response.Header.ToString();
                 string respBody = response.Body.ToString();
@@ -704,7 +704,7 @@ namespace MelveTro
                 wsPkiBinding.Security.Mode = SecurityMode.Transport;
                 wsPkiBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Certificate;
 
-                v5_wsPki.G615Response response = v5_wsPkIClient.G615DownloadClientCertificate(pkiReq);
+                v5_wsPki.G615Response response = v5_wsPkiClient.G615DownloadClientCertificate(pkiReq);
 
                 string respHeader = response.Header.ToString();
                 string respBody = response.Body.ToString();
@@ -760,15 +760,15 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHpps = null;
+                EndpointAddress mvoAddressHttps = null;
 
-                mvoAddressHpps = getEndpoint("wsSinglePack");
+                mvoAddressHttps = getEndpoint("wsSinglePack");
 
                 if (mMVOVersao == 3)
                 {
                     if (v3_wsSinglePackClient == null)
                     {
-                        v3_wsSinglePackClient = new v3_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v3_wsSinglePackClient = new v3_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v3_wsSinglePackClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v3_wsSinglePackClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -777,7 +777,7 @@ namespace MelveTro
                 {
                     if (v4_wsSinglePackClient == null)
                     {
-                        v4_wsSinglePackClient = new v4_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v4_wsSinglePackClient = new v4_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v4_wsSinglePackClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v4_wsSinglePackClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -786,7 +786,7 @@ namespace MelveTro
                 {
                     if (v5_wsSinglePackClient == null)
                     {
-                        v5_wsSinglePackClient = new v5_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        v5_wsSinglePackClient = new v5_wsSinglePack.SinglePackServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v5_wsSinglePackClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v5_wsSinglePackClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -814,14 +814,14 @@ namespace MelveTro
                 // reused, so getBinding must have no side effects that matter when it is called
                 // repeatedly.
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHpps = null;
+                EndpointAddress mvoAddressHttps = null;
 
                 if (mMVOVersao == 3)
                 {
                     if (v3_wsBulkClient == null)
                     {
-                        mvoAddressHpps = getEndpoint("wsBulk");
-                        v3_wsBulkClient = new v3_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        mvoAddressHttps = getEndpoint("wsBulk");
+                        v3_wsBulkClient = new v3_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHttps);
                         // The certificate is assigned before the inspector is added and before any
                         // call, because the channel locks its credentials once it opens.
                         v3_wsBulkClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
@@ -832,8 +832,8 @@ namespace MelveTro
                 {
                     if (v4_wsBulkClient == null)
                     {
-                        mvoAddressHpps = getEndpoint("wsBulk");
-                        v4_wsBulkClient = new v4_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        mvoAddressHttps = getEndpoint("wsBulk");
+                        v4_wsBulkClient = new v4_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v4_wsBulkClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v4_wsBulkClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }
@@ -842,8 +842,8 @@ namespace MelveTro
                 {
                     if (v5_wsBulkClient == null)
                     {
-                        mvoAddressHpps = getEndpoint("wsBulk");
-                        v5_wsBulkClient = new v5_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHpps);
+                        mvoAddressHttps = getEndpoint("wsBulk");
+                        v5_wsBulkClient = new v5_wsBulk.BulkServicesClient(mvoBindingHttps, mvoAddressHttps);
                         v5_wsBulkClient.ClientCredentials.ClientCertificate.Certificate = mMVOCert;
                         v5_wsBulkClient.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector(mServer, mDB, mUid, mPwd, mRequestLog));
                     }

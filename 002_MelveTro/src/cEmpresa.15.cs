@@ -102,7 +102,7 @@ namespace MelveTro
                 StopProcesses();
             }
 
-            CSSL objCsharpSqlLib = new CSSL();
+            CSSL cTextCrypt = new CSSL();
             SqlConnection myConn = buildConn();
             try
             {
@@ -145,12 +145,12 @@ namespace MelveTro
                     mMvoAddress_SinglePack = dr["MVO_EnderecoSingle"].ToString();
                     mMvoAddress_Bulk = dr["MVO_EnderecoBulk"].ToString();
                     mMvoAddress_MasterDataServices = dr["MVO_EnderecoMasterData"].ToString();
-                    mMvoAddress_Suppport = dr["MVO_EnderecoSupport"].ToString();
+                    mMvoAddress_Support = dr["MVO_EnderecoSupport"].ToString();
                     mMVOClientLoginID = dr["MVO_ClientLoginID"].ToString();
                     mMVOUserID = dr["MVO_UserID"].ToString();
-                    mMVOPassword = objCsharpSqlLib.Decrypt(dr["MVO_Password"].ToString(), MainMod.bEnc);
+                    mMVOPassword = cTextCrypt.Decrypt(dr["MVO_Password"].ToString(), MainMod.bEnc);
                     mMVOCertDtValidade = dr["Certificado_DataValidade"].ToString();
-                    mMVOCertPwd = objCsharpSqlLib.Decrypt(dr["Certificado_Password"].ToString(), MainMod.bEnc);
+                    mMVOCertPwd = cTextCrypt.Decrypt(dr["Certificado_Password"].ToString(), MainMod.bEnc);
                     mMVOCertTAN = dr["Certificado_TAN"].ToString();
                     mMVOCertSN = dr["Certificado_NumSerie"].ToString();
                     certFileLoc = dr["Certificado_Localizacao"].ToString();

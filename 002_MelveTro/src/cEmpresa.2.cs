@@ -108,7 +108,7 @@ namespace MelveTro
                     // RetOk is true only when the echoed text equals what was sent. A reply with
                     // different text still counts as reachable for the retry state.
                     Ret.RetOk = resp.Output.Equals(req.Input);
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     mEmpresaParada = false;
@@ -122,7 +122,7 @@ namespace MelveTro
                     resp = v4_wsSinglePackClient.PingSinglePack(req);
                     Ret.RetCode = "";
                     Ret.RetOk = resp.Output.Equals(req.Input);
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     mEmpresaParada = false;
@@ -136,7 +136,7 @@ namespace MelveTro
                     resp = v5_wsSinglePackClient.PingSinglePack(req);
                     Ret.RetCode = "";
                     Ret.RetOk = resp.Output.Equals(req.Input);
-                    MainMod.comunicationErrorRetry = false;
+                    MainMod.communicationErrorRetry = false;
                     MainMod.lastComRetry = DateTime.Now;
                     MainMod.comRetrySeconds = 30;
                     mEmpresaParada = false;
@@ -171,7 +171,7 @@ namespace MelveTro
                         Ret.RetOk = false;
                         // Marks that the next attempt should follow the communication retry path
                         // instead of a normal cycle.
-                        MainMod.comunicationErrorRetry = true;
+                        MainMod.communicationErrorRetry = true;
                         mEmpresaParadaErrorDesc = String.Format("SinglePackPing {0}", comEx.Message);
                     }
                     catch { }

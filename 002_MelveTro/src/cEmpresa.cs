@@ -748,7 +748,7 @@ namespace MelveTro
             }
             else if (serviceReferenceName.Equals("wssupport"))
             {
-                endpoint = new System.ServiceModel.EndpointAddress(mMvoAddress_Suppport);
+                endpoint = new System.ServiceModel.EndpointAddress(mMvoAddress_Support);
             }
 
             return endpoint;

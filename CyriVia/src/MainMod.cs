@@ -16,7 +16,7 @@ namespace CyriVia
         /// </summary>
         public static string SCMExitFileName = "SCMExit.txt";
 
-        public static bool comunicationErrorRetry = false;
+        public static bool communicationErrorRetry = false;
         public static int comRetrySeconds = 30;
         public static DateTime lastComRetry = DateTime.Now;
 

@@ -23,7 +23,7 @@ namespace CyriVia
 
         /// <summary>
         /// Servidor e base de dados, sem espaços e em minúsculas, juntos sem separador: a mesma
-        /// forma da keyAssembly do AppCom e da KeyEmpresa do cEmpresa.
+        /// forma da keyEmpresa do AppCom e da KeyEmpresa do cEmpresa.
         /// </summary>
         public string Key { get => string.Format("{0}{1}", Server.Trim().ToLower(), DB.Trim().ToLower()); }
 
