@@ -8,7 +8,7 @@ CA is required. It answers the SOAP 1.2 + WS-Addressing requests that MelveTro's
 (WSHttpBinding, transport security): the version comes from the namespace of the body's root
 element (urn:wsdltypes.nmvs.eu:vN.0) or of its children (urn:types.nmvs.eu:vN.0), elements are
 read by local name, and the answers carry the element names and order of the proxy classes
-(002_MelveTro/src/vN_ws*/). Pack states live in memory, seeded from packs.csv; the hub user and
+(MelveTro/src/vN_ws*/). Pack states live in memory, seeded from packs.csv; the hub user and
 password from ../sample.env (G445 changes the password until the stand-in restarts).
 Python 3 standard library only.
 

@@ -2,7 +2,7 @@
 """Stand-in for the maker's update service (wsActualizacoes.asmx, namespace http://services.example/)
 and its download folder, as MelveTro's automatic update (tmrUpdate_Elapsed) uses them.
 
-HTTP on 127.0.0.1:8099 (the address of the "ActualizacoesSoap" endpoint in 002_MelveTro/App.config):
+HTTP on 127.0.0.1:8099 (the address of the "ActualizacoesSoap" endpoint in MelveTro/App.config):
 - POST /wsActualizacoes.asmx, SOAP 1.1 as the WCF client sends it (basicHttpBinding, XmlSerializerFormat):
   GetServiceVersions(pp, sname) answers, for sname "MelveTro", a DataTable with one row of ServiceVersion
   and ParentMinVersion, written as an ASMX service writes a DataTable (an inline xs:schema followed by a
