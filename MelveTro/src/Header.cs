@@ -19,33 +19,33 @@ namespace MelveTro
             Type software = Type.GetType(serviceName + ".UserSoftware_Type");
             Type headerTransaction = Type.GetType(serviceName + ".RequestTransactionHeaderData_Type");
 
-            dynamic HeaderData = Activator.CreateInstance(header);
-            dynamic AuthHeaderData = Activator.CreateInstance(auth);
-            dynamic RequestUserSoftware = Activator.CreateInstance(software);
-            dynamic RequestHeaderData = Activator.CreateInstance(headerTransaction);
+            dynamic RequestHeader = Activator.CreateInstance(header);
+            dynamic RequestAuthHeader = Activator.CreateInstance(auth);
+            dynamic UserSoftware = Activator.CreateInstance(software);
+            dynamic RequestTransactionHeader = Activator.CreateInstance(headerTransaction);
 
-            AuthHeaderData.ClientLoginId = HeaderLoginID;
-            AuthHeaderData.UserId = HeaderUserId;
-            AuthHeaderData.Password = HeaderPassword;
+            RequestAuthHeader.ClientLoginId = HeaderLoginID;
+            RequestAuthHeader.UserId = HeaderUserId;
+            RequestAuthHeader.Password = HeaderPassword;
             // SubUserId is set only when TrxSubUserId is true; otherwise it stays at the generated
             // type's default.
             if(TrxSubUserId)
-                AuthHeaderData.SubUserId = SubUserID_Vazio;
+                RequestAuthHeader.SubUserId = SubUserID_Vazio;
 
-            HeaderData.Auth = AuthHeaderData;
-            HeaderData.Transaction = RequestHeaderData;
-            HeaderData.UserSoftware = RequestUserSoftware;
+            RequestHeader.Auth = RequestAuthHeader;
+            RequestHeader.Transaction = RequestTransactionHeader;
+            RequestHeader.UserSoftware = UserSoftware;
 
             // Each set goes through the dynamic reference, so the object already attached to
-            // HeaderData is the one being filled.
-            RequestUserSoftware.name = StaticMembers.headerSoftwareName;
-            RequestUserSoftware.supplier = StaticMembers.headerSoftwareSupplier;
-            RequestUserSoftware.version = StaticMembers.headerSoftwareVersion;
+            // RequestHeader is the one being filled.
+            UserSoftware.name = StaticMembers.headerSoftwareName;
+            UserSoftware.supplier = StaticMembers.headerSoftwareSupplier;
+            UserSoftware.version = StaticMembers.headerSoftwareVersion;
 
-            RequestHeaderData.ClientTrxId = RequestID;
-            RequestHeaderData.Language = StaticMembers.headerLanguage;
+            RequestTransactionHeader.ClientTrxId = RequestID;
+            RequestTransactionHeader.Language = StaticMembers.headerLanguage;
 
-            return HeaderData;
+            return RequestHeader;
         }
     }
 }

@@ -42,16 +42,13 @@ namespace MelveTro
             this.tmrVerSePara.Elapsed += new ElapsedEventHandler(tmrVerSePara_Elapsed);
             this.tmrVerSePara.Start();
             
-            string strHostname = string.Format("http://{0}:{1}/wcfMVO", mCfg.wcfServerName, mCfg.wcfPortNumber.ToString());
-            wcfHost = new ServiceHost(typeof(AppCom), new Uri(strHostname));
+            string strBaseAddress = string.Format("http://{0}:{1}/wcfMVO", mCfg.wcfServerName, mCfg.wcfPortNumber.ToString());
+            wcfHost = new ServiceHost(typeof(AppCom), new Uri(strBaseAddress));
             
             wcfHost.Description.Namespace = "http://pt.jalridor.mvo";
             wcfHost.CloseTimeout = TimeSpan.FromMinutes(30);
             wcfHost.OpenTimeout = TimeSpan.FromMinutes(30);
             
-            ContractDescription cd = new ContractDescription("MelveTro.AppCom");
-            cd.Namespace = "http://pt.jalridor.mvo";
-
             ServiceMetadataBehavior smd = new ServiceMetadataBehavior();
             smd.HttpGetEnabled = true;
             wcfHost.Description.Behaviors.Add(smd);
@@ -65,8 +62,8 @@ namespace MelveTro
             xrq.MaxNameTableCharCount = int.MaxValue;
 
             bhb.GetType().GetProperty("ReaderQuotas").SetValue(bhb, xrq, null);    // fica disponivel apartir do .net 3.5sp1 (vista) e 3.0sp2 (XP)
-            bhb.MaxBufferSize = 2147483647;
-            bhb.MaxReceivedMessageSize = 2147483647;
+            bhb.MaxBufferSize = int.MaxValue;
+            bhb.MaxReceivedMessageSize = int.MaxValue;
             bhb.MaxBufferPoolSize = long.MaxValue;
             bhb.SendTimeout = TimeSpan.FromMinutes(30);
             bhb.ReceiveTimeout = TimeSpan.FromMinutes(30);
@@ -121,10 +118,9 @@ namespace MelveTro
                 System.IO.File.Delete(String.Format(@"{0}\{1}", mCfg.GetConfigDir(), CyriVia.MainMod.SCMExitFileName));
             }
             catch { }
-            CyriVia.wsActualizacoes.ActualizacoesSoapClient wsto = CyriVia.MainMod.BuildWsJalridorActualizacoesClient();
+            CyriVia.wsActualizacoes.ActualizacoesSoapClient actualizacoesClient = CyriVia.MainMod.BuildWsJalridorActualizacoesClient();
 
             string strInstallFile = "SetupMVOService-Silent.exe";
-            string strServiceWSPath = String.Format(@"{0}", strInstallFile);
             string tmpFolder = String.Format(@"{0}\ServiceUpdate", mCfg.GetConfigDir());
             if (!System.IO.Directory.Exists(tmpFolder))
                 System.IO.Directory.CreateDirectory(tmpFolder);
@@ -135,7 +131,7 @@ namespace MelveTro
             string remoteParentMinVersion = "";
             try
             {
-                System.Data.DataTable resVersion = wsto.GetServiceVersions(142536, "MelveTro");
+                System.Data.DataTable resVersion = actualizacoesClient.GetServiceVersions(142536, "MelveTro");
                 if (resVersion.Rows.Count > 0)
                 {
                     remoteVersion = resVersion.Rows[0]["ServiceVersion"].ToString();
@@ -174,7 +170,7 @@ namespace MelveTro
             {
                 try
                 {
-                    remoteDate = wsto.GetFileDateTime(142536, strInstallFile);
+                    remoteDate = actualizacoesClient.GetFileDateTime(142536, strInstallFile);
                 }
                 catch (Exception ex)
                 {
@@ -475,16 +471,16 @@ namespace MelveTro
             for (int i = (StaticMembers.Empresas.Count - 1); i >= 0; i--)
             {
                 cEmpresa emp = StaticMembers.Empresas[i];
-                bool bExiste = true;
+                bool bRemover = true;
                 foreach (CyriVia.RegServer sc in mCfg.Servers)
                 {
                     if (sc.Key.Equals(emp.KeyEmpresa))
                     {
-                        bExiste = false;
+                        bRemover = false;
                         break;
                     }
                 }
-                if (bExiste)
+                if (bRemover)
                 {
                     StaticMembers.Empresas.RemoveAt(i);
                 }

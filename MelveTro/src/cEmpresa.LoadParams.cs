@@ -684,7 +684,7 @@ namespace MelveTro
                     {
                         int iStart = posStart + finalString.Length;
                         ID_Resposta = reply.ToString().Substring(iStart);
-                        int posEnd = ID_Resposta.ToString().ToLower().IndexOf(compString.ToLower());
+                        int posEnd = ID_Resposta.ToLower().IndexOf(compString.ToLower());
                         if (posEnd >= 0)
                         {
                             int posEndFinal = ID_Resposta.IndexOf("</");

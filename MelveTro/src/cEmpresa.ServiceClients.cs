@@ -414,11 +414,9 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHttps = null;
-
                 // The endpoint is resolved on every call, even when the client already exists and
                 // the value is not used.
-                mvoAddressHttps = getEndpoint("wspki");
+                EndpointAddress mvoAddressHttps = getEndpoint("wspki");
 
                 if (mMVOVersao == 3)
                 {
@@ -469,9 +467,7 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHttps = null;
-
-                mvoAddressHttps = getEndpoint("wsSupport"); ;
+                EndpointAddress mvoAddressHttps = getEndpoint("wsSupport");
 
                 if (mMVOVersao == 3)
                 {
@@ -760,9 +756,7 @@ namespace MelveTro
             try
             {
                 Binding mvoBindingHttps = getBinding();
-                EndpointAddress mvoAddressHttps = null;
-
-                mvoAddressHttps = getEndpoint("wsSinglePack");
+                EndpointAddress mvoAddressHttps = getEndpoint("wsSinglePack");
 
                 if (mMVOVersao == 3)
                 {

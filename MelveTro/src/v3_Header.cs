@@ -1,7 +1,4 @@
-using Microsoft.CSharp.RuntimeBinder;
-
 using System;
-using System.Runtime.CompilerServices;
 
 
 namespace MelveTro

@@ -4,7 +4,7 @@ namespace MelveTro
 {
     class v5_Header
     {
-        internal static object SetHeaderRequest(string serviceName, string RequestID, bool TrxId, string HeaderLoginID, string HeaderUserId, string HeaderPassword, string SubUserID_Vazio)
+        internal static object SetHeaderRequest(string serviceName, string RequestID, bool TrxSubUserId, string HeaderLoginID, string HeaderUserId, string HeaderPassword, string SubUserID_Vazio)
         {
             string projectName = "MelveTro";
             // For example, "wsSupport" becomes "MelveTro.v5_wsSupport", the namespace the types are
@@ -13,41 +13,41 @@ namespace MelveTro
 
             // A bare type name is searched only in this assembly and mscorlib; an unknown name
             // gives null and CreateInstance throws.
-            var header = Type.GetType($"{serviceName}.RequestHeaderData_Type");
-            var auth = Type.GetType($"{serviceName}.RequestAuthHeaderData_Type");
-            var _userSoftware = Type.GetType($"{serviceName}.UserSoftware_Type");
-            var _transaction = Type.GetType($"{serviceName}.RequestTransactionHeaderData_Type");
+            var headerType = Type.GetType($"{serviceName}.RequestHeaderData_Type");
+            var authType = Type.GetType($"{serviceName}.RequestAuthHeaderData_Type");
+            var userSoftwareType = Type.GetType($"{serviceName}.UserSoftware_Type");
+            var transactionType = Type.GetType($"{serviceName}.RequestTransactionHeaderData_Type");
 
-            object _Header = Activator.CreateInstance(header);
-            object _Auth = Activator.CreateInstance(auth);
-            object _UserSoftware = Activator.CreateInstance(_userSoftware);
-            object _Transaction = Activator.CreateInstance(_transaction);
+            object header = Activator.CreateInstance(headerType);
+            object auth = Activator.CreateInstance(authType);
+            object userSoftware = Activator.CreateInstance(userSoftwareType);
+            object transaction = Activator.CreateInstance(transactionType);
 
-            _Auth.GetType().GetProperty("ClientLoginId").SetValue(_Auth, HeaderLoginID, null);
-            _Auth.GetType().GetProperty("UserId").SetValue(_Auth, HeaderUserId, null);
-            _Auth.GetType().GetProperty("Password").SetValue(_Auth, HeaderPassword, null);
+            auth.GetType().GetProperty("ClientLoginId").SetValue(auth, HeaderLoginID, null);
+            auth.GetType().GetProperty("UserId").SetValue(auth, HeaderUserId, null);
+            auth.GetType().GetProperty("Password").SetValue(auth, HeaderPassword, null);
 
-            // SubUserId is set only when TrxId is true; otherwise it keeps its default.
-            if (TrxId)
+            // SubUserId is set only when TrxSubUserId is true; otherwise it keeps its default.
+            if (TrxSubUserId)
             {
-                _Auth.GetType().GetProperty("SubUserId").SetValue(_Auth, SubUserID_Vazio, null);
+                auth.GetType().GetProperty("SubUserId").SetValue(auth, SubUserID_Vazio, null);
             }
 
             // Parts are attached before being filled; the header holds these same instances.
-            _Header.GetType().GetProperty("Auth").SetValue(_Header, _Auth);
-            _Header.GetType().GetProperty("Transaction").SetValue(_Header, _Transaction);
-            _Header.GetType().GetProperty("UserSoftware").SetValue(_Header, _UserSoftware);
+            header.GetType().GetProperty("Auth").SetValue(header, auth);
+            header.GetType().GetProperty("Transaction").SetValue(header, transaction);
+            header.GetType().GetProperty("UserSoftware").SetValue(header, userSoftware);
 
 
             // Lookup is case-sensitive, so these lower-case names must match the generated types.
-            _UserSoftware.GetType().GetProperty("name").SetValue(_UserSoftware, StaticMembers.headerSoftwareName);
-            _UserSoftware.GetType().GetProperty("supplier").SetValue(_UserSoftware, StaticMembers.headerSoftwareSupplier);
-            _UserSoftware.GetType().GetProperty("version").SetValue(_UserSoftware, StaticMembers.headerSoftwareVersion);
+            userSoftware.GetType().GetProperty("name").SetValue(userSoftware, StaticMembers.headerSoftwareName);
+            userSoftware.GetType().GetProperty("supplier").SetValue(userSoftware, StaticMembers.headerSoftwareSupplier);
+            userSoftware.GetType().GetProperty("version").SetValue(userSoftware, StaticMembers.headerSoftwareVersion);
 
-            _Transaction.GetType().GetProperty("ClientTrxId").SetValue(_Transaction, RequestID);
-            _Transaction.GetType().GetProperty("Language").SetValue(_Transaction, StaticMembers.headerLanguage);
+            transaction.GetType().GetProperty("ClientTrxId").SetValue(transaction, RequestID);
+            transaction.GetType().GetProperty("Language").SetValue(transaction, StaticMembers.headerLanguage);
 
-            return _Header;
+            return header;
         }
     }
 }
