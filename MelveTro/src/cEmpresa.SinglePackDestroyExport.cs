@@ -20,24 +20,22 @@ namespace MelveTro
             if (mMVOVersao == 3)
             {
                 //prepare request
-                v3_wsSinglePack.G130DestroyRequest request = new v3_wsSinglePack.G130DestroyRequest();
                 // Header and body are built and cast here, outside the try. An exception at this
                 // stage, such as a null TipoCodigo or a header of the wrong version type, reaches
                 // the caller instead of coming back as "ex_Error".
                 v3_wsSinglePack.G130Request reqDecom = new v3_wsSinglePack.G130Request();
                 // prepara header
-                object xheader = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v3_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var body = v3_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
                 // The header helper returns object, so the cast must name the same version
                 // namespace as the client. Mixing versions fails with InvalidCastException.
-                reqDecom.Header = (v3_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v3_wsSinglePack.RequestData_Type)xbody;
-                request.G130Request = reqDecom;
+                reqDecom.Header = (v3_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v3_wsSinglePack.G130Response response = null;
                 try
                 {
-                    // The call gets reqDecom directly, not the request wrapper.
+                    // The call gets reqDecom directly.
                     response = v3_wsSinglePackClient.G130Destroy(reqDecom);
                     //save notifications 
                     SaveNotifications(response.Header, Identifica);
@@ -84,16 +82,14 @@ namespace MelveTro
             else if (mMVOVersao == 4)
             {
                 //prepare request
-                v4_wsSinglePack.G130DestroyRequest request = new v4_wsSinglePack.G130DestroyRequest();
                 // Version 4 body builder also takes NumeroNacional, which version 3 ignores.
                 v4_wsSinglePack.G130Request reqDecom = new v4_wsSinglePack.G130Request();
                 // prepara header
-                object xheader = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v4_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
-                reqDecom.Header = (v4_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v4_wsSinglePack.RequestData_Type)xbody;
-                request.G130Request = reqDecom;
+                var body = v4_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                reqDecom.Header = (v4_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v4_wsSinglePack.G130Response response = null;
                 try
                 {
@@ -132,15 +128,13 @@ namespace MelveTro
             else if (mMVOVersao == 5)
             {
                 //prepare request
-                v5_wsSinglePack.G130DestroyRequest request = new v5_wsSinglePack.G130DestroyRequest();
                 v5_wsSinglePack.G130Request reqDecom = new v5_wsSinglePack.G130Request();
                 // prepara header
-                object xheader = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v5_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
-                reqDecom.Header = (v5_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v5_wsSinglePack.RequestData_Type)xbody;
-                request.G130Request = reqDecom;
+                var body = v5_SetSinglePackDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                reqDecom.Header = (v5_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v5_wsSinglePack.G130Response response = null;
                 try
                 {
@@ -187,32 +181,32 @@ namespace MelveTro
         /// </summary>
         private v3_wsSinglePack.RequestData_Type v3_SetSinglePackDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie)
         {
-            v3_wsSinglePack.RequestPack_Type xr_pack = new v3_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v3_wsSinglePack.RequestPack_Type pack = new v3_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v3_wsSinglePack.ProductIdentifier_Type xi_product = new v3_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
+            v3_wsSinglePack.ProductIdentifier_Type code = new v3_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
             // The match is exact and case sensitive. Only "GTIN" selects GTIN; any other value,
             // "gtin" included, is sent as PPN. A null TipoCodigo throws.
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme=v3_wsSinglePack.CatalogProductScheme_Type.GTIN; else xi_product.scheme=v3_wsSinglePack.CatalogProductScheme_Type.PPN;
+            if (TipoCodigo.Equals("GTIN")) code.scheme=v3_wsSinglePack.CatalogProductScheme_Type.GTIN; else code.scheme=v3_wsSinglePack.CatalogProductScheme_Type.PPN;
 
             // prepara Lote
-            v3_wsSinglePack.BaseBatch_Type xi_batch = new v3_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
+            v3_wsSinglePack.BaseBatch_Type batch = new v3_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
             // The expiry string goes through CheckDataValidade before it is sent. Raw input is
             // never put in the request.
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v3_wsSinglePack.RequestProduct_Type xr_product = new v3_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v3_wsSinglePack.RequestProduct_Type product = new v3_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
             
-            v3_wsSinglePack.RequestData_Type xi_requestBody = new v3_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v3_wsSinglePack.RequestData_Type msg = new v3_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
         /// <summary>
         /// Same as the version 3 builder, plus an optional national number. The generated enum here
@@ -220,34 +214,34 @@ namespace MelveTro
         /// </summary>
         private v4_wsSinglePack.RequestData_Type v4_SetSinglePackDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie, string NumeroNacional)
         {
-            v4_wsSinglePack.RequestPack_Type xr_pack = new v4_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v4_wsSinglePack.RequestPack_Type pack = new v4_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v4_wsSinglePack.ProductIdentifier_Type xi_product = new v4_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme = v4_wsSinglePack.CatalogProductSchema_Type.GTIN; else xi_product.scheme = v4_wsSinglePack.CatalogProductSchema_Type.PPN;
+            v4_wsSinglePack.ProductIdentifier_Type code = new v4_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
+            if (TipoCodigo.Equals("GTIN")) code.scheme = v4_wsSinglePack.CatalogProductSchema_Type.GTIN; else code.scheme = v4_wsSinglePack.CatalogProductSchema_Type.PPN;
 
             // prepara Lote
-            v4_wsSinglePack.BaseBatch_Type xi_batch = new v4_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            v4_wsSinglePack.BaseBatch_Type batch = new v4_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v4_wsSinglePack.RequestProduct_Type xr_product = new v4_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v4_wsSinglePack.RequestProduct_Type product = new v4_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
             // NHRN is set only when the value has characters other than whitespace. Blank input
             // leaves the field out of the request. A null NumeroNacional throws at Trim. The
             // untrimmed value is the one sent.
             if (NumeroNacional.Trim().Length > 0)
             {
-                xr_product.NHRN = NumeroNacional;
+                product.NHRN = NumeroNacional;
             }
-            v4_wsSinglePack.RequestData_Type xi_requestBody = new v4_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v4_wsSinglePack.RequestData_Type msg = new v4_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
         /// <summary>
         /// Version 5 builder, field for field the same as version 4 but typed against the v5
@@ -255,33 +249,33 @@ namespace MelveTro
         /// </summary>
         private v5_wsSinglePack.RequestData_Type v5_SetSinglePackDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie, string NumeroNacional)
         {
-            v5_wsSinglePack.RequestPack_Type xr_pack = new v5_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v5_wsSinglePack.RequestPack_Type pack = new v5_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v5_wsSinglePack.ProductIdentifier_Type xi_product = new v5_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme = v5_wsSinglePack.CatalogProductSchema_Type.GTIN; else xi_product.scheme = v5_wsSinglePack.CatalogProductSchema_Type.PPN;
+            v5_wsSinglePack.ProductIdentifier_Type code = new v5_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
+            if (TipoCodigo.Equals("GTIN")) code.scheme = v5_wsSinglePack.CatalogProductSchema_Type.GTIN; else code.scheme = v5_wsSinglePack.CatalogProductSchema_Type.PPN;
 
             // prepara Lote
-            v5_wsSinglePack.BaseBatch_Type xi_batch = new v5_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            v5_wsSinglePack.BaseBatch_Type batch = new v5_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v5_wsSinglePack.RequestProduct_Type xr_product = new v5_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v5_wsSinglePack.RequestProduct_Type product = new v5_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
             // As in version 4: whitespace-only omits NHRN, null throws, and the value is sent
             // untrimmed.
             if (NumeroNacional.Trim().Length > 0)
             {
-                xr_product.NHRN = NumeroNacional;
+                product.NHRN = NumeroNacional;
             }
-            v5_wsSinglePack.RequestData_Type xi_requestBody = new v5_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v5_wsSinglePack.RequestData_Type msg = new v5_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
         /// <summary>
         /// Envia um comando para exportar um pack
@@ -295,15 +289,13 @@ namespace MelveTro
             if (mMVOVersao == 3)
             {
                 //prepare request
-                v3_wsSinglePack.G140ExportRequest request = new v3_wsSinglePack.G140ExportRequest();
                 v3_wsSinglePack.G140Request reqDecom = new v3_wsSinglePack.G140Request();
                 // prepara header
-                object xheader = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v3_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote,DataValidade,NumeroSerie);
-                reqDecom.Header = (v3_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v3_wsSinglePack.RequestData_Type)xbody;
-                request.G140Request = reqDecom;
+                var body = v3_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote,DataValidade,NumeroSerie);
+                reqDecom.Header = (v3_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v3_wsSinglePack.G140Response response = null;
                 try
                 {
@@ -344,15 +336,13 @@ namespace MelveTro
             else if (mMVOVersao == 4)
             {
                 //prepare request
-                v4_wsSinglePack.G140ExportRequest request = new v4_wsSinglePack.G140ExportRequest();
                 v4_wsSinglePack.G140Request reqDecom = new v4_wsSinglePack.G140Request();
                 // prepara header
-                object xheader = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v4_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie,NumeroNacional);
-                reqDecom.Header = (v4_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v4_wsSinglePack.RequestData_Type)xbody;
-                request.G140Request = reqDecom;
+                var body = v4_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie,NumeroNacional);
+                reqDecom.Header = (v4_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v4_wsSinglePack.G140Response response = null;
                 try
                 {
@@ -387,15 +377,13 @@ namespace MelveTro
             else if (mMVOVersao == 5)
             {
                 //prepare request
-                v5_wsSinglePack.G140ExportRequest request = new v5_wsSinglePack.G140ExportRequest();
                 v5_wsSinglePack.G140Request reqDecom = new v5_wsSinglePack.G140Request();
                 // prepara header
-                object xheader = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                object header = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 //prepara body
-                object xbody = v5_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
-                reqDecom.Header = (v5_wsSinglePack.RequestHeaderData_Type)xheader;
-                reqDecom.Body = (v5_wsSinglePack.RequestData_Type)xbody;
-                request.G140Request = reqDecom;
+                var body = v5_SetSinglePackExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                reqDecom.Header = (v5_wsSinglePack.RequestHeaderData_Type)header;
+                reqDecom.Body = body;
                 v5_wsSinglePack.G140Response response = null;
                 try
                 {
@@ -438,90 +426,90 @@ namespace MelveTro
         /// </summary>
         private v3_wsSinglePack.RequestData_Type v3_SetSinglePackExportRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie)
         {
-            v3_wsSinglePack.RequestPack_Type xr_pack = new v3_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v3_wsSinglePack.RequestPack_Type pack = new v3_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v3_wsSinglePack.ProductIdentifier_Type xi_product = new v3_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
+            v3_wsSinglePack.ProductIdentifier_Type code = new v3_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
             // Exact, case-sensitive "GTIN" check. Any other value falls back to PPN.
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme = v3_wsSinglePack.CatalogProductScheme_Type.GTIN; else xi_product.scheme = v3_wsSinglePack.CatalogProductScheme_Type.PPN;
+            if (TipoCodigo.Equals("GTIN")) code.scheme = v3_wsSinglePack.CatalogProductScheme_Type.GTIN; else code.scheme = v3_wsSinglePack.CatalogProductScheme_Type.PPN;
 
             // prepara Lote
-            v3_wsSinglePack.BaseBatch_Type xi_batch = new v3_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            v3_wsSinglePack.BaseBatch_Type batch = new v3_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v3_wsSinglePack.RequestProduct_Type xr_product = new v3_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v3_wsSinglePack.RequestProduct_Type product = new v3_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
 
-            v3_wsSinglePack.RequestData_Type xi_requestBody = new v3_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v3_wsSinglePack.RequestData_Type msg = new v3_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
         private v4_wsSinglePack.RequestData_Type v4_SetSinglePackExportRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie, string NumeroNacional)
         {
-            v4_wsSinglePack.RequestPack_Type xr_pack = new v4_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v4_wsSinglePack.RequestPack_Type pack = new v4_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v4_wsSinglePack.ProductIdentifier_Type xi_product = new v4_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme = v4_wsSinglePack.CatalogProductSchema_Type.GTIN; else xi_product.scheme = v4_wsSinglePack.CatalogProductSchema_Type.PPN;
+            v4_wsSinglePack.ProductIdentifier_Type code = new v4_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
+            if (TipoCodigo.Equals("GTIN")) code.scheme = v4_wsSinglePack.CatalogProductSchema_Type.GTIN; else code.scheme = v4_wsSinglePack.CatalogProductSchema_Type.PPN;
 
             // prepara Lote
-            v4_wsSinglePack.BaseBatch_Type xi_batch = new v4_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            v4_wsSinglePack.BaseBatch_Type batch = new v4_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v4_wsSinglePack.RequestProduct_Type xr_product = new v4_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v4_wsSinglePack.RequestProduct_Type product = new v4_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
             // A blank or whitespace-only national number leaves NHRN out of the request. Null
             // throws before the request is sent.
             if (NumeroNacional.Trim().Length > 0)
             {
-                xr_product.NHRN = NumeroNacional;
+                product.NHRN = NumeroNacional;
             }
 
-            v4_wsSinglePack.RequestData_Type xi_requestBody = new v4_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v4_wsSinglePack.RequestData_Type msg = new v4_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
         private v5_wsSinglePack.RequestData_Type v5_SetSinglePackExportRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, string NumeroSerie, string NumeroNacional)
         {
-            v5_wsSinglePack.RequestPack_Type xr_pack = new v5_wsSinglePack.RequestPack_Type();
-            xr_pack.sn = NumeroSerie;
+            v5_wsSinglePack.RequestPack_Type pack = new v5_wsSinglePack.RequestPack_Type();
+            pack.sn = NumeroSerie;
 
             // prepara Produto
-            v5_wsSinglePack.ProductIdentifier_Type xi_product = new v5_wsSinglePack.ProductIdentifier_Type();
-            xi_product.Value = Produto;
-            if (TipoCodigo.Equals("GTIN")) xi_product.scheme = v5_wsSinglePack.CatalogProductSchema_Type.GTIN; else xi_product.scheme = v5_wsSinglePack.CatalogProductSchema_Type.PPN;
+            v5_wsSinglePack.ProductIdentifier_Type code = new v5_wsSinglePack.ProductIdentifier_Type();
+            code.Value = Produto;
+            if (TipoCodigo.Equals("GTIN")) code.scheme = v5_wsSinglePack.CatalogProductSchema_Type.GTIN; else code.scheme = v5_wsSinglePack.CatalogProductSchema_Type.PPN;
 
             // prepara Lote
-            v5_wsSinglePack.BaseBatch_Type xi_batch = new v5_wsSinglePack.BaseBatch_Type();
-            xi_batch.Id = Lote;
-            xi_batch.ExpDate = CheckDataValidade(DataValidade);
+            v5_wsSinglePack.BaseBatch_Type batch = new v5_wsSinglePack.BaseBatch_Type();
+            batch.Id = Lote;
+            batch.ExpDate = CheckDataValidade(DataValidade);
 
             // prepara Produto Envelope
-            v5_wsSinglePack.RequestProduct_Type xr_product = new v5_wsSinglePack.RequestProduct_Type();
-            xr_product.ProductCode = xi_product;
-            xr_product.Batch = xi_batch;
+            v5_wsSinglePack.RequestProduct_Type product = new v5_wsSinglePack.RequestProduct_Type();
+            product.ProductCode = code;
+            product.Batch = batch;
             // Same NHRN rule as the version 4 export builder.
             if (NumeroNacional.Trim().Length > 0)
             {
-                xr_product.NHRN = NumeroNacional;
+                product.NHRN = NumeroNacional;
             }
 
-            v5_wsSinglePack.RequestData_Type xi_requestBody = new v5_wsSinglePack.RequestData_Type();
-            xi_requestBody.Pack = xr_pack;
-            xi_requestBody.Product = xr_product;
-            return xi_requestBody;
+            v5_wsSinglePack.RequestData_Type msg = new v5_wsSinglePack.RequestData_Type();
+            msg.Pack = pack;
+            msg.Product = product;
+            return msg;
         }
 
     }

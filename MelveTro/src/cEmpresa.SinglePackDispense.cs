@@ -38,7 +38,7 @@ namespace MelveTro
                 ws_G120DispenseRequest.G120Request.Header = (v3_wsSinglePack.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The body is built outside the try. A null TipoCodigo, or a null NumeroNacional
                 // for versions 4 and 5, throws to the caller instead of producing "ex_Error".
-                ws_G120DispenseRequest.G120Request.Body = (v3_wsSinglePack.RequestData_Type)v3_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                ws_G120DispenseRequest.G120Request.Body = v3_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
 
                 v3_wsSinglePack.G120Response ws_G120DispenseResponse = null;
 
@@ -73,7 +73,7 @@ namespace MelveTro
 
                     // Reason and state are filled only when the reply carries a Pack. Otherwise
                     // they keep their default values.
-                    if ((ws_G120DispenseResponse.Body.Pack != null))
+                    if (ws_G120DispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v3_CatalogStateArr_IsNulo(ws_G120DispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G120DispenseResponse.Body.Pack.state.ToString());
@@ -91,7 +91,7 @@ namespace MelveTro
                 ws_G120DispenseRequest.G120Request = new v4_wsSinglePack.G120Request();
 
                 ws_G120DispenseRequest.G120Request.Header = (v4_wsSinglePack.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                ws_G120DispenseRequest.G120Request.Body = (v4_wsSinglePack.RequestData_Type)v4_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                ws_G120DispenseRequest.G120Request.Body = v4_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 v4_wsSinglePack.G120Response ws_G120DispenseResponse = null;
 
@@ -117,7 +117,7 @@ namespace MelveTro
                     OperResult.RetMsg = ws_G120DispenseResponse.Body.ReturnCode.desc;
                     OperResult.RetOk = SinglePack_CheckReturnOK(ws_G120DispenseResponse.Body.ReturnCode.code);
 
-                    if ((ws_G120DispenseResponse.Body.Pack != null))
+                    if (ws_G120DispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v4_CatalogStateArr_IsNulo(ws_G120DispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G120DispenseResponse.Body.Pack.state.ToString());
@@ -135,7 +135,7 @@ namespace MelveTro
                 ws_G120DispenseRequest.G120Request = new v5_wsSinglePack.G120Request();
 
                 ws_G120DispenseRequest.G120Request.Header = (v5_wsSinglePack.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                ws_G120DispenseRequest.G120Request.Body = (v5_wsSinglePack.RequestData_Type)v5_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                ws_G120DispenseRequest.G120Request.Body = v5_SetSinglePackDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 v5_wsSinglePack.G120Response ws_G120DispenseResponse = null;
 
@@ -164,7 +164,7 @@ namespace MelveTro
                     OperResult = AppendSubCode(OperResult, ws_G120DispenseResponse.Body.ReturnCode.sub_code, ws_G120DispenseResponse.Body.ReturnCode.sub_desc);
                     OperResult.RetOk = SinglePack_CheckReturnOK(ws_G120DispenseResponse.Body.ReturnCode.code);
 
-                    if ((ws_G120DispenseResponse.Body.Pack != null))
+                    if (ws_G120DispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v5_CatalogStateArr_IsNulo(ws_G120DispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G120DispenseResponse.Body.Pack.state.ToString());
@@ -321,7 +321,7 @@ namespace MelveTro
                 ws_G121UndoDispenseRequest.G121Request.Header = (v3_wsSinglePack.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // As in G120, the body is built outside the try, so null arguments throw to the
                 // caller.
-                ws_G121UndoDispenseRequest.G121Request.Body = (v3_wsSinglePack.RequestUndoSingleData_Type)v3_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
+                ws_G121UndoDispenseRequest.G121Request.Body = v3_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
 
                 v3_wsSinglePack.G121Response ws_G121UndoDispenseResponse = null;
 
@@ -351,7 +351,7 @@ namespace MelveTro
                     // Reason and state are read before RetOk here, the reverse of G120's order. If
                     // reading them throws, RetOk stays at its default and the catch overwrites
                     // RetCode and RetMsg.
-                    if ((ws_G121UndoDispenseResponse.Body.Pack != null))
+                    if (ws_G121UndoDispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v3_CatalogStateArr_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.state.ToString());
@@ -371,7 +371,7 @@ namespace MelveTro
                 ws_G121UndoDispenseRequest.G121Request = new v4_wsSinglePack.G121Request();
 
                 ws_G121UndoDispenseRequest.G121Request.Header = (v4_wsSinglePack.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                ws_G121UndoDispenseRequest.G121Request.Body = (v4_wsSinglePack.RequestUndoSingleData_Type)v4_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                ws_G121UndoDispenseRequest.G121Request.Body = v4_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
                 v4_wsSinglePack.G121Response ws_G121UndoDispenseResponse = null;
 
@@ -396,7 +396,7 @@ namespace MelveTro
                     OperResult.RetCode = ws_G121UndoDispenseResponse.Body.ReturnCode.code.ToString();
                     OperResult.RetMsg = ws_G121UndoDispenseResponse.Body.ReturnCode.desc;
 
-                    if ((ws_G121UndoDispenseResponse.Body.Pack != null))
+                    if (ws_G121UndoDispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v4_CatalogStateArr_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.state.ToString());
@@ -416,7 +416,7 @@ namespace MelveTro
                 ws_G121UndoDispenseRequest.G121Request = new v5_wsSinglePack.G121Request();
 
                 ws_G121UndoDispenseRequest.G121Request.Header = (v5_wsSinglePack.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                ws_G121UndoDispenseRequest.G121Request.Body = (v5_wsSinglePack.RequestUndoSingleData_Type)v5_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                ws_G121UndoDispenseRequest.G121Request.Body = v5_SetSinglePackUndoDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
                 v5_wsSinglePack.G121Response ws_G121UndoDispenseResponse = null;
 
@@ -444,7 +444,7 @@ namespace MelveTro
                     // reason, state and RetOk are set.
                     OperResult = AppendSubCode(OperResult, ws_G121UndoDispenseResponse.Body.ReturnCode.sub_code, ws_G121UndoDispenseResponse.Body.ReturnCode.sub_desc);
 
-                    if ((ws_G121UndoDispenseResponse.Body.Pack != null))
+                    if (ws_G121UndoDispenseResponse.Body.Pack != null)
                     {
                         OperResult.RetReason = v5_CatalogStateArr_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.Reason);
                         OperResult.RetState = MainMod.String_IsNulo(ws_G121UndoDispenseResponse.Body.Pack.state.ToString());

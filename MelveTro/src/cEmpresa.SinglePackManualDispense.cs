@@ -28,20 +28,16 @@ namespace MelveTro
             // sent, and the result carries only Identifica.
             if (mMVOVersao == 3)
             {
-                v3_wsSinglePack.G122DispenseManualEntryRequest request_message = new v3_wsSinglePack.G122DispenseManualEntryRequest();
                 v3_wsSinglePack.G122Request G122_request = new v3_wsSinglePack.G122Request();
 
-                // The header and body are built as object and then cast to the version's types.
+                // The header is built as object and then cast to the version's type.
                 // The header builder has to return that version's header type, or the cast throws.
                 // That cast sits outside the try, so the exception reaches the caller.
                 object request_header = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v3_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie);
+                var request_body = v3_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie);
 
                 G122_request.Header = (v3_wsSinglePack.RequestHeaderData_Type)request_header;
-                G122_request.Body = (v3_wsSinglePack.ManualRequestData_Type)request_body;
-                // The wrapper message is filled in but not sent. The client call takes
-                // G122_request directly.
-                request_message.G122Request = G122_request;
+                G122_request.Body = request_body;
 
                 v3_wsSinglePack.G122Response response = null;
 
@@ -100,15 +96,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsSinglePack.G122DispenseManualEntryRequest request_message = new v4_wsSinglePack.G122DispenseManualEntryRequest();
                 v4_wsSinglePack.G122Request G122_request = new v4_wsSinglePack.G122Request();
 
                 object request_header = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v4_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                var request_body = v4_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
 
                 G122_request.Header = (v4_wsSinglePack.RequestHeaderData_Type)request_header;
-                G122_request.Body = (v4_wsSinglePack.ManualRequestData_Type)request_body;
-                request_message.G122Request = G122_request;
+                G122_request.Body = request_body;
 
                 v4_wsSinglePack.G122Response response = null;
 
@@ -150,15 +144,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsSinglePack.G122DispenseManualEntryRequest request_message = new v5_wsSinglePack.G122DispenseManualEntryRequest();
                 v5_wsSinglePack.G122Request G122_request = new v5_wsSinglePack.G122Request();
 
                 object request_header = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v5_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                var request_body = v5_SetSinglePackManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
 
                 G122_request.Header = (v5_wsSinglePack.RequestHeaderData_Type)request_header;
-                G122_request.Body = (v5_wsSinglePack.ManualRequestData_Type)request_body;
-                request_message.G122Request = G122_request;
+                G122_request.Body = request_body;
 
                 v5_wsSinglePack.G122Response response = null;
 
@@ -343,17 +335,15 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                v3_wsSinglePack.G123UndoDispenseManualEntryRequest request_message = new v3_wsSinglePack.G123UndoDispenseManualEntryRequest();
                 v3_wsSinglePack.G123Request G123_request = new v3_wsSinglePack.G123Request();
 
                 object request_header = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v3_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie);
+                var request_body = v3_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie);
 
                 G123_request.Header = (v3_wsSinglePack.RequestHeaderData_Type)request_header;
                 // The undo body has its own type, but the product inside it still uses the
                 // ManualRequestData_TypeProduct type.
-                G123_request.Body = (v3_wsSinglePack.RequestUndoManualSingleData_Type)request_body;
-                request_message.G123Request = G123_request;
+                G123_request.Body = request_body;
 
                 v3_wsSinglePack.G123Response response = null;
 
@@ -397,15 +387,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsSinglePack.G123UndoDispenseManualEntryRequest request_message = new v4_wsSinglePack.G123UndoDispenseManualEntryRequest();
                 v4_wsSinglePack.G123Request G123_request = new v4_wsSinglePack.G123Request();
 
                 object request_header = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v4_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                var request_body = v4_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
 
                 G123_request.Header = (v4_wsSinglePack.RequestHeaderData_Type)request_header;
-                G123_request.Body = (v4_wsSinglePack.RequestUndoManualSingleData_Type)request_body;
-                request_message.G123Request = G123_request;
+                G123_request.Body = request_body;
 
                 v4_wsSinglePack.G123Response response = null;
 
@@ -447,15 +435,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsSinglePack.G123UndoDispenseManualEntryRequest request_message = new v5_wsSinglePack.G123UndoDispenseManualEntryRequest();
                 v5_wsSinglePack.G123Request G123_request = new v5_wsSinglePack.G123Request();
 
                 object request_header = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object request_body = v5_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                var request_body = v5_SetSinglePackUndoManualDispenseRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
 
                 G123_request.Header = (v5_wsSinglePack.RequestHeaderData_Type)request_header;
-                G123_request.Body = (v5_wsSinglePack.RequestUndoManualSingleData_Type)request_body;
-                request_message.G123Request = G123_request;
+                G123_request.Body = request_body;
 
                 v5_wsSinglePack.G123Response response = null;
 

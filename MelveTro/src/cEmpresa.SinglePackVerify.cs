@@ -99,8 +99,7 @@ namespace MelveTro
                 {
                     v3_wsSinglePack.SinglePackPingRequest req = new v3_wsSinglePack.SinglePackPingRequest();
                     req.Input = "Hello World!";
-                    v3_wsSinglePack.SinglePackPingResponse resp = null;
-                    resp = v3_wsSinglePackClient.PingSinglePack(req);
+                    var resp = v3_wsSinglePackClient.PingSinglePack(req);
                     // A successful round trip clears the retry state and the stopped flag. The
                     // retry interval drops back to 30 seconds and the last retry time restarts
                     // from now.
@@ -118,8 +117,7 @@ namespace MelveTro
                 {
                     v4_wsSinglePack.SinglePackPingRequest req = new v4_wsSinglePack.SinglePackPingRequest();
                     req.Input = "Hello World!";
-                    v4_wsSinglePack.SinglePackPingResponse resp = null;
-                    resp = v4_wsSinglePackClient.PingSinglePack(req);
+                    var resp = v4_wsSinglePackClient.PingSinglePack(req);
                     Ret.RetCode = "";
                     Ret.RetOk = resp.Output.Equals(req.Input);
                     MainMod.communicationErrorRetry = false;
@@ -132,8 +130,7 @@ namespace MelveTro
                 {
                     v5_wsSinglePack.SinglePackPingRequest req = new v5_wsSinglePack.SinglePackPingRequest();
                     req.Input = "Hello World!";
-                    v5_wsSinglePack.SinglePackPingResponse resp = null;
-                    resp = v5_wsSinglePackClient.PingSinglePack(req);
+                    var resp = v5_wsSinglePackClient.PingSinglePack(req);
                     Ret.RetCode = "";
                     Ret.RetOk = resp.Output.Equals(req.Input);
                     MainMod.communicationErrorRetry = false;
@@ -346,14 +343,11 @@ namespace MelveTro
             Ret.Identifica = Identifica;
             if (mMVOVersao == 3)
             {
-                // verifyReq is filled but the call sends req directly.
-                v3_wsSinglePack.G110VerifyRequest verifyReq = new v3_wsSinglePack.G110VerifyRequest();
                 v3_wsSinglePack.G110Request req = new v3_wsSinglePack.G110Request();
                 object header = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object body = v3_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var body = v3_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
                 req.Header = (v3_wsSinglePack.RequestHeaderData_Type)header;
-                req.Body = (v3_wsSinglePack.RequestData_Type)body;
-                verifyReq.G110Request = req;
+                req.Body = body;
                 v3_wsSinglePack.G110Response resp = null;
                 try
                 {
@@ -377,7 +371,7 @@ namespace MelveTro
                                     NumeroSerie,
                                     resp.Body.Pack.sn);
                     }
-                    catch (Exception GexLoop) { MainMod.WriteEventLog(GexLoop, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
+                    catch (Exception exLog) { MainMod.WriteEventLog(exLog, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
                     // IdentificaRet holds the national system's transaction id, so the caller can
                     // correlate it with the Identifica sent.
                     Ret.IdentificaRet = resp.Header.Transaction.NMVSTrxId;
@@ -402,13 +396,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsSinglePack.G110VerifyRequest verifyReq = new v4_wsSinglePack.G110VerifyRequest();
                 v4_wsSinglePack.G110Request req = new v4_wsSinglePack.G110Request();
                 object header = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object body = v4_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var body = v4_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 req.Header = (v4_wsSinglePack.RequestHeaderData_Type)header;
-                req.Body = (v4_wsSinglePack.RequestData_Type)body;
-                verifyReq.G110Request = req;
+                req.Body = body;
                 v4_wsSinglePack.G110Response resp = null;
                 try
                 {
@@ -428,7 +420,7 @@ namespace MelveTro
                                     NumeroSerie,
                                     resp.Body.Pack.sn);
                     }
-                    catch (Exception GexLoop) { MainMod.WriteEventLog(GexLoop, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
+                    catch (Exception exLog) { MainMod.WriteEventLog(exLog, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
                     Ret.IdentificaRet = resp.Header.Transaction.NMVSTrxId;
                     Ret.RetCode = resp.Body.ReturnCode.code.ToString();
                     Ret.RetMsg = resp.Body.ReturnCode.desc;
@@ -447,13 +439,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsSinglePack.G110VerifyRequest verifyReq = new v5_wsSinglePack.G110VerifyRequest();
                 v5_wsSinglePack.G110Request req = new v5_wsSinglePack.G110Request();
                 object header = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object body = v5_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var body = v5_SetSinglePackVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 req.Header = (v5_wsSinglePack.RequestHeaderData_Type)header;
-                req.Body = (v5_wsSinglePack.RequestData_Type)body;
-                verifyReq.G110Request = req;
+                req.Body = body;
                 v5_wsSinglePack.G110Response resp = null;
                 try
                 {
@@ -473,7 +463,7 @@ namespace MelveTro
                                     NumeroSerie,
                                     resp.Body.Pack.sn);
                     }
-                    catch (Exception GexLoop) { MainMod.WriteEventLog(GexLoop, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
+                    catch (Exception exLog) { MainMod.WriteEventLog(exLog, StaticMembers.eventLogKey, "G110", "Process", EventLogEntryType.Warning); }
                     Ret.IdentificaRet = resp.Header.Transaction.NMVSTrxId;
                     Ret.RetCode = resp.Body.ReturnCode.code.ToString();
                     Ret.RetMsg = resp.Body.ReturnCode.desc;

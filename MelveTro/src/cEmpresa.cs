@@ -254,7 +254,6 @@ namespace MelveTro
         private void Empresa_DoWork(object sender, DoWorkEventArgs e)
         {
             var args = (WorkerArgs)e.Argument;
-            BackgroundWorker thisBw = (BackgroundWorker)sender;
 
             try
             {
@@ -358,7 +357,7 @@ namespace MelveTro
             sb.AppendLine("and DataValidade = @DataValidade ");
             cmd.CommandText = sb.ToString();
 
-            var dr = new OperationResult();
+            var pedido = new OperationResult();
 
             SqlDataReader drRegs = cmd.ExecuteReader();
 
@@ -376,12 +375,12 @@ namespace MelveTro
                 }
                 serialPacks.Add(drRegs["NumeroSerie"].ToString());
                 // An undo refers to the transaction it reverses: the Identifica of the original row.
-                dr.IdentificaRel = drRegs["IdentificaRelacionado"].ToString();
+                pedido.IdentificaRel = drRegs["IdentificaRelacionado"].ToString();
             }
             drRegs.Close();
             cmd.Dispose();
 
-            dr.Identifica = identifica;
+            pedido.Identifica = identifica;
 
             if (agrupado == 0)
             {
@@ -400,20 +399,20 @@ namespace MelveTro
                     sqlUpdGrp.AppendLine("Where (Identifica=@Identifica or IdentificaGrupo=@Identifica) ");
                     cmd = new SqlCommand();
                     cmd.Connection = connProc;
-                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.CommandText = sqlUpdGrp.ToString();
                     cmd.ExecuteNonQuery();
 
                     // Only the first serial read is sent, so this path expects one pack per
                     // Identifica.
-                    var result = ProcessSinglePack(this.TiraTracinhosGuid(dr.Identifica),
+                    var result = ProcessSinglePack(this.TiraTracinhosGuid(pedido.Identifica),
                         AccaoProcessar,
                         Produto,
                         TipoCodigo,
                         serialPacks[0],
                         Lote,
                         DataValidade,                    
-                        TiraTracinhosGuid(dr.IdentificaRel),
+                        TiraTracinhosGuid(pedido.IdentificaRel),
                         numeroNacional
                         );
 
@@ -431,7 +430,7 @@ namespace MelveTro
                     sqlUpdGrp.AppendLine("Where (Identifica=@Identifica or IdentificaGrupo=@Identifica) ");
                     cmd = new SqlCommand();
                     cmd.Connection = connProc;
-                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.Parameters.Add("@RetCodigo", SqlDbType.VarChar, 20).Value = result.RetCode;
                     cmd.Parameters.Add("@RetDescricao", SqlDbType.Text).Value = result.RetMsg;
                     cmd.Parameters.Add("@RetIdentifica", SqlDbType.VarChar, 40).Value = result.IdentificaRet;
@@ -470,7 +469,7 @@ namespace MelveTro
                     sqlUpdGrp.AppendLine("and IsNull(Ret_Estado,'')='' ");
                     cmd = new SqlCommand();
                     cmd.Connection = connProc;
-                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.Parameters.Add("@Envio_Acao", SqlDbType.VarChar, 5).Value = AccaoProcessar;
                     cmd.CommandText = sqlUpdGrp.ToString();
                     // The count returned here is what gates the send below.
@@ -480,16 +479,15 @@ namespace MelveTro
                     // never reaches the bulk call.
                     if (qtdUpd > 0 && serialPacks.Count > 0)
                     {
-                        var result = new OperationResult();
-                        result = ProcessBulkPack(
-                                this.TiraTracinhosGuid(dr.Identifica),
+                        var result = ProcessBulkPack(
+                                this.TiraTracinhosGuid(pedido.Identifica),
                                 AccaoProcessar,
                                 Produto,
                                 TipoCodigo,
                                 serialPacks,
                                 Lote,
                                 DataValidade,
-                                TiraTracinhosGuid(dr.IdentificaRel),
+                                TiraTracinhosGuid(pedido.IdentificaRel),
                                 numeroNacional
                                 );
 
@@ -543,7 +541,7 @@ namespace MelveTro
                         }
                         sqlUpdGrp.AppendLine("Where IdentificaGrupo=@Identifica ");
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                        cmd.Parameters.Add("@Identifica", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                         cmd.Parameters.Add("@RetCodigo", SqlDbType.VarChar, 20).Value = ret_code;
                         cmd.Parameters.Add("@RetDescricao", SqlDbType.Text).Value = ret_msg;
                         cmd.Parameters.Add("@RetIdentifica", SqlDbType.VarChar, 40).Value = result.IdentificaRet;
@@ -613,7 +611,7 @@ namespace MelveTro
                     cmd.Parameters.Add("@PackEstado", SqlDbType.VarChar, 20);
                     cmd.Parameters.Add("@PackRazao", SqlDbType.Text);
                     cmd.Parameters.Add("@PackReturnCode", SqlDbType.VarChar, 20);
-                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.Parameters.Add("@NumeroSerie", SqlDbType.VarChar, 20);
                     cmd.Parameters.Add("@RetDescricao", SqlDbType.Text);
                     cmd.CommandText = sbRes.ToString();
@@ -648,7 +646,7 @@ namespace MelveTro
                     sbRes.AppendLine(", Ret_DataSys=getDate()");
                     sbRes.AppendLine(" Where IdentificaGrupo=@IdGrupo and Web_Estado=3 ");
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.Parameters.Add("@RetCodigo", SqlDbType.VarChar, 20).Value = checkResult.RetCode;
                     cmd.Parameters.Add("@RetDescricao", SqlDbType.Text).Value = checkResult.RetMsg;
                     cmd.CommandText = sbRes.ToString();
@@ -678,7 +676,7 @@ namespace MelveTro
                     // No Web_Estado filter is used here, so every row of the group is closed with
                     // the same code, including rows set earlier in this pass.
                     sbRes.AppendLine(" Where IdentificaGrupo=@IdGrupo");
-                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = dr.Identifica;
+                    cmd.Parameters.Add("@IdGrupo", SqlDbType.VarChar, 40).Value = pedido.Identifica;
                     cmd.Parameters.Add("@RetCodigo", SqlDbType.VarChar, 20).Value = checkResult.RetCode;
                     cmd.Parameters.Add("@RetDescricao", SqlDbType.Text).Value = checkResult.RetMsg;
                     cmd.CommandText = sbRes.ToString();
@@ -703,9 +701,9 @@ namespace MelveTro
             // the HTTPS level for every service.
             b.Security.Mode = SecurityMode.Transport;
             b.Security.Transport.ClientCredentialType = HttpClientCredentialType.Certificate;
-            // 2147483647 is int.MaxValue. Message size and reader quotas are not limited, so large
-            // bulk answers are not rejected by WCF.
-            b.MaxReceivedMessageSize = 2147483647;
+            // Message size and reader quotas are not limited, so large bulk answers are not
+            // rejected by WCF.
+            b.MaxReceivedMessageSize = int.MaxValue;
             b.ReaderQuotas.MaxArrayLength = int.MaxValue;
             b.ReaderQuotas.MaxBytesPerRead = int.MaxValue;
             // Under Mono a WSHttpBinding always carries a TransactionFlowBindingElement whose channel
@@ -769,10 +767,8 @@ namespace MelveTro
         {
             OperationResult res = null;
 
-            Guid guidOperationId = Guid.NewGuid();
-            PingBulk(this.TiraTracinhosGuid(guidOperationId.ToString()));
+            PingBulk(this.TiraTracinhosGuid(Guid.NewGuid().ToString()));
 
-            res = null;
             // Dispatch is by exact, case-sensitive action code. An unknown code returns null.
             if (Accao.Equals("G115"))
             {
