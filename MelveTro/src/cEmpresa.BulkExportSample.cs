@@ -26,19 +26,16 @@ namespace MelveTro
             // default and no call is made.
             if (mMVOVersao == 3)
             {
-                v3_wsBulk.G145BulkExportRequest request = new v3_wsBulk.G145BulkExportRequest();
-
-                v3_wsBulk.RequestHeaderData_Type h;
+                v3_wsBulk.RequestHeaderData_Type header;
                 v3_wsBulk.RequestBulkData_Type body;
-                v3_wsBulk.G145Request b = new v3_wsBulk.G145Request();
+                v3_wsBulk.G145Request request = new v3_wsBulk.G145Request();
                 // The header and body are built outside the try. A failure here, such as a null
                 // TipoCodigo or NumeroSeries, or whatever CheckDataValidade throws on a bad date,
                 // reaches the caller as an exception instead of an "ex_Error" result.
-                h = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v3_wsBulk.RequestBulkData_Type)v3_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                b.Header = h;
-                b.Body = body;
-                request.G145Request = b;
+                header = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v3_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                request.Header = header;
+                request.Body = body;
                 v3_wsBulk.G145Response response = null;
                 try
                 {
@@ -46,7 +43,7 @@ namespace MelveTro
                     // SaveNotifications or a missing Header or ReturnCode in the response also
                     // ends up as "ex_Error". In that case IdentificaRet may already be set while
                     // RetCode and RetMsg describe the exception.
-                    response = v3_wsBulkClient.G145BulkExport(b);
+                    response = v3_wsBulkClient.G145BulkExport(request);
                     // Notifications are saved against the caller's Identifica before the result
                     // fields are filled. This keeps them stored even when the return code signals
                     // a failure.
@@ -71,20 +68,17 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsBulk.G145BulkExportRequest request = new v4_wsBulk.G145BulkExportRequest();
-
-                v4_wsBulk.RequestHeaderData_Type h;
+                v4_wsBulk.RequestHeaderData_Type header;
                 v4_wsBulk.RequestBulkData_Type body;
-                v4_wsBulk.G145Request b = new v4_wsBulk.G145Request();
-                h = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v4_wsBulk.RequestBulkData_Type)v4_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                b.Header = h;
-                b.Body = body;
-                request.G145Request = b;
+                v4_wsBulk.G145Request request = new v4_wsBulk.G145Request();
+                header = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v4_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = header;
+                request.Body = body;
                 v4_wsBulk.G145Response response = null;
                 try
                 {
-                    response = v4_wsBulkClient.G145BulkExport(b);
+                    response = v4_wsBulkClient.G145BulkExport(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -99,20 +93,17 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsBulk.G145BulkExportRequest request = new v5_wsBulk.G145BulkExportRequest();
-
-                v5_wsBulk.RequestHeaderData_Type h;
+                v5_wsBulk.RequestHeaderData_Type header;
                 v5_wsBulk.RequestBulkData_Type body;
-                v5_wsBulk.G145Request b = new v5_wsBulk.G145Request();
-                h = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v5_wsBulk.RequestBulkData_Type)v5_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                b.Header = h;
-                b.Body = body;
-                request.G145Request = b;
+                v5_wsBulk.G145Request request = new v5_wsBulk.G145Request();
+                header = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v5_SetBulkExportRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = header;
+                request.Body = body;
                 v5_wsBulk.G145Response response = null;
                 try
                 {
-                    response = v5_wsBulkClient.G145BulkExport(b);
+                    response = v5_wsBulkClient.G145BulkExport(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -153,7 +144,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v3_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v3_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v3_wsBulk.ProductIdentifier_Type ProductCode = new v3_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -182,12 +173,12 @@ namespace MelveTro
             Product.ProductCode = ProductCode;
             Product.Batch = Batch;
 
-            v3_wsBulk.RequestBulkData_Type b = new v3_wsBulk.RequestBulkData_Type();
+            v3_wsBulk.RequestBulkData_Type body = new v3_wsBulk.RequestBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
-            return b;
+            return body;
         }
 
         /// <summary>
@@ -207,7 +198,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v4_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v4_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v4_wsBulk.ProductIdentifier_Type ProductCode = new v4_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -235,12 +226,12 @@ namespace MelveTro
                 Product.NHRN = NumeroNacional;
             }
 
-            v4_wsBulk.RequestBulkData_Type b = new v4_wsBulk.RequestBulkData_Type();
+            v4_wsBulk.RequestBulkData_Type body = new v4_wsBulk.RequestBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
-            return b;
+            return body;
         }
 
 
@@ -262,7 +253,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v5_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v5_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v5_wsBulk.ProductIdentifier_Type ProductCode = new v5_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -287,12 +278,12 @@ namespace MelveTro
                 Product.NHRN = NumeroNacional;
             }
 
-            v5_wsBulk.RequestBulkData_Type b = new v5_wsBulk.RequestBulkData_Type();
+            v5_wsBulk.RequestBulkData_Type body = new v5_wsBulk.RequestBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
-            return b;
+            return body;
         }
 
 
@@ -311,22 +302,19 @@ namespace MelveTro
             result.Identifica = Identifica;
             if (mMVOVersao == 3)
             {
-                v3_wsBulk.G147BulkUndoExportRequest request = new v3_wsBulk.G147BulkUndoExportRequest();
-
-                v3_wsBulk.RequestHeaderData_Type h;
+                v3_wsBulk.RequestHeaderData_Type header;
                 v3_wsBulk.RequestUndoBulkData_Type body;
-                v3_wsBulk.G147Request b = new v3_wsBulk.G147Request();
-                h = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v3_wsBulk.RequestUndoBulkData_Type)v3_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
-                b.Header = h;
-                b.Body = body;
-                request.G147Request = b;
+                v3_wsBulk.G147Request request = new v3_wsBulk.G147Request();
+                header = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v3_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
+                request.Header = header;
+                request.Body = body;
                 v3_wsBulk.G147Response response = null;
                 try
                 {
                     // Error handling matches G145. Header and body failures propagate, while
                     // failures during the call and while reading the response become "ex_Error".
-                    response = v3_wsBulkClient.G147BulkUndoExport(b);
+                    response = v3_wsBulkClient.G147BulkUndoExport(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -341,20 +329,17 @@ namespace MelveTro
             }
 			else if (mMVOVersao == 4)
 			{
-				v4_wsBulk.G147BulkUndoExportRequest request = new v4_wsBulk.G147BulkUndoExportRequest();
-
-				v4_wsBulk.RequestHeaderData_Type h;
+				v4_wsBulk.RequestHeaderData_Type header;
 				v4_wsBulk.RequestUndoBulkData_Type body;
-				v4_wsBulk.G147Request b = new v4_wsBulk.G147Request();
-				h = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-				body = (v4_wsBulk.RequestUndoBulkData_Type)v4_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
-				b.Header = h;
-				b.Body = body;
-				request.G147Request = b;
+				v4_wsBulk.G147Request request = new v4_wsBulk.G147Request();
+				header = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+				body = v4_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				request.Header = header;
+				request.Body = body;
 				v4_wsBulk.G147Response response = null;
 				try
 				{
-					response = v4_wsBulkClient.G147BulkUndoExport(b);
+					response = v4_wsBulkClient.G147BulkUndoExport(request);
 					SaveNotifications(response.Header, Identifica);
 					result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
 					result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -369,20 +354,17 @@ namespace MelveTro
 			}
 			else if (mMVOVersao == 5)
 			{
-				v5_wsBulk.G147BulkUndoExportRequest request = new v5_wsBulk.G147BulkUndoExportRequest();
-
-				v5_wsBulk.RequestHeaderData_Type h;
+				v5_wsBulk.RequestHeaderData_Type header;
 				v5_wsBulk.RequestUndoBulkData_Type body;
-				v5_wsBulk.G147Request b = new v5_wsBulk.G147Request();
-				h = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-				body = (v5_wsBulk.RequestUndoBulkData_Type)v5_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
-				b.Header = h;
-				b.Body = body;
-				request.G147Request = b;
+				v5_wsBulk.G147Request request = new v5_wsBulk.G147Request();
+				header = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+				body = v5_SetBulkExportUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				request.Header = header;
+				request.Body = body;
 				v5_wsBulk.G147Response response = null;
 				try
 				{
-					response = v5_wsBulkClient.G147BulkUndoExport(b);
+					response = v5_wsBulkClient.G147BulkUndoExport(request);
 					SaveNotifications(response.Header, Identifica);
 					result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
 					result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -418,7 +400,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v3_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v3_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v3_wsBulk.ProductIdentifier_Type ProductCode = new v3_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -439,16 +421,16 @@ namespace MelveTro
             Product.ProductCode = ProductCode;
             Product.Batch = Batch;
 
-            v3_wsBulk.RequestUndoBulkData_Type b = new v3_wsBulk.RequestUndoBulkData_Type();
+            v3_wsBulk.RequestUndoBulkData_Type body = new v3_wsBulk.RequestUndoBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
             // RefClientTrxId carries the caller's reference to the transaction being undone. It is
             // copied as given, without any check that it is non-empty.
-            b.RefClientTrxId = RefIdentifica;
+            body.RefClientTrxId = RefIdentifica;
 
-            return b;
+            return body;
         }
 
 
@@ -469,7 +451,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v4_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v4_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v4_wsBulk.ProductIdentifier_Type ProductCode = new v4_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -495,14 +477,14 @@ namespace MelveTro
             {
                 Product.NHRN = NumeroNacional;
             }
-            v4_wsBulk.RequestUndoBulkData_Type b = new v4_wsBulk.RequestUndoBulkData_Type();
+            v4_wsBulk.RequestUndoBulkData_Type body = new v4_wsBulk.RequestUndoBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
-            b.RefClientTrxId = RefIdentifica;
+            body.RefClientTrxId = RefIdentifica;
 
-            return b;
+            return body;
         }
 
         /// <summary>
@@ -523,7 +505,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v5_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v5_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v5_wsBulk.ProductIdentifier_Type ProductCode = new v5_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -547,14 +529,14 @@ namespace MelveTro
             {
                 Product.NHRN = NumeroNacional;
             }
-            v5_wsBulk.RequestUndoBulkData_Type b = new v5_wsBulk.RequestUndoBulkData_Type();
+            v5_wsBulk.RequestUndoBulkData_Type body = new v5_wsBulk.RequestUndoBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
+            body.Packs = packArray;
+            body.Product = Product;
 
-            b.RefClientTrxId = RefIdentifica;
+            body.RefClientTrxId = RefIdentifica;
 
-            return b;
+            return body;
         }
 
 
@@ -572,20 +554,17 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                v3_wsBulk.G155BulkSampleRequest request = new v3_wsBulk.G155BulkSampleRequest();
-
-                v3_wsBulk.RequestHeaderData_Type h;
+                v3_wsBulk.RequestHeaderData_Type header;
                 v3_wsBulk.RequestBulkData_Type body;
-                v3_wsBulk.G155Request b = new v3_wsBulk.G155Request();
-                h = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v3_wsBulk.RequestBulkData_Type)v3_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                b.Header = h;
-                b.Body = body;
-                request.G155Request = b;
+                v3_wsBulk.G155Request request = new v3_wsBulk.G155Request();
+                header = (v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v3_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                request.Header = header;
+                request.Body = body;
                 v3_wsBulk.G155Response response = null;
                 try
                 {
-                    response = v3_wsBulkClient.G155BulkSample(b);
+                    response = v3_wsBulkClient.G155BulkSample(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -600,20 +579,17 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsBulk.G155BulkSampleRequest request = new v4_wsBulk.G155BulkSampleRequest();
-
-                v4_wsBulk.RequestHeaderData_Type h;
+                v4_wsBulk.RequestHeaderData_Type header;
                 v4_wsBulk.RequestBulkData_Type body;
-                v4_wsBulk.G155Request b = new v4_wsBulk.G155Request();
-                h = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v4_wsBulk.RequestBulkData_Type)v4_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                b.Header = h;
-                b.Body = body;
-                request.G155Request = b;
+                v4_wsBulk.G155Request request = new v4_wsBulk.G155Request();
+                header = (v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v4_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = header;
+                request.Body = body;
                 v4_wsBulk.G155Response response = null;
                 try
                 {
-                    response = v4_wsBulkClient.G155BulkSample(b);
+                    response = v4_wsBulkClient.G155BulkSample(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -628,22 +604,19 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsBulk.G155BulkSampleRequest request = new v5_wsBulk.G155BulkSampleRequest();
-
-                v5_wsBulk.RequestHeaderData_Type h;
+                v5_wsBulk.RequestHeaderData_Type header;
                 v5_wsBulk.RequestBulkData_Type body;
-                v5_wsBulk.G155Request b = new v5_wsBulk.G155Request();
-                h = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                body = (v5_wsBulk.RequestBulkData_Type)v5_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                b.Header = h;
-                b.Body = body;
-                request.G155Request = b;
+                v5_wsBulk.G155Request request = new v5_wsBulk.G155Request();
+                header = (v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                body = v5_SetBulkSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = header;
+                request.Body = body;
                 v5_wsBulk.G155Response response = null;
                 try
                 {
                     // Failures from this point on are reported as "ex_Error" instead of being
                     // thrown to the caller.
-                    response = v5_wsBulkClient.G155BulkSample(b);
+                    response = v5_wsBulkClient.G155BulkSample(request);
                     SaveNotifications(response.Header, Identifica);
                     result.IdentificaRet = response.Header.Transaction.NMVSTrxId;
                     result.RetCode = response.Body.ReturnCode.code.ToString();
@@ -680,7 +653,7 @@ namespace MelveTro
                 packs.Add(pkg);
             }
 
-            v3_wsBulk.RequestPack_Type[] Pack = packs.ToArray();
+            v3_wsBulk.RequestPack_Type[] packArray = packs.ToArray();
 
             v3_wsBulk.ProductIdentifier_Type ProductCode = new v3_wsBulk.ProductIdentifier_Type();
             ProductCode.Value = Produto;
@@ -703,11 +676,11 @@ namespace MelveTro
             Product.ProductCode = ProductCode;
             Product.Batch = Batch;
 
-            v3_wsBulk.RequestBulkData_Type b = new v3_wsBulk.RequestBulkData_Type();
+            v3_wsBulk.RequestBulkData_Type body = new v3_wsBulk.RequestBulkData_Type();
 
-            b.Packs = Pack;
-            b.Product = Product;
-            return b;
+            body.Packs = packArray;
+            body.Product = Product;
+            return body;
         }
 
 

@@ -29,20 +29,17 @@ namespace MelveTro
         {
 
             List<MelveTro.v4_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v4_wsBulk.RequestPack_Type>();
+            // One pack per entry, in list order. Duplicates are sent as given. An empty list
+            // gives an empty Packs array, and a null list throws.
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                // One pack per entry, in list order. Duplicates are sent as given. An empty list
-                // gives an empty Packs array, and a null list throws.
-                foreach (string NumeroSerie in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
-                    NovoPack.sn = NumeroSerie;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v4_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix73 = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix73.Value = Produto;
-            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix73;
+            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             // The comparison is exact and case-sensitive. Only "GTIN" picks GTIN; any other value,
             // including "gtin" or an empty string, falls back to PPN. A null value throws.
             if (TipoCodigo.Equals("GTIN"))
@@ -53,31 +50,25 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v4_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix74 = new MelveTro.v4_wsBulk.BaseBatch_Type();
-            _tmpPrefix74.Id = Lote;
+            MelveTro.v4_wsBulk.BaseBatch_Type Batch = new MelveTro.v4_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
             // The expiry date string goes through CheckDataValidade rather than straight into
             // ExpDate.
-            _tmpPrefix74.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v4_wsBulk.BaseBatch_Type Batch = _tmpPrefix74;
-            var _tmpPrefix75 = new MelveTro.v4_wsBulk.RequestProduct_Type();
-            _tmpPrefix75.ProductCode = ProductCode;
-            _tmpPrefix75.Batch = Batch;
-            MelveTro.v4_wsBulk.RequestProduct_Type Product = _tmpPrefix75;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v4_wsBulk.RequestProduct_Type Product = new MelveTro.v4_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            // A blank or whitespace-only value leaves NHRN unset so the field is omitted. A
+            // value with text is sent untrimmed. A null value throws here.
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                // A blank or whitespace-only value leaves NHRN unset so the field is omitted. A
-                // value with text is sent untrimmed. A null value throws here.
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix76 = new MelveTro.v4_wsBulk.RequestBulkData_Type();
-            _tmpPrefix76.Packs = Packs;
-            _tmpPrefix76.Product = Product;
-            MelveTro.v4_wsBulk.RequestBulkData_Type functionReturnValue = _tmpPrefix76;
-            return functionReturnValue;
+            MelveTro.v4_wsBulk.RequestBulkData_Type Body = new MelveTro.v4_wsBulk.RequestBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
+            return Body;
         }
 
 
@@ -88,18 +79,15 @@ namespace MelveTro
         private MelveTro.v5_wsBulk.RequestBulkData_Type v5_SetBulkDispenseRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string NumeroNacional)
         {
             List<MelveTro.v5_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v5_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                foreach (string NumeroSerie in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
-                    NovoPack.sn = NumeroSerie;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v5_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix77 = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix77.Value = Produto;
-            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix77;
+            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.GTIN;
@@ -108,29 +96,23 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix78 = new MelveTro.v5_wsBulk.BaseBatch_Type();
-            _tmpPrefix78.Id = Lote;
-            _tmpPrefix78.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v5_wsBulk.BaseBatch_Type Batch = _tmpPrefix78;
-            var _tmpPrefix79 = new MelveTro.v5_wsBulk.RequestProduct_Type();
-            _tmpPrefix79.ProductCode = ProductCode;
-            _tmpPrefix79.Batch = Batch;
-            MelveTro.v5_wsBulk.RequestProduct_Type Product = _tmpPrefix79;
+            MelveTro.v5_wsBulk.BaseBatch_Type Batch = new MelveTro.v5_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v5_wsBulk.RequestProduct_Type Product = new MelveTro.v5_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            // Whitespace-only means no NHRN. Other values are sent exactly as given, including
+            // any surrounding spaces.
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                // Whitespace-only means no NHRN. Other values are sent exactly as given, including
-                // any surrounding spaces.
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix80 = new MelveTro.v5_wsBulk.RequestBulkData_Type();
-            _tmpPrefix80.Packs = Packs;
-            _tmpPrefix80.Product = Product;
-            MelveTro.v5_wsBulk.RequestBulkData_Type functionReturnValue = _tmpPrefix80;
-            return functionReturnValue;
+            MelveTro.v5_wsBulk.RequestBulkData_Type Body = new MelveTro.v5_wsBulk.RequestBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
+            return Body;
         }
 
         /// <summary>
@@ -152,21 +134,17 @@ namespace MelveTro
             // result that has only Identifica set.
             if (mMVOVersao == 3)
             {
-                MelveTro.v3_wsBulk.G127BulkUndoDispenseRequest Request = new MelveTro.v3_wsBulk.G127BulkUndoDispenseRequest();
-                MelveTro.v3_wsBulk.G127Request Request2 = new MelveTro.v3_wsBulk.G127Request();
+                MelveTro.v3_wsBulk.G127Request request = new MelveTro.v3_wsBulk.G127Request();
                 // Every bulk call uses the "wsBulk" service name and the stored login, user and
                 // password. The empty last argument and false flag are the same for all versions.
-                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                request.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The v3 body has no NHRN field, so NumeroNacional is not passed on at this
                 // version.
-                Request2.Body = (MelveTro.v3_wsBulk.RequestUndoBulkData_Type)v3_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
-                Request.G127Request = Request2;
+                request.Body = v3_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
                 MelveTro.v3_wsBulk.G127Response Response = null;
                 try
                 {
-                    // The call takes the inner G127Request. The wrapper built above is not what is
-                    // sent.
-                    Response = v3_wsBulkClient.G127BulkUndoDispense(Request2);
+                    Response = v3_wsBulkClient.G127BulkUndoDispense(request);
                     // This runs before any result field is filled. If it throws, the response is
                     // already in hand but is still reported as "ex_Error" with no transaction id.
                     SaveNotifications(Response.Header, Identifica);
@@ -189,17 +167,15 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                MelveTro.v4_wsBulk.G127BulkUndoDispenseRequest Request = new MelveTro.v4_wsBulk.G127BulkUndoDispenseRequest();
-                MelveTro.v4_wsBulk.G127Request Request2 = new MelveTro.v4_wsBulk.G127Request();
-                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                MelveTro.v4_wsBulk.G127Request request = new MelveTro.v4_wsBulk.G127Request();
+                request.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // RefIdentifica becomes RefClientTrxId, which ties this undo to the earlier client
                 // transaction it reverses.
-                Request2.Body = (MelveTro.v4_wsBulk.RequestUndoBulkData_Type)this.v4_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
-                Request.G127Request = Request2;
+                request.Body = this.v4_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
                 MelveTro.v4_wsBulk.G127Response Response = null;
                 try
                 {
-                    Response = v4_wsBulkClient.G127BulkUndoDispense(Request2);
+                    Response = v4_wsBulkClient.G127BulkUndoDispense(request);
                     this.SaveNotifications(Response.Header, Identifica);
                     OpResult.IdentificaRet = Response.Header.Transaction.NMVSTrxId;
                     OpResult.RetCode = Response.Body.ReturnCode.code.ToString();
@@ -214,15 +190,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                MelveTro.v5_wsBulk.G127BulkUndoDispenseRequest Request = new MelveTro.v5_wsBulk.G127BulkUndoDispenseRequest();
-                MelveTro.v5_wsBulk.G127Request Request2 = new MelveTro.v5_wsBulk.G127Request();
-                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                Request2.Body = (MelveTro.v5_wsBulk.RequestUndoBulkData_Type)this.v5_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
-                Request.G127Request = Request2;
+                MelveTro.v5_wsBulk.G127Request request = new MelveTro.v5_wsBulk.G127Request();
+                request.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                request.Body = this.v5_SetBulkDispenseUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
                 MelveTro.v5_wsBulk.G127Response Response = null;
                 try
                 {
-                    Response = v5_wsBulkClient.G127BulkUndoDispense(Request2);
+                    Response = v5_wsBulkClient.G127BulkUndoDispense(request);
                     this.SaveNotifications(Response.Header, Identifica);
                     OpResult.IdentificaRet = Response.Header.Transaction.NMVSTrxId;
                     OpResult.RetCode = Response.Body.ReturnCode.code.ToString();
@@ -250,20 +224,17 @@ namespace MelveTro
         private MelveTro.v3_wsBulk.RequestUndoBulkData_Type v3_SetBulkDispenseUndoRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string RefIdentifica)
         {
             List<MelveTro.v3_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v3_wsBulk.RequestPack_Type>();
+            // Serials are copied one by one with no filtering, so an empty list still sends a
+            // body with no packs.
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                // Serials are copied one by one with no filtering, so an empty list still sends a
-                // body with no packs.
-                foreach (string NumeroSerie in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v3_wsBulk.RequestPack_Type();
-                    NovoPack.sn = NumeroSerie;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v3_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v3_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix81 = new MelveTro.v3_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix81.Value = Produto;
-            MelveTro.v3_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix81;
+            MelveTro.v3_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v3_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             // The v3 enum is CatalogProductScheme_Type, while v4 and v5 use
             // CatalogProductSchema_Type, so these branches cannot be shared across versions.
             if (TipoCodigo.Equals("GTIN"))
@@ -274,22 +245,19 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v3_wsBulk.CatalogProductScheme_Type.PPN;
             }
-            var _tmpPrefix82 = new MelveTro.v3_wsBulk.BaseBatch_Type();
-            _tmpPrefix82.Id = Lote;
-            _tmpPrefix82.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v3_wsBulk.BaseBatch_Type Batch = _tmpPrefix82;
-            var _tmpPrefix83 = new MelveTro.v3_wsBulk.RequestProduct_Type();
-            _tmpPrefix83.ProductCode = ProductCode;
-            _tmpPrefix83.Batch = Batch;
-            MelveTro.v3_wsBulk.RequestProduct_Type Product = _tmpPrefix83;
-            var _tmpPrefix84 = new MelveTro.v3_wsBulk.RequestUndoBulkData_Type();
-            _tmpPrefix84.Packs = Packs;
-            _tmpPrefix84.Product = Product;
+            MelveTro.v3_wsBulk.BaseBatch_Type Batch = new MelveTro.v3_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v3_wsBulk.RequestProduct_Type Product = new MelveTro.v3_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            MelveTro.v3_wsBulk.RequestUndoBulkData_Type Body = new MelveTro.v3_wsBulk.RequestUndoBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
             // This is the client transaction id of the request being undone, passed through
             // unchanged.
-            _tmpPrefix84.RefClientTrxId = RefIdentifica;
-            MelveTro.v3_wsBulk.RequestUndoBulkData_Type functionReturnValue = _tmpPrefix84;
-            return functionReturnValue;
+            Body.RefClientTrxId = RefIdentifica;
+            return Body;
         }
 
         /// <summary>
@@ -299,18 +267,15 @@ namespace MelveTro
         private MelveTro.v4_wsBulk.RequestUndoBulkData_Type v4_SetBulkDispenseUndoRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string RefIdentifica, string NumeroNacional)
         {
             List<MelveTro.v4_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v4_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                foreach (string NumeroSerie in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
-                    NovoPack.sn = NumeroSerie;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v4_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix85 = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix85.Value = Produto;
-            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix85;
+            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
                 ProductCode.scheme = MelveTro.v4_wsBulk.CatalogProductSchema_Type.GTIN;
@@ -319,30 +284,24 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v4_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix86 = new MelveTro.v4_wsBulk.BaseBatch_Type();
-            _tmpPrefix86.Id = Lote;
-            _tmpPrefix86.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v4_wsBulk.BaseBatch_Type Batch = _tmpPrefix86;
-            var _tmpPrefix87 = new MelveTro.v4_wsBulk.RequestProduct_Type();
-            _tmpPrefix87.ProductCode = ProductCode;
-            _tmpPrefix87.Batch = Batch;
-            MelveTro.v4_wsBulk.RequestProduct_Type Product = _tmpPrefix87;
+            MelveTro.v4_wsBulk.BaseBatch_Type Batch = new MelveTro.v4_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v4_wsBulk.RequestProduct_Type Product = new MelveTro.v4_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            // NHRN is set only when the value has non-blank text. Null is not tolerated.
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                // NHRN is set only when the value has non-blank text. Null is not tolerated.
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix88 = new MelveTro.v4_wsBulk.RequestUndoBulkData_Type();
-            _tmpPrefix88.Packs = Packs;
-            _tmpPrefix88.Product = Product;
+            MelveTro.v4_wsBulk.RequestUndoBulkData_Type Body = new MelveTro.v4_wsBulk.RequestUndoBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
             // Same link to the earlier transaction as in v3, passed through unchanged.
-            _tmpPrefix88.RefClientTrxId = RefIdentifica;
-            MelveTro.v4_wsBulk.RequestUndoBulkData_Type functionReturnValue = _tmpPrefix88;
-            return functionReturnValue;
+            Body.RefClientTrxId = RefIdentifica;
+            return Body;
         }
 
 
@@ -352,18 +311,15 @@ namespace MelveTro
         private MelveTro.v5_wsBulk.RequestUndoBulkData_Type v5_SetBulkDispenseUndoRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string RefIdentifica, string NumeroNacional)
         {
             List<MelveTro.v5_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v5_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                foreach (string NumeroSerie in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
-                    NovoPack.sn = NumeroSerie;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v5_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix89 = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix89.Value = Produto;
-            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix89;
+            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.GTIN;
@@ -372,29 +328,23 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix90 = new MelveTro.v5_wsBulk.BaseBatch_Type();
-            _tmpPrefix90.Id = Lote;
-            _tmpPrefix90.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v5_wsBulk.BaseBatch_Type Batch = _tmpPrefix90;
-            var _tmpPrefix91 = new MelveTro.v5_wsBulk.RequestProduct_Type();
-            _tmpPrefix91.ProductCode = ProductCode;
-            _tmpPrefix91.Batch = Batch;
-            MelveTro.v5_wsBulk.RequestProduct_Type Product = _tmpPrefix91;
+            MelveTro.v5_wsBulk.BaseBatch_Type Batch = new MelveTro.v5_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v5_wsBulk.RequestProduct_Type Product = new MelveTro.v5_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix92 = new MelveTro.v5_wsBulk.RequestUndoBulkData_Type();
-            _tmpPrefix92.Packs = Packs;
-            _tmpPrefix92.Product = Product;
+            MelveTro.v5_wsBulk.RequestUndoBulkData_Type Body = new MelveTro.v5_wsBulk.RequestUndoBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
             // Same link to the earlier transaction as in v3 and v4, passed through unchanged.
-            _tmpPrefix92.RefClientTrxId = RefIdentifica;
-            MelveTro.v5_wsBulk.RequestUndoBulkData_Type functionReturnValue = _tmpPrefix92;
-            return functionReturnValue;
+            Body.RefClientTrxId = RefIdentifica;
+            return Body;
         }
 
         /// <summary>
@@ -413,17 +363,14 @@ namespace MelveTro
             // Identifica set and makes no remote call.
             if (mMVOVersao == 3)
             {
-                MelveTro.v3_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v3_wsBulk.G135BulkDestroyRequest();
-                MelveTro.v3_wsBulk.G135Request Request2 = new MelveTro.v3_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                MelveTro.v3_wsBulk.G135Request request = new MelveTro.v3_wsBulk.G135Request();
+                request.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // v3 destroy bodies carry no NHRN, so NumeroNacional is ignored for version 3.
-                Request2.Body = (MelveTro.v3_wsBulk.RequestBulkData_Type)v3_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                Request.G135Request = Request2;
+                request.Body = v3_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
                 MelveTro.v3_wsBulk.G135Response Response = null;
                 try
                 {
-                    // The inner G135Request is what goes to the client.
-                    Response = v3_wsBulkClient.G135BulkDestroy(Request2);
+                    Response = v3_wsBulkClient.G135BulkDestroy(request);
                     SaveNotifications(Response.Header, Identifica);
                     OpResult.IdentificaRet = Response.Header.Transaction.NMVSTrxId;
                     OpResult.RetCode = Response.Body.ReturnCode.code.ToString();
@@ -438,15 +385,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                MelveTro.v4_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v4_wsBulk.G135BulkDestroyRequest();
-                MelveTro.v4_wsBulk.G135Request Request2 = new MelveTro.v4_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                Request2.Body = (MelveTro.v4_wsBulk.RequestBulkData_Type)v4_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                Request.G135Request = Request2;
+                MelveTro.v4_wsBulk.G135Request request = new MelveTro.v4_wsBulk.G135Request();
+                request.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                request.Body = v4_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 MelveTro.v4_wsBulk.G135Response Response = null;
                 try
                 {
-                    Response = v4_wsBulkClient.G135BulkDestroy(Request2);
+                    Response = v4_wsBulkClient.G135BulkDestroy(request);
                     this.SaveNotifications(Response.Header, Identifica);
                     OpResult.IdentificaRet = Response.Header.Transaction.NMVSTrxId;
                     OpResult.RetCode = Response.Body.ReturnCode.code.ToString();
@@ -462,15 +407,13 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                MelveTro.v5_wsBulk.G135BulkDestroyRequest Request = new MelveTro.v5_wsBulk.G135BulkDestroyRequest();
-                MelveTro.v5_wsBulk.G135Request Request2 = new MelveTro.v5_wsBulk.G135Request();
-                Request2.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                Request2.Body = (MelveTro.v5_wsBulk.RequestBulkData_Type)v5_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                Request.G135Request = Request2;
+                MelveTro.v5_wsBulk.G135Request request = new MelveTro.v5_wsBulk.G135Request();
+                request.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
+                request.Body = v5_SetBulkDestroyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 MelveTro.v5_wsBulk.G135Response Response = null;
                 try
                 {
-                    Response = v5_wsBulkClient.G135BulkDestroy(Request2);
+                    Response = v5_wsBulkClient.G135BulkDestroy(request);
                     this.SaveNotifications(Response.Header, Identifica);
                     OpResult.IdentificaRet = Response.Header.Transaction.NMVSTrxId;
                     OpResult.RetCode = Response.Body.ReturnCode.code.ToString();
@@ -496,19 +439,16 @@ namespace MelveTro
         private MelveTro.v3_wsBulk.RequestBulkData_Type v3_SetBulkDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries)
         {
             List<MelveTro.v3_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v3_wsBulk.RequestPack_Type>();
+            // Serials are sent in input order with no de-duplication. A null list throws here.
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                // Serials are sent in input order with no de-duplication. A null list throws here.
-                foreach (string RequestPack in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v3_wsBulk.RequestPack_Type();
-                    NovoPack.sn = RequestPack;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v3_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v3_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix93 = new MelveTro.v3_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix93.Value = Produto;
-            MelveTro.v3_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix93;
+            MelveTro.v3_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v3_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             // Exact "GTIN" only; anything else is sent as PPN.
             if (TipoCodigo.Equals("GTIN"))
             {
@@ -518,19 +458,16 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v3_wsBulk.CatalogProductScheme_Type.PPN;
             }
-            var _tmpPrefix94 = new MelveTro.v3_wsBulk.BaseBatch_Type();
-            _tmpPrefix94.Id = Lote;
-            _tmpPrefix94.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v3_wsBulk.BaseBatch_Type Batch = _tmpPrefix94;
-            var _tmpPrefix95 = new MelveTro.v3_wsBulk.RequestProduct_Type();
-            _tmpPrefix95.ProductCode = ProductCode;
-            _tmpPrefix95.Batch = Batch;
-            MelveTro.v3_wsBulk.RequestProduct_Type Product = _tmpPrefix95;
-            var _tmpPrefix96 = new MelveTro.v3_wsBulk.RequestBulkData_Type();
-            _tmpPrefix96.Packs = Packs;
-            _tmpPrefix96.Product = Product;
-            MelveTro.v3_wsBulk.RequestBulkData_Type functionReturnValue = _tmpPrefix96;
-            return functionReturnValue;
+            MelveTro.v3_wsBulk.BaseBatch_Type Batch = new MelveTro.v3_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v3_wsBulk.RequestProduct_Type Product = new MelveTro.v3_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            MelveTro.v3_wsBulk.RequestBulkData_Type Body = new MelveTro.v3_wsBulk.RequestBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
+            return Body;
         }
 
         /// <summary>
@@ -539,18 +476,15 @@ namespace MelveTro
         private MelveTro.v4_wsBulk.RequestBulkData_Type v4_SetBulkDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string NumeroNacional)
         {
             List<MelveTro.v4_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v4_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                foreach (string RequestPack in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
-                    NovoPack.sn = RequestPack;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v4_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v4_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix97 = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix97.Value = Produto;
-            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix97;
+            MelveTro.v4_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v4_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
                 ProductCode.scheme = MelveTro.v4_wsBulk.CatalogProductSchema_Type.GTIN;
@@ -559,29 +493,23 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v4_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix98 = new MelveTro.v4_wsBulk.BaseBatch_Type();
-            _tmpPrefix98.Id = Lote;
-            _tmpPrefix98.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v4_wsBulk.BaseBatch_Type Batch = _tmpPrefix98;
-            var _tmpPrefix99 = new MelveTro.v4_wsBulk.RequestProduct_Type();
-            _tmpPrefix99.ProductCode = ProductCode;
-            _tmpPrefix99.Batch = Batch;
-            MelveTro.v4_wsBulk.RequestProduct_Type Product = _tmpPrefix99;
+            MelveTro.v4_wsBulk.BaseBatch_Type Batch = new MelveTro.v4_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v4_wsBulk.RequestProduct_Type Product = new MelveTro.v4_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            // NHRN is optional. A blank value leaves it out rather than sending an empty
+            // element.
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                // NHRN is optional. A blank value leaves it out rather than sending an empty
-                // element.
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix100 = new MelveTro.v4_wsBulk.RequestBulkData_Type();
-            _tmpPrefix100.Packs = Packs;
-            _tmpPrefix100.Product = Product;
-            MelveTro.v4_wsBulk.RequestBulkData_Type functionReturnValue = _tmpPrefix100;
-            return functionReturnValue;
+            MelveTro.v4_wsBulk.RequestBulkData_Type Body = new MelveTro.v4_wsBulk.RequestBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
+            return Body;
         }
 
         /// <summary>
@@ -590,18 +518,15 @@ namespace MelveTro
         private MelveTro.v5_wsBulk.RequestBulkData_Type v5_SetBulkDestroyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string NumeroNacional)
         {
             List<MelveTro.v5_wsBulk.RequestPack_Type> RequestPacks = new List<MelveTro.v5_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                foreach (string RequestPack in NumeroSeries)
-                {
-                    var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
-                    NovoPack.sn = RequestPack;
-                    RequestPacks.Add(NovoPack);
-                }
+                var NovoPack = new MelveTro.v5_wsBulk.RequestPack_Type();
+                NovoPack.sn = NumeroSerie;
+                RequestPacks.Add(NovoPack);
             }
             MelveTro.v5_wsBulk.RequestPack_Type[] Packs = RequestPacks.ToArray();
-            var _tmpPrefix101 = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
-            _tmpPrefix101.Value = Produto;
-            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = _tmpPrefix101;
+            MelveTro.v5_wsBulk.ProductIdentifier_Type ProductCode = new MelveTro.v5_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.GTIN;
@@ -610,27 +535,21 @@ namespace MelveTro
             {
                 ProductCode.scheme = MelveTro.v5_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            var _tmpPrefix102 = new MelveTro.v5_wsBulk.BaseBatch_Type();
-            _tmpPrefix102.Id = Lote;
-            _tmpPrefix102.ExpDate = CheckDataValidade(DataValidade);
-            MelveTro.v5_wsBulk.BaseBatch_Type Batch = _tmpPrefix102;
-            var _tmpPrefix103 = new MelveTro.v5_wsBulk.RequestProduct_Type();
-            _tmpPrefix103.ProductCode = ProductCode;
-            _tmpPrefix103.Batch = Batch;
-            MelveTro.v5_wsBulk.RequestProduct_Type Product = _tmpPrefix103;
+            MelveTro.v5_wsBulk.BaseBatch_Type Batch = new MelveTro.v5_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            MelveTro.v5_wsBulk.RequestProduct_Type Product = new MelveTro.v5_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
+            if (NumeroNacional.Trim().Length > 0)
             {
-                var withBlock = Product;
-                if (NumeroNacional.Trim().Length > 0)
-                {
-                    withBlock.NHRN = NumeroNacional;
-                }
+                Product.NHRN = NumeroNacional;
             }
 
-            var _tmpPrefix104 = new MelveTro.v5_wsBulk.RequestBulkData_Type();
-            _tmpPrefix104.Packs = Packs;
-            _tmpPrefix104.Product = Product;
-            MelveTro.v5_wsBulk.RequestBulkData_Type functionReturnValue = _tmpPrefix104;
-            return functionReturnValue;
+            MelveTro.v5_wsBulk.RequestBulkData_Type Body = new MelveTro.v5_wsBulk.RequestBulkData_Type();
+            Body.Packs = Packs;
+            Body.Product = Product;
+            return Body;
         }
     }
 }

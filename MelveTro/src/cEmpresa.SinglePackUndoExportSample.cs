@@ -34,14 +34,12 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                var wsRequest = new MelveTro.v3_wsSinglePack.G141UndoExportRequest();
                 var appRequest = new MelveTro.v3_wsSinglePack.G141Request();
                 
-                // The header and body builders return loosely typed values. The casts below must
-                // name types from the same version namespace as the branch, or they throw
+                // The header builder returns a loosely typed value. The cast below must name a
+                // type from the same version namespace as the branch, or it throws
                 // InvalidCastException outside the try block.
                 object Request_Header;
-                object Request_Body;
 
                 // The header carries Identifica as this operation's client transaction id. The
                 // response echoes it as ClientTrxId, which the operation log records.
@@ -54,11 +52,10 @@ namespace MelveTro
                                                          "");
 
                 // Version 3 takes no national number, so NumeroNacional is ignored on this path.
-                Request_Body = v3_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
-                                                                     NumeroSerie, RefIdentifica);
+                var Request_Body = v3_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
+                                                                         NumeroSerie, RefIdentifica);
                 appRequest.Header = (MelveTro.v3_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v3_wsSinglePack.RequestUndoSingleData_Type)Request_Body;
-                wsRequest.G141Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v3_wsSinglePack.G141Response wsResponse = null;
 
@@ -137,11 +134,9 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                var wsRequest = new MelveTro.v4_wsSinglePack.G141UndoExportRequest();
                 var appRequest = new MelveTro.v4_wsSinglePack.G141Request();
 
                 object Request_Header;
-                object Request_Body;
 
                 Request_Header = v4_Header.SetHeaderRequest("wsSinglePack",
                                                          Identifica,
@@ -153,11 +148,10 @@ namespace MelveTro
 
                 // From version 4 on, the national number is passed through. The builder sends it
                 // only when it is not blank.
-                Request_Body = v4_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
-                                                                     NumeroSerie, RefIdentifica, NumeroNacional);
+                var Request_Body = v4_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
+                                                                         NumeroSerie, RefIdentifica, NumeroNacional);
                 appRequest.Header = (MelveTro.v4_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v4_wsSinglePack.RequestUndoSingleData_Type)Request_Body;
-                wsRequest.G141Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v4_wsSinglePack.G141Response wsResponse = null;
 
@@ -211,11 +205,9 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                var wsRequest = new MelveTro.v5_wsSinglePack.G141UndoExportRequest();
                 var appRequest = new MelveTro.v5_wsSinglePack.G141Request();
 
                 object Request_Header;
-                object Request_Body;
 
                 Request_Header = v5_Header.SetHeaderRequest("wsSinglePack",
                                                          Identifica,
@@ -226,11 +218,10 @@ namespace MelveTro
                                                          "");
 
                 // Same request shape as version 4; only the generated types differ.
-                Request_Body = v5_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
-                                                                     NumeroSerie, RefIdentifica, NumeroNacional);
+                var Request_Body = v5_SetSinglePackUndoExportRequestBody(Produto, TipoCodigo, Lote, DataValidade,
+                                                                         NumeroSerie, RefIdentifica, NumeroNacional);
                 appRequest.Header = (MelveTro.v5_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v5_wsSinglePack.RequestUndoSingleData_Type)Request_Body;
-                wsRequest.G141Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v5_wsSinglePack.G141Response wsResponse = null;
 
@@ -436,11 +427,9 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                var wsRequest = new MelveTro.v3_wsSinglePack.G150SampleRequest();
                 var appRequest = new MelveTro.v3_wsSinglePack.G150Request();
 
                 object Request_Header;
-                object Request_Body;
 
                 // The header builder takes the same arguments as in G141. Only the body type
                 // differs, RequestData_Type rather than the undo type.
@@ -452,10 +441,9 @@ namespace MelveTro
                                                          mMVOPassword,
                                                          "");
                 // Version 3 sends no national number.
-                Request_Body = v3_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var Request_Body = v3_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
                 appRequest.Header = (MelveTro.v3_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v3_wsSinglePack.RequestData_Type)Request_Body;
-                wsRequest.G150Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v3_wsSinglePack.G150Response wsResponse = null;
 
@@ -519,11 +507,9 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                var wsRequest = new MelveTro.v4_wsSinglePack.G150SampleRequest();
                 var appRequest = new MelveTro.v4_wsSinglePack.G150Request();
 
                 object Request_Header;
-                object Request_Body;
 
                 Request_Header = v4_Header.SetHeaderRequest("wsSinglePack",
                                                          Identifica,
@@ -533,10 +519,9 @@ namespace MelveTro
                                                          mMVOPassword,
                                                          "");
                 // Versions 4 and 5 pass the national number; it is omitted when blank.
-                Request_Body = v4_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var Request_Body = v4_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 appRequest.Header = (MelveTro.v4_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v4_wsSinglePack.RequestData_Type)Request_Body;
-                wsRequest.G150Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v4_wsSinglePack.G150Response wsResponse = null;
 
@@ -590,11 +575,9 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                var wsRequest = new MelveTro.v5_wsSinglePack.G150SampleRequest();
                 var appRequest = new MelveTro.v5_wsSinglePack.G150Request();
 
                 object Request_Header;
-                object Request_Body;
 
                 Request_Header = v5_Header.SetHeaderRequest("wsSinglePack",
                                                          Identifica,
@@ -603,10 +586,9 @@ namespace MelveTro
                                                          mMVOUserID,
                                                          mMVOPassword,
                                                          "");
-                Request_Body = v5_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var Request_Body = v5_SetSinglePackSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 appRequest.Header = (MelveTro.v5_wsSinglePack.RequestHeaderData_Type)Request_Header;
-                appRequest.Body = (MelveTro.v5_wsSinglePack.RequestData_Type)Request_Body;
-                wsRequest.G150Request = appRequest;
+                appRequest.Body = Request_Body;
 
                 MelveTro.v5_wsSinglePack.G150Response wsResponse = null;
 

@@ -32,7 +32,6 @@ namespace MelveTro
             // with only Identifica set, so RetCode and RetMsg are left at their defaults.
             if (this.mMVOVersao == 3)
             {
-                v3_wsSinglePack.G161UndoFreeSampleRequest v3_G161Request = new v3_wsSinglePack.G161UndoFreeSampleRequest();
                 v3_wsSinglePack.G161Request v3_UndoSingleRequest = new v3_wsSinglePack.G161Request();
                 Object requestHeader = v3_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -45,23 +44,20 @@ namespace MelveTro
                         );
                 // Body construction runs before the try block, so a null TipoCodigo or a failure
                 // in CheckDataValidade propagates to the caller instead of becoming "ex_Error".
-                Object requestBody = v3_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
+                var requestBody = v3_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
                 // The header comes back as Object and is cast to this version's header type; a
                 // header built for another version would throw InvalidCastException here, outside
                 // the try.
                 v3_UndoSingleRequest.Header = (v3_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v3_UndoSingleRequest.Body = (v3_wsSinglePack.RequestUndoSingleData_Type)requestBody;
-                v3_G161Request.G161Request = v3_UndoSingleRequest;
+                v3_UndoSingleRequest.Body = requestBody;
 
-                v3_wsSinglePack.G161Response v3_InspectSingleResponse = null;
+                v3_wsSinglePack.G161Response v3_G161Response = null;
                 try
                 {
-                    // The unwrapped G161Request is what is sent; the outer wrapper assembled above
-                    // is not passed to the client.
-                    v3_InspectSingleResponse = this.v3_wsSinglePackClient.G161UndoFreeSample(v3_UndoSingleRequest);
+                    v3_G161Response = this.v3_wsSinglePackClient.G161UndoFreeSample(v3_UndoSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v3_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v3_G161Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
@@ -70,19 +66,19 @@ namespace MelveTro
                         // Pack throws while the arguments are evaluated. The catch below turns
                         // that into an event-log warning, and the result is still filled.
                         WriteOpLog("G161", Identifica,
-                                    v3_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v3_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v3_G161Response.Header.Transaction.ClientTrxId,
+                                    v3_G161Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v3_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v3_G161Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified),
+                                        v3_G161Response.Body.Product.Batch.ExpDate,
+                                        v3_G161Response.Body.Product.Batch.ExpDateNMVS,
+                                        v3_G161Response.Body.Product.Batch.ExpDateNMVSSpecified),
                                     Lote,
-                                    v3_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v3_G161Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v3_InspectSingleResponse.Body.Pack.sn
+                                    v3_G161Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v3_WriteEx)
@@ -93,18 +89,18 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v3_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v3_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v3_InspectSingleResponse.Body.ReturnCode.desc;
+                    Result.IdentificaRet = v3_G161Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v3_G161Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v3_G161Response.Body.ReturnCode.desc;
                     // RetOk depends only on the main return code; the message and pack state do
                     // not affect it.
-                    Result.RetOk = SinglePack_CheckReturnOK(v3_InspectSingleResponse.Body.ReturnCode.code);
+                    Result.RetOk = SinglePack_CheckReturnOK(v3_G161Response.Body.ReturnCode.code);
                     // With no Pack in the response, RetReason and RetState keep their default
                     // values.
-                    if (v3_InspectSingleResponse.Body.Pack != null)
+                    if (v3_G161Response.Body.Pack != null)
                     {
-                        Result.RetReason = v3_CatalogStateArr_IsNulo(v3_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v3_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v3_CatalogStateArr_IsNulo(v3_G161Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v3_G161Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
@@ -117,7 +113,6 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 4)
             {
-                v4_wsSinglePack.G161UndoFreeSampleRequest v5_G161Request = new v4_wsSinglePack.G161UndoFreeSampleRequest();
                 v4_wsSinglePack.G161Request v4_UndoSingleRequest = new v4_wsSinglePack.G161Request();
                 Object requestHeader = v4_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -130,37 +125,36 @@ namespace MelveTro
                         );
                 // From version 4 on, the body also takes the national number (NHRN). Version 3 has
                 // no such field, so NumeroNacional is ignored there.
-                Object requestBody = v4_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var requestBody = v4_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
                 v4_UndoSingleRequest.Header = (v4_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v4_UndoSingleRequest.Body = (v4_wsSinglePack.RequestUndoSingleData_Type)requestBody;
-                v5_G161Request.G161Request = v4_UndoSingleRequest;
+                v4_UndoSingleRequest.Body = requestBody;
 
-                v4_wsSinglePack.G161Response v4_InspectSingleResponse = null;
+                v4_wsSinglePack.G161Response v4_G161Response = null;
                 try
                 {
-                    v4_InspectSingleResponse = this.v4_wsSinglePackClient.G161UndoFreeSample(v4_UndoSingleRequest);
+                    v4_G161Response = this.v4_wsSinglePackClient.G161UndoFreeSample(v4_UndoSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v4_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v4_G161Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
                     {
                         WriteOpLog("G161", Identifica,
-                                    v4_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v4_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v4_G161Response.Header.Transaction.ClientTrxId,
+                                    v4_G161Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v4_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v4_G161Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified
+                                        v4_G161Response.Body.Product.Batch.ExpDate,
+                                        v4_G161Response.Body.Product.Batch.ExpDateNMVS,
+                                        v4_G161Response.Body.Product.Batch.ExpDateNMVSSpecified
                                     ),
                                     Lote,
-                                    v4_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v4_G161Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v4_InspectSingleResponse.Body.Pack.sn
+                                    v4_G161Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v4_WriteEx)
@@ -169,14 +163,14 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v4_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v4_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v4_InspectSingleResponse.Body.ReturnCode.desc;
-                    Result.RetOk = SinglePack_CheckReturnOK(v4_InspectSingleResponse.Body.ReturnCode.code);
-                    if (v4_InspectSingleResponse.Body.Pack != null)
+                    Result.IdentificaRet = v4_G161Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v4_G161Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v4_G161Response.Body.ReturnCode.desc;
+                    Result.RetOk = SinglePack_CheckReturnOK(v4_G161Response.Body.ReturnCode.code);
+                    if (v4_G161Response.Body.Pack != null)
                     {
-                        Result.RetReason = v4_CatalogStateArr_IsNulo(v4_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v4_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v4_CatalogStateArr_IsNulo(v4_G161Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v4_G161Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
@@ -187,7 +181,6 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                v5_wsSinglePack.G161UndoFreeSampleRequest v5_G161Request = new v5_wsSinglePack.G161UndoFreeSampleRequest();
                 v5_wsSinglePack.G161Request v5_UndoSingleRequest = new v5_wsSinglePack.G161Request();
                 Object requestHeader = v5_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -198,37 +191,36 @@ namespace MelveTro
                         , this.mMVOPassword
                         , ""
                         );
-                Object requestBody = v5_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var requestBody = v5_SetSinglePackUndoFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
                 v5_UndoSingleRequest.Header = (v5_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v5_UndoSingleRequest.Body = (v5_wsSinglePack.RequestUndoSingleData_Type)requestBody;
-                v5_G161Request.G161Request = v5_UndoSingleRequest;
+                v5_UndoSingleRequest.Body = requestBody;
 
-                v5_wsSinglePack.G161Response v5_InspectSingleResponse = null;
+                v5_wsSinglePack.G161Response v5_G161Response = null;
                 try
                 {
-                    v5_InspectSingleResponse = this.v5_wsSinglePackClient.G161UndoFreeSample(v5_UndoSingleRequest);
+                    v5_G161Response = this.v5_wsSinglePackClient.G161UndoFreeSample(v5_UndoSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v5_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v5_G161Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
                     {
                         WriteOpLog("G161", Identifica,
-                                    v5_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v5_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v5_G161Response.Header.Transaction.ClientTrxId,
+                                    v5_G161Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v5_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v5_G161Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified
+                                        v5_G161Response.Body.Product.Batch.ExpDate,
+                                        v5_G161Response.Body.Product.Batch.ExpDateNMVS,
+                                        v5_G161Response.Body.Product.Batch.ExpDateNMVSSpecified
                                     ),
                                     Lote,
-                                    v5_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v5_G161Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v5_InspectSingleResponse.Body.Pack.sn
+                                    v5_G161Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v5_WriteEx)
@@ -237,25 +229,25 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v5_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v5_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v5_InspectSingleResponse.Body.ReturnCode.desc;
+                    Result.IdentificaRet = v5_G161Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v5_G161Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v5_G161Response.Body.ReturnCode.desc;
                     // Only version 5 returns a sub-code. It is merged into Result after RetCode
                     // and RetMsg are set, so AppendSubCode sees the main code first.
                     Result = AppendSubCode(
                                 Result,
-                                v5_InspectSingleResponse.Body.ReturnCode.sub_code,
-                                v5_InspectSingleResponse.Body.ReturnCode.sub_desc
+                                v5_G161Response.Body.ReturnCode.sub_code,
+                                v5_G161Response.Body.ReturnCode.sub_desc
                                 );
                     // The sub-code is not considered here; RetOk still depends only on the main
                     // code.
                     Result.RetOk = SinglePack_CheckReturnOK(
-                                    v5_InspectSingleResponse.Body.ReturnCode.code
+                                    v5_G161Response.Body.ReturnCode.code
                                     );
-                    if (v5_InspectSingleResponse.Body.Pack != null)
+                    if (v5_G161Response.Body.Pack != null)
                     {
-                        Result.RetReason = v5_CatalogStateArr_IsNulo(v5_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v5_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v5_CatalogStateArr_IsNulo(v5_G161Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v5_G161Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
@@ -434,7 +426,6 @@ namespace MelveTro
             // Versions other than 3, 4 and 5 return a result with only Identifica set.
             if (this.mMVOVersao == 3)
             {
-                v3_wsSinglePack.G170LockRequest v3_G170Request = new v3_wsSinglePack.G170LockRequest();
                 v3_wsSinglePack.G170Request v3_LockSingleRequest = new v3_wsSinglePack.G170Request();
                 Object requestHeader = v3_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -447,19 +438,17 @@ namespace MelveTro
                         );
                 // Built outside the try block, so input errors such as a null TipoCodigo propagate
                 // to the caller.
-                Object requestBody = v3_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var requestBody = v3_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
                 v3_LockSingleRequest.Header = (v3_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v3_LockSingleRequest.Body = (v3_wsSinglePack.RequestData_Type)requestBody;
-                v3_G170Request.G170Request = v3_LockSingleRequest;
+                v3_LockSingleRequest.Body = requestBody;
 
-                v3_wsSinglePack.G170Response v3_InspectSingleResponse = null;
+                v3_wsSinglePack.G170Response v3_G170Response = null;
                 try
                 {
-                    // The inner G170Request is sent; the outer wrapper is not used by the call.
-                    v3_InspectSingleResponse = this.v3_wsSinglePackClient.G170Lock(v3_LockSingleRequest);
+                    v3_G170Response = this.v3_wsSinglePackClient.G170Lock(v3_LockSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v3_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v3_G170Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
@@ -467,19 +456,19 @@ namespace MelveTro
                         // A null Product, Batch or Pack in the response throws while these
                         // arguments are built and ends up only as a warning below.
                         WriteOpLog("G170", Identifica,
-                                    v3_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v3_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v3_G170Response.Header.Transaction.ClientTrxId,
+                                    v3_G170Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v3_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v3_G170Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v3_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified),
+                                        v3_G170Response.Body.Product.Batch.ExpDate,
+                                        v3_G170Response.Body.Product.Batch.ExpDateNMVS,
+                                        v3_G170Response.Body.Product.Batch.ExpDateNMVSSpecified),
                                     Lote,
-                                    v3_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v3_G170Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v3_InspectSingleResponse.Body.Pack.sn
+                                    v3_G170Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v3_WriteEx)
@@ -488,14 +477,14 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v3_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v3_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v3_InspectSingleResponse.Body.ReturnCode.desc;
-                    Result.RetOk = SinglePack_CheckReturnOK(v3_InspectSingleResponse.Body.ReturnCode.code);
-                    if (v3_InspectSingleResponse.Body.Pack != null)
+                    Result.IdentificaRet = v3_G170Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v3_G170Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v3_G170Response.Body.ReturnCode.desc;
+                    Result.RetOk = SinglePack_CheckReturnOK(v3_G170Response.Body.ReturnCode.code);
+                    if (v3_G170Response.Body.Pack != null)
                     {
-                        Result.RetReason = v3_CatalogStateArr_IsNulo(v3_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v3_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v3_CatalogStateArr_IsNulo(v3_G170Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v3_G170Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
@@ -508,7 +497,6 @@ namespace MelveTro
             else if (this.mMVOVersao == 4)
             {
 
-                v4_wsSinglePack.G170LockRequest v4_G170Request = new v4_wsSinglePack.G170LockRequest();
                 v4_wsSinglePack.G170Request v4_LockSingleRequest = new v4_wsSinglePack.G170Request();
                 Object requestHeader = v4_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -520,36 +508,35 @@ namespace MelveTro
                         , ""
                         );
                 // Versions 4 and 5 pass NumeroNacional; version 3 has no NHRN field.
-                Object requestBody = v4_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var requestBody = v4_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 v4_LockSingleRequest.Header = (v4_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v4_LockSingleRequest.Body = (v4_wsSinglePack.RequestData_Type)requestBody;
-                v4_G170Request.G170Request = v4_LockSingleRequest;
+                v4_LockSingleRequest.Body = requestBody;
 
-                v4_wsSinglePack.G170Response v4_InspectSingleResponse = null;
+                v4_wsSinglePack.G170Response v4_G170Response = null;
                 try
                 {
-                    v4_InspectSingleResponse = this.v4_wsSinglePackClient.G170Lock(v4_LockSingleRequest);
+                    v4_G170Response = this.v4_wsSinglePackClient.G170Lock(v4_LockSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v4_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v4_G170Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
                     {
                         WriteOpLog("G170", Identifica,
-                                    v4_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v4_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v4_G170Response.Header.Transaction.ClientTrxId,
+                                    v4_G170Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v4_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v4_G170Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v4_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified),
+                                        v4_G170Response.Body.Product.Batch.ExpDate,
+                                        v4_G170Response.Body.Product.Batch.ExpDateNMVS,
+                                        v4_G170Response.Body.Product.Batch.ExpDateNMVSSpecified),
                                     Lote,
-                                    v4_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v4_G170Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v4_InspectSingleResponse.Body.Pack.sn
+                                    v4_G170Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v4_WriteEx)
@@ -558,14 +545,14 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v4_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v4_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v4_InspectSingleResponse.Body.ReturnCode.desc;
-                    Result.RetOk = SinglePack_CheckReturnOK(v4_InspectSingleResponse.Body.ReturnCode.code);
-                    if (v4_InspectSingleResponse.Body.Pack != null)
+                    Result.IdentificaRet = v4_G170Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v4_G170Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v4_G170Response.Body.ReturnCode.desc;
+                    Result.RetOk = SinglePack_CheckReturnOK(v4_G170Response.Body.ReturnCode.code);
+                    if (v4_G170Response.Body.Pack != null)
                     {
-                        Result.RetReason = v4_CatalogStateArr_IsNulo(v4_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v4_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v4_CatalogStateArr_IsNulo(v4_G170Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v4_G170Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
@@ -576,7 +563,6 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                v5_wsSinglePack.G170LockRequest v5_G170Request = new v5_wsSinglePack.G170LockRequest();
                 v5_wsSinglePack.G170Request v5_LockSingleRequest = new v5_wsSinglePack.G170Request();
                 Object requestHeader = v5_Header.SetHeaderRequest(
                         "wsSinglePack"
@@ -587,36 +573,35 @@ namespace MelveTro
                         , this.mMVOPassword
                         , ""
                         );
-                Object requestBody = v5_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var requestBody = v5_SetSinglePackLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
                 v5_LockSingleRequest.Header = (v5_wsSinglePack.RequestHeaderData_Type)requestHeader;
-                v5_LockSingleRequest.Body = (v5_wsSinglePack.RequestData_Type)requestBody;
-                v5_G170Request.G170Request = v5_LockSingleRequest;
+                v5_LockSingleRequest.Body = requestBody;
 
-                v5_wsSinglePack.G170Response v5_InspectSingleResponse = null;
+                v5_wsSinglePack.G170Response v5_G170Response = null;
                 try
                 {
-                    v5_InspectSingleResponse = this.v5_wsSinglePackClient.G170Lock(v5_LockSingleRequest);
+                    v5_G170Response = this.v5_wsSinglePackClient.G170Lock(v5_LockSingleRequest);
 
                     // Grava as notificações                                        
-                    SaveNotifications(v5_InspectSingleResponse.Header, Identifica);
+                    SaveNotifications(v5_G170Response.Header, Identifica);
 
                     // Grava o LOG de OPERAÇÕES
                     try
                     {
                         WriteOpLog("G170", Identifica,
-                                    v5_InspectSingleResponse.Header.Transaction.ClientTrxId,
-                                    v5_InspectSingleResponse.Header.Transaction.NMVSTrxId,
+                                    v5_G170Response.Header.Transaction.ClientTrxId,
+                                    v5_G170Response.Header.Transaction.NMVSTrxId,
                                     Produto,
-                                    v5_InspectSingleResponse.Body.Product.ProductCode.Value,
+                                    v5_G170Response.Body.Product.ProductCode.Value,
                                     DataValidade,
                                     string.Format("{0}|{1}|{2}",
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDate,
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDateNMVS,
-                                        v5_InspectSingleResponse.Body.Product.Batch.ExpDateNMVSSpecified),
+                                        v5_G170Response.Body.Product.Batch.ExpDate,
+                                        v5_G170Response.Body.Product.Batch.ExpDateNMVS,
+                                        v5_G170Response.Body.Product.Batch.ExpDateNMVSSpecified),
                                     Lote,
-                                    v5_InspectSingleResponse.Body.Product.Batch.Id,
+                                    v5_G170Response.Body.Product.Batch.Id,
                                     NumeroSerie,
-                                    v5_InspectSingleResponse.Body.Pack.sn
+                                    v5_G170Response.Body.Pack.sn
                                    );
                     }
                     catch (Exception v5_WriteEx)
@@ -625,24 +610,24 @@ namespace MelveTro
                     }
 
                     // Preenche o Resultado da Operação
-                    Result.IdentificaRet = v5_InspectSingleResponse.Header.Transaction.NMVSTrxId;
-                    Result.RetCode = v5_InspectSingleResponse.Body.ReturnCode.code.ToString();
-                    Result.RetMsg = v5_InspectSingleResponse.Body.ReturnCode.desc;
+                    Result.IdentificaRet = v5_G170Response.Header.Transaction.NMVSTrxId;
+                    Result.RetCode = v5_G170Response.Body.ReturnCode.code.ToString();
+                    Result.RetMsg = v5_G170Response.Body.ReturnCode.desc;
                     // The version 5 sub-code is added before RetOk is computed, and RetOk still
                     // depends only on the main code.
                     Result = AppendSubCode(
                                 Result,
-                                v5_InspectSingleResponse.Body.ReturnCode.sub_code,
-                                v5_InspectSingleResponse.Body.ReturnCode.sub_desc
+                                v5_G170Response.Body.ReturnCode.sub_code,
+                                v5_G170Response.Body.ReturnCode.sub_desc
                                 );
                     Result.RetOk = SinglePack_CheckReturnOK(
-                                    v5_InspectSingleResponse.Body.ReturnCode.code
+                                    v5_G170Response.Body.ReturnCode.code
                                     );
                     // With no Pack, RetReason and RetState are left unset.
-                    if (v5_InspectSingleResponse.Body.Pack != null)
+                    if (v5_G170Response.Body.Pack != null)
                     {
-                        Result.RetReason = v5_CatalogStateArr_IsNulo(v5_InspectSingleResponse.Body.Pack.Reason);
-                        Result.RetState = CyriVia.MainMod.String_IsNulo(v5_InspectSingleResponse.Body.Pack.state.ToString());
+                        Result.RetReason = v5_CatalogStateArr_IsNulo(v5_G170Response.Body.Pack.Reason);
+                        Result.RetState = CyriVia.MainMod.String_IsNulo(v5_G170Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)

@@ -11,7 +11,7 @@ namespace MelveTro
         //  SERVICOS  SINGLE PACK   Phf2 ........................................................      
         #region Phf2-IDL2-CAD_RET
 
-        public OperationResult G171(string Identifica, string Produto, string TipoCodigo, string Lote, string DataValidade,     //Identifica
+        public OperationResult G171(string Identifica, string Produto, string TipoCodigo, string Lote, string DataValidade,
                                       string NumeroSerie, string RefIdentifica, string NumeroNacional)
         {
             // The client is set up before the version check, so it runs even when the configured
@@ -20,17 +20,14 @@ namespace MelveTro
 
             // Only Identifica is filled in up front. If mMVOVersao is not 3, 4 or 5, no call is
             // made and this object comes back with nothing else set.
-            OperationResult sOperationResult = new OperationResult();
-            sOperationResult.Identifica = Identifica;
+            OperationResult result = new OperationResult();
+            result.Identifica = Identifica;
 
             // The three branches are parallel copies, one per interface version. The v3, v4 and v5
             // types cannot be mixed, so a change to one branch usually has to be repeated in the
             // other two.
             if (mMVOVersao == 3)
             {
-                // The undo-lock request wrapper is created and filled, but the client call below
-                // receives only the inner G171Request.
-                MelveTro.v3_wsSinglePack.G171UndoLockRequest v3_lG171UndoLockRequest = new MelveTro.v3_wsSinglePack.G171UndoLockRequest();
                 MelveTro.v3_wsSinglePack.G171Request v3_lG171Request = new MelveTro.v3_wsSinglePack.G171Request();
 
 
@@ -40,13 +37,12 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v3_lBody = v3_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
+                var v3_lBody = v3_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
 
-                // These casts must match the version branch, because SetHeaderRequest and the body
-                // builder return object.
+                // This cast must match the version branch, because SetHeaderRequest returns
+                // object.
                 v3_lG171Request.Header = (RequestHeaderData_Type)v3_lHeader;
-                v3_lG171Request.Body = (RequestUndoSingleData_Type)v3_lBody;
-                v3_lG171UndoLockRequest.G171Request = v3_lG171Request;
+                v3_lG171Request.Body = v3_lBody;
 
                 //  (3)
                 //  Executa
@@ -91,34 +87,33 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v3_lG171Response.Header.Transaction.NMVSTrxId;
+                    result.IdentificaRet = v3_lG171Response.Header.Transaction.NMVSTrxId;
                     // RetCode holds the numeric code as text. RetOk is worked out from the same
                     // code on its own, so the two must be read together.
-                    sOperationResult.RetCode = v3_lG171Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v3_lG171Response.Body.ReturnCode.desc;
+                    result.RetCode = v3_lG171Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v3_lG171Response.Body.ReturnCode.desc;
                     // On the exception path RetOk is never set, so it keeps its default value.
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v3_lG171Response.Body.ReturnCode.code);
+                    result.RetOk = SinglePack_CheckReturnOK(v3_lG171Response.Body.ReturnCode.code);
 
                     // Pack may be absent in the response. In that case RetReason and RetState are
                     // left unset rather than failing.
                     if (v3_lG171Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v3_CatalogStateArr_IsNulo(v3_lG171Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v3_lG171Response.Body.Pack.state.ToString());
+                        result.RetReason = v3_CatalogStateArr_IsNulo(v3_lG171Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v3_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
                     // "ex_Error" marks a local or transport exception, as opposed to a code
                     // returned by the service. RetMsg then carries the exception text.
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 4)
             {
                 // Same flow as v3. The v4 body additionally takes NumeroNacional.
-                MelveTro.v4_wsSinglePack.G171UndoLockRequest v4_lG171UndoLockRequest = new MelveTro.v4_wsSinglePack.G171UndoLockRequest();
                 MelveTro.v4_wsSinglePack.G171Request v4_lG171Request = new MelveTro.v4_wsSinglePack.G171Request();
 
 
@@ -128,13 +123,12 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v4_lBody = v4_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var v4_lBody = v4_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
-                // The casts use the v4 types. The bare type names in this file resolve to the v3
+                // The cast uses the v4 type. The bare type names in this file resolve to the v3
                 // namespace through the using directive.
                 v4_lG171Request.Header = (v4_wsSinglePack.RequestHeaderData_Type)v4_lHeader;
-                v4_lG171Request.Body = (v4_wsSinglePack.RequestUndoSingleData_Type)v4_lBody;
-                v4_lG171UndoLockRequest.G171Request = v4_lG171Request;
+                v4_lG171Request.Body = v4_lBody;
 
                 //  (3)
                 //  Executa
@@ -169,28 +163,27 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v4_lG171Response.Header.Transaction.NMVSTrxId;
-                    sOperationResult.RetCode = v4_lG171Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v4_lG171Response.Body.ReturnCode.desc;
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v4_lG171Response.Body.ReturnCode.code);
+                    result.IdentificaRet = v4_lG171Response.Header.Transaction.NMVSTrxId;
+                    result.RetCode = v4_lG171Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v4_lG171Response.Body.ReturnCode.desc;
+                    result.RetOk = SinglePack_CheckReturnOK(v4_lG171Response.Body.ReturnCode.code);
 
                     if (v4_lG171Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v4_CatalogStateArr_IsNulo(v4_lG171Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v4_lG171Response.Body.Pack.state.ToString());
+                        result.RetReason = v4_CatalogStateArr_IsNulo(v4_lG171Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v4_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 5)
             {
                 // Same flow as v4. The v5 response also carries a sub-code, which is merged in
                 // further down.
-                MelveTro.v5_wsSinglePack.G171UndoLockRequest v5_G171UndoLockRequest = new MelveTro.v5_wsSinglePack.G171UndoLockRequest();
                 MelveTro.v5_wsSinglePack.G171Request v5_lG171Request = new MelveTro.v5_wsSinglePack.G171Request();
 
 
@@ -200,11 +193,10 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v5_lBody = v5_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var v5_lBody = v5_SetSinglePackUndoLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
                 v5_lG171Request.Header = (v5_wsSinglePack.RequestHeaderData_Type)v5_lHeader;
-                v5_lG171Request.Body = (v5_wsSinglePack.RequestUndoSingleData_Type)v5_lBody;
-                v5_G171UndoLockRequest.G171Request = v5_lG171Request;
+                v5_lG171Request.Body = v5_lBody;
 
                 //  (3)
                 //  Executa
@@ -240,32 +232,32 @@ namespace MelveTro
 
                     //  (5)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v5_lG171Response.Header.Transaction.NMVSTrxId;
-                    sOperationResult.RetCode = v5_lG171Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v5_lG171Response.Body.ReturnCode.desc;
+                    result.IdentificaRet = v5_lG171Response.Header.Transaction.NMVSTrxId;
+                    result.RetCode = v5_lG171Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v5_lG171Response.Body.ReturnCode.desc;
 
                     // AppendSubCode returns the result object, which is assigned back here. It
                     // runs after RetCode and RetMsg are set so that it works on their final
                     // values.
-                    sOperationResult = this.AppendSubCode(sOperationResult, v5_lG171Response.Body.ReturnCode.sub_code, v5_lG171Response.Body.ReturnCode.sub_desc);
+                    result = this.AppendSubCode(result, v5_lG171Response.Body.ReturnCode.sub_code, v5_lG171Response.Body.ReturnCode.sub_desc);
 
                     // RetOk depends only on the main code, never on the sub-code.
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v5_lG171Response.Body.ReturnCode.code);
+                    result.RetOk = SinglePack_CheckReturnOK(v5_lG171Response.Body.ReturnCode.code);
 
                     if (v5_lG171Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v5_CatalogStateArr_IsNulo(v5_lG171Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v5_lG171Response.Body.Pack.state.ToString());
+                        result.RetReason = v5_CatalogStateArr_IsNulo(v5_lG171Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v5_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
 
-            return sOperationResult;
+            return result;
 
         }  //  G171
 
@@ -457,22 +449,19 @@ namespace MelveTro
         /// Reports a single pack as stolen. The flow, error handling and result mapping are the
         /// same as in G171, but there is no reference transaction.
         /// </summary>
-        public OperationResult G180(string Identifica, string Produto, string TipoCodigo, string Lote, string DataValidade,     //Identifica
+        public OperationResult G180(string Identifica, string Produto, string TipoCodigo, string Lote, string DataValidade,
                                     string NumeroSerie, string NumeroNacional)
         {
             // As in G171, this runs before the version check. An unmatched version returns a
             // result with only Identifica set.
             InitSinglePackClient();
 
-            OperationResult sOperationResult = new OperationResult();
-            sOperationResult.Identifica = Identifica;
+            OperationResult result = new OperationResult();
+            result.Identifica = Identifica;
 
 
             if (mMVOVersao == 3)
             {
-                // The stolen-request wrapper is filled, but only G180Request is passed to the
-                // client.
-                MelveTro.v3_wsSinglePack.G180StolenRequest v3_lG180StolenRequest = new MelveTro.v3_wsSinglePack.G180StolenRequest();
                 MelveTro.v3_wsSinglePack.G180Request v3_lG180Request = new MelveTro.v3_wsSinglePack.G180Request();
 
 
@@ -482,11 +471,10 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v3_lBody = v3_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var v3_lBody = v3_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
 
                 v3_lG180Request.Header = (RequestHeaderData_Type)v3_lHeader;
-                v3_lG180Request.Body = (RequestData_Type)v3_lBody;
-                v3_lG180StolenRequest.G180Request = v3_lG180Request;
+                v3_lG180Request.Body = v3_lBody;
 
                 //  (3)
                 //  Executa
@@ -525,27 +513,26 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v3_lG180Response.Header.Transaction.NMVSTrxId;
-                    sOperationResult.RetCode = v3_lG180Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v3_lG180Response.Body.ReturnCode.desc;
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v3_lG180Response.Body.ReturnCode.code);
+                    result.IdentificaRet = v3_lG180Response.Header.Transaction.NMVSTrxId;
+                    result.RetCode = v3_lG180Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v3_lG180Response.Body.ReturnCode.desc;
+                    result.RetOk = SinglePack_CheckReturnOK(v3_lG180Response.Body.ReturnCode.code);
 
                     // RetReason and RetState are filled only when the response carries a Pack.
                     if (v3_lG180Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v3_CatalogStateArr_IsNulo(v3_lG180Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v3_lG180Response.Body.Pack.state.ToString());
+                        result.RetReason = v3_CatalogStateArr_IsNulo(v3_lG180Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v3_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 4)
             {
-                MelveTro.v4_wsSinglePack.G180StolenRequest v4_lG180StolenRequest = new MelveTro.v4_wsSinglePack.G180StolenRequest();
                 MelveTro.v4_wsSinglePack.G180Request v4_lG180Request = new MelveTro.v4_wsSinglePack.G180Request();
 
 
@@ -555,11 +542,10 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v4_lBody = v4_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var v4_lBody = v4_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 v4_lG180Request.Header = (MelveTro.v4_wsSinglePack.RequestHeaderData_Type)v4_lHeader;
-                v4_lG180Request.Body = (MelveTro.v4_wsSinglePack.RequestData_Type)v4_lBody;
-                v4_lG180StolenRequest.G180Request = v4_lG180Request;
+                v4_lG180Request.Body = v4_lBody;
 
                 //  (3)
                 //  Executa
@@ -594,27 +580,26 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v4_lG180Response.Header.Transaction.NMVSTrxId;
-                    sOperationResult.RetCode = v4_lG180Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v4_lG180Response.Body.ReturnCode.desc;
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v4_lG180Response.Body.ReturnCode.code);
+                    result.IdentificaRet = v4_lG180Response.Header.Transaction.NMVSTrxId;
+                    result.RetCode = v4_lG180Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v4_lG180Response.Body.ReturnCode.desc;
+                    result.RetOk = SinglePack_CheckReturnOK(v4_lG180Response.Body.ReturnCode.code);
 
                     if (v4_lG180Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v4_CatalogStateArr_IsNulo(v4_lG180Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v4_lG180Response.Body.Pack.state.ToString());
+                        result.RetReason = v4_CatalogStateArr_IsNulo(v4_lG180Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v4_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 5)
             {
                 // The v5 branch differs from v4 only in the sub-code handling below.
-                MelveTro.v5_wsSinglePack.G180StolenRequest v5_lG180StolenRequest = new MelveTro.v5_wsSinglePack.G180StolenRequest();
                 MelveTro.v5_wsSinglePack.G180Request v5_lG180Request = new MelveTro.v5_wsSinglePack.G180Request();
 
 
@@ -624,11 +609,10 @@ namespace MelveTro
 
                 //  (2)
                 //  Prepara o corpo (body) que será integrado na mensagem SOAP
-                object v5_lBody = v5_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var v5_lBody = v5_SetSinglePackStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 v5_lG180Request.Header = (MelveTro.v5_wsSinglePack.RequestHeaderData_Type)v5_lHeader;
-                v5_lG180Request.Body = (MelveTro.v5_wsSinglePack.RequestData_Type)v5_lBody;
-                v5_lG180StolenRequest.G180Request = v5_lG180Request;
+                v5_lG180Request.Body = v5_lBody;
 
                 //  (3)
                 //  Executa
@@ -663,30 +647,30 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    sOperationResult.IdentificaRet = v5_lG180Response.Header.Transaction.NMVSTrxId;
-                    sOperationResult.RetCode = v5_lG180Response.Body.ReturnCode.code.ToString();
-                    sOperationResult.RetMsg = v5_lG180Response.Body.ReturnCode.desc;
+                    result.IdentificaRet = v5_lG180Response.Header.Transaction.NMVSTrxId;
+                    result.RetCode = v5_lG180Response.Body.ReturnCode.code.ToString();
+                    result.RetMsg = v5_lG180Response.Body.ReturnCode.desc;
 
                     // The sub-code is merged after RetCode and RetMsg are set, and before RetOk,
                     // which uses only the main code.
-                    sOperationResult = this.AppendSubCode(sOperationResult, v5_lG180Response.Body.ReturnCode.sub_code, v5_lG180Response.Body.ReturnCode.sub_desc);
+                    result = this.AppendSubCode(result, v5_lG180Response.Body.ReturnCode.sub_code, v5_lG180Response.Body.ReturnCode.sub_desc);
 
-                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v5_lG180Response.Body.ReturnCode.code);
+                    result.RetOk = SinglePack_CheckReturnOK(v5_lG180Response.Body.ReturnCode.code);
 
                     if (v5_lG180Response.Body.Pack != null)
                     {
-                        sOperationResult.RetReason = v5_CatalogStateArr_IsNulo(v5_lG180Response.Body.Pack.Reason);
-                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v5_lG180Response.Body.Pack.state.ToString());
+                        result.RetReason = v5_CatalogStateArr_IsNulo(v5_lG180Response.Body.Pack.Reason);
+                        result.RetState = CyriVia.MainMod.String_IsNulo(v5_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    sOperationResult.RetCode = "ex_Error";
-                    sOperationResult.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
 
-            return sOperationResult;
+            return result;
 
         }  //  G180
 

@@ -30,19 +30,15 @@ namespace MelveTro
             // stay at the OperationResult defaults.
             if( this.mMVOVersao == 3)
             {
-                // This wrapper request is filled in but never sent. The call below passes
-                // _G151Request directly.
-                MelveTro.v3_wsSinglePack.G151UndoSampleRequest request = new MelveTro.v3_wsSinglePack.G151UndoSampleRequest();
                 MelveTro.v3_wsSinglePack.G151Request _G151Request = new MelveTro.v3_wsSinglePack.G151Request();
-                // The header and body builders return object, so the casts below must name the
-                // types of the same protocol version. A mismatch fails with InvalidCastException
-                // before the try block, and that exception reaches the caller.
+                // The header builder returns object, so the cast below must name the type of the
+                // same protocol version. A mismatch fails with InvalidCastException before the try
+                // block, and that exception reaches the caller.
                 object _RequestHeaderData = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object _RequestBodyData = v3_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
+                var _RequestBodyData = v3_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica);
 
                 _G151Request.Header = (MelveTro.v3_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G151Request.Body = (MelveTro.v3_wsSinglePack.RequestUndoSingleData_Type)_RequestBodyData;
-                request.G151Request = _G151Request;
+                _G151Request.Body = _RequestBodyData;
                 MelveTro.v3_wsSinglePack.G151Response _G151Response = null;
 
                 try
@@ -91,16 +87,14 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 4)
             {
-                MelveTro.v4_wsSinglePack.G151UndoSampleRequest request = new MelveTro.v4_wsSinglePack.G151UndoSampleRequest();
                 MelveTro.v4_wsSinglePack.G151Request _G151Request = new MelveTro.v4_wsSinglePack.G151Request();
                 object _RequestHeaderData = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // From version 4 on, the national number (NumeroNacional) is passed and sent as
                 // NHRN when it is not blank.
-                object _RequestBodyData = v4_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var _RequestBodyData = v4_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
                 _G151Request.Header = (MelveTro.v4_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G151Request.Body = (MelveTro.v4_wsSinglePack.RequestUndoSingleData_Type)_RequestBodyData;
-                request.G151Request = _G151Request;
+                _G151Request.Body = _RequestBodyData;
                 MelveTro.v4_wsSinglePack.G151Response _G151Response = null;
 
                 try
@@ -136,14 +130,12 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                MelveTro.v5_wsSinglePack.G151UndoSampleRequest request = new MelveTro.v5_wsSinglePack.G151UndoSampleRequest();
                 MelveTro.v5_wsSinglePack.G151Request _G151Request = new MelveTro.v5_wsSinglePack.G151Request();
                 object _RequestHeaderData = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object _RequestBodyData = v5_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
+                var _RequestBodyData = v5_SetSinglePackUndoSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, RefIdentifica, NumeroNacional);
 
                 _G151Request.Header = (MelveTro.v5_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G151Request.Body = (MelveTro.v5_wsSinglePack.RequestUndoSingleData_Type)_RequestBodyData;
-                request.G151Request = _G151Request;
+                _G151Request.Body = _RequestBodyData;
                 MelveTro.v5_wsSinglePack.G151Response _G151Response = null;
 
                 try
@@ -314,16 +306,14 @@ namespace MelveTro
 
             if( this.mMVOVersao == 3)
             {
-                MelveTro.v3_wsSinglePack.G160FreeSampleRequest request = new MelveTro.v3_wsSinglePack.G160FreeSampleRequest();
                 MelveTro.v3_wsSinglePack.G160Request _G160Request = new MelveTro.v3_wsSinglePack.G160Request();
                 object _RequestHeaderData = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // The version 3 free-sample body takes no NumeroNacional, because that schema has
                 // no NHRN.
-                object _RequestBodyData = v3_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
+                var _RequestBodyData = v3_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie);
 
                 _G160Request.Header = (MelveTro.v3_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G160Request.Body = (MelveTro.v3_wsSinglePack.RequestData_Type)_RequestBodyData;
-                request.G160Request = _G160Request;
+                _G160Request.Body = _RequestBodyData;
                 MelveTro.v3_wsSinglePack.G160Response _G160Response = null;
 
                 try
@@ -359,14 +349,12 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 4)
             {
-                MelveTro.v4_wsSinglePack.G160FreeSampleRequest request = new MelveTro.v4_wsSinglePack.G160FreeSampleRequest();
                 MelveTro.v4_wsSinglePack.G160Request _G160Request = new MelveTro.v4_wsSinglePack.G160Request();
                 object _RequestHeaderData = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object _RequestBodyData = v4_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var _RequestBodyData = v4_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 _G160Request.Header = (MelveTro.v4_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G160Request.Body = (MelveTro.v4_wsSinglePack.RequestData_Type)_RequestBodyData;
-                request.G160Request = _G160Request;
+                _G160Request.Body = _RequestBodyData;
                 MelveTro.v4_wsSinglePack.G160Response _G160Response = null;
 
                 try
@@ -402,14 +390,12 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                MelveTro.v5_wsSinglePack.G160FreeSampleRequest request = new MelveTro.v5_wsSinglePack.G160FreeSampleRequest();
                 MelveTro.v5_wsSinglePack.G160Request _G160Request = new MelveTro.v5_wsSinglePack.G160Request();
                 object _RequestHeaderData = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object _RequestBodyData = v5_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
+                var _RequestBodyData = v5_SetSinglePackFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSerie, NumeroNacional);
 
                 _G160Request.Header = (MelveTro.v5_wsSinglePack.RequestHeaderData_Type)_RequestHeaderData;
-                _G160Request.Body = (MelveTro.v5_wsSinglePack.RequestData_Type)_RequestBodyData;
-                request.G160Request = _G160Request;
+                _G160Request.Body = _RequestBodyData;
                 MelveTro.v5_wsSinglePack.G160Response _G160Response = null;
 
                 try
