@@ -43,20 +43,17 @@ namespace MelveTro
             // call.
             if (this.mMVOVersao == 3)
             {
-                BulkV3.G125BulkDispenseRequest envio = new BulkV3.G125BulkDispenseRequest();
-
-                BulkV3.G125Request msg = new BulkV3.G125Request();
-                object objH = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                BulkV3.G125Request request = new BulkV3.G125Request();
+                object RequestHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // Version 3 builds its body without NHRN.
-                object objB = this.v3_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                msg.Header = ((BulkV3.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV3.RequestBulkData_Type)objB);
+                var RequestContent = this.v3_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                request.Header = (BulkV3.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                envio.G125Request = msg;
                 BulkV3.G125Response response = null;
                 try
                 {
-                    response = this.v3_wsBulkClient.G125BulkDispense(msg);
+                    response = this.v3_wsBulkClient.G125BulkDispense(request);
 
                     // Notifications are saved before the body is read so they remain if the body
                     // is incomplete.
@@ -79,19 +76,16 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 4)
             {
-                BulkV4.G125BulkDispenseRequest envio = new BulkV4.G125BulkDispenseRequest();
+                BulkV4.G125Request request = new BulkV4.G125Request();
+                object RequestHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                var RequestContent = this.v4_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = (BulkV4.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                BulkV4.G125Request msg = new BulkV4.G125Request();
-                object objH = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object objB = this.v4_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                msg.Header = ((BulkV4.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV4.RequestBulkData_Type)objB);
-
-                envio.G125Request = msg;
                 BulkV4.G125Response response = null;
                 try
                 {
-                    response = this.v4_wsBulkClient.G125BulkDispense(msg);
+                    response = this.v4_wsBulkClient.G125BulkDispense(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -110,19 +104,16 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                BulkV5.G125BulkDispenseRequest envio = new BulkV5.G125BulkDispenseRequest();
+                BulkV5.G125Request request = new BulkV5.G125Request();
+                object RequestHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                var RequestContent = this.v5_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = (BulkV5.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                BulkV5.G125Request msg = new BulkV5.G125Request();
-                object objH = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object objB = this.v5_SetBulkDispenseRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                msg.Header = ((BulkV5.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV5.RequestBulkData_Type)objB);
-
-                envio.G125Request = msg;
                 BulkV5.G125Response response = null;
                 try
                 {
-                    response = this.v5_wsBulkClient.G125BulkDispense(msg);
+                    response = this.v5_wsBulkClient.G125BulkDispense(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -148,11 +139,11 @@ namespace MelveTro
             // set Packs
             List<BulkV3.RequestPack_Type> listaPacks = new List<BulkV3.RequestPack_Type>();
             // Each serial number becomes one pack entry, in order; a null list throws.
-            foreach (string s in NumeroSeries)
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                BulkV3.RequestPack_Type PackTemp = new BulkV3.RequestPack_Type();
-                PackTemp.sn = s;
-                listaPacks.Add(PackTemp);
+                BulkV3.RequestPack_Type pack = new BulkV3.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                listaPacks.Add(pack);
             }
             BulkV3.RequestPack_Type[] Packs = listaPacks.ToArray();
 
@@ -181,11 +172,11 @@ namespace MelveTro
             Product.Batch = Batch;
 
             // build body
-            BulkV3.RequestBulkData_Type envio = new BulkV3.RequestBulkData_Type();
-            envio.Packs = Packs;
-            envio.Product = Product;
+            BulkV3.RequestBulkData_Type RequestBody = new BulkV3.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
 
         }
         #endregion

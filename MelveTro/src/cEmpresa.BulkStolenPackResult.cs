@@ -17,49 +17,49 @@ namespace MelveTro
         {
             // Each serial in NumeroSeries becomes one pack, in list order. Duplicates are sent as
             // they are, and an empty list gives an empty Packs array. A null list throws.
-            List<v4_wsBulk.RequestPack_Type> lpk = new List<v4_wsBulk.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            List<v4_wsBulk.RequestPack_Type> packList = new List<v4_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                v4_wsBulk.RequestPack_Type pk = new v4_wsBulk.RequestPack_Type();
-                pk.sn = s;
-                lpk.Add(pk);
+                v4_wsBulk.RequestPack_Type pack = new v4_wsBulk.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                packList.Add(pack);
             }
             //movido para o fim, para edição posterior sem recriar tudo
-            v4_wsBulk.RequestPack_Type[] rp = lpk.ToArray();
+            v4_wsBulk.RequestPack_Type[] Packs = packList.ToArray();
 
-            v4_wsBulk.ProductIdentifier_Type proIdt = new v4_wsBulk.ProductIdentifier_Type();
-            proIdt.Value = Produto;
+            v4_wsBulk.ProductIdentifier_Type ProductCode = new v4_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             // The comparison is exact and case-sensitive. Any value other than "GTIN", including
             // "gtin" or null, is sent as PPN. A null TipoCodigo throws.
             if (TipoCodigo.Equals("GTIN"))
             {
-                proIdt.scheme = v4_wsBulk.CatalogProductSchema_Type.GTIN;
+                ProductCode.scheme = v4_wsBulk.CatalogProductSchema_Type.GTIN;
             }
             else
             {
-                proIdt.scheme = v4_wsBulk.CatalogProductSchema_Type.PPN;
+                ProductCode.scheme = v4_wsBulk.CatalogProductSchema_Type.PPN;
             }
 
-            v4_wsBulk.BaseBatch_Type batBseTyp = new v4_wsBulk.BaseBatch_Type();
-            batBseTyp.Id = Lote;
+            v4_wsBulk.BaseBatch_Type Batch = new v4_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
             // The expiry date goes through CheckDataValidade instead of being copied directly.
-            batBseTyp.ExpDate = CheckDataValidade(DataValidade);
-            v4_wsBulk.RequestProduct_Type reqPrdTyp = new v4_wsBulk.RequestProduct_Type();
-            reqPrdTyp.ProductCode = proIdt;
-            reqPrdTyp.Batch = batBseTyp;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            v4_wsBulk.RequestProduct_Type Product = new v4_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
             // NHRN is set only when NumeroNacional has non-blank text. A blank value leaves the
             // field unset, and a null value throws at Trim.
             if (!NumeroNacional.Trim().Length.Equals(0))
-                reqPrdTyp.NHRN = NumeroNacional;
+                Product.NHRN = NumeroNacional;
 
-            v4_wsBulk.RequestUndoBulkData_Type reqBlkDTyp = new v4_wsBulk.RequestUndoBulkData_Type();
-            reqBlkDTyp.Packs = rp;
-            reqBlkDTyp.Product = reqPrdTyp;
+            v4_wsBulk.RequestUndoBulkData_Type RequestBody = new v4_wsBulk.RequestUndoBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
             // RefClientTrxId ties this undo to the client's earlier transaction.
-            reqBlkDTyp.RefClientTrxId = RefIdentifica;
+            RequestBody.RefClientTrxId = RefIdentifica;
 
 
-            return reqBlkDTyp;
+            return RequestBody;
         }
 
         // v5
@@ -67,43 +67,43 @@ namespace MelveTro
                                                                                 , List<string> NumeroSeries, string RefIdentifica
                                                                                 , string NumeroNacional)
         {
-            List<v5_wsBulk.RequestPack_Type> lpk = new List<v5_wsBulk.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            List<v5_wsBulk.RequestPack_Type> packList = new List<v5_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                v5_wsBulk.RequestPack_Type pk = new v5_wsBulk.RequestPack_Type();
-                pk.sn = s;
-                lpk.Add(pk);
+                v5_wsBulk.RequestPack_Type pack = new v5_wsBulk.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                packList.Add(pack);
             }
             // Movido para o fim, para edição posterior sem recriar tudo
-            v5_wsBulk.RequestPack_Type[] rp = lpk.ToArray();
+            v5_wsBulk.RequestPack_Type[] Packs = packList.ToArray();
 
-            v5_wsBulk.ProductIdentifier_Type proIdt
+            v5_wsBulk.ProductIdentifier_Type ProductCode
                 = new v5_wsBulk.ProductIdentifier_Type();
-            proIdt.Value = Produto;
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
-                proIdt.scheme = v5_wsBulk.CatalogProductSchema_Type.GTIN;
+                ProductCode.scheme = v5_wsBulk.CatalogProductSchema_Type.GTIN;
             }
             else
             {
-                proIdt.scheme = v5_wsBulk.CatalogProductSchema_Type.PPN;
+                ProductCode.scheme = v5_wsBulk.CatalogProductSchema_Type.PPN;
             }
 
-            v5_wsBulk.BaseBatch_Type batBseTyp = new v5_wsBulk.BaseBatch_Type();
-            batBseTyp.Id = Lote;
-            batBseTyp.ExpDate = CheckDataValidade(DataValidade);
-            v5_wsBulk.RequestProduct_Type reqPrdTyp = new v5_wsBulk.RequestProduct_Type();
-            reqPrdTyp.ProductCode = proIdt;
-            reqPrdTyp.Batch = batBseTyp;
+            v5_wsBulk.BaseBatch_Type Batch = new v5_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            v5_wsBulk.RequestProduct_Type Product = new v5_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
             if (!NumeroNacional.Trim().Length.Equals(0))
-                reqPrdTyp.NHRN = NumeroNacional;
+                Product.NHRN = NumeroNacional;
 
-            v5_wsBulk.RequestUndoBulkData_Type reqBlkDTyp = new v5_wsBulk.RequestUndoBulkData_Type();
-            reqBlkDTyp.Packs = rp;
-            reqBlkDTyp.Product = reqPrdTyp;
-            reqBlkDTyp.RefClientTrxId = RefIdentifica;
+            v5_wsBulk.RequestUndoBulkData_Type RequestBody = new v5_wsBulk.RequestUndoBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
+            RequestBody.RefClientTrxId = RefIdentifica;
 
-            return reqBlkDTyp;
+            return RequestBody;
         }
 
         #endregion
@@ -117,23 +117,21 @@ namespace MelveTro
             // InitBulkClient runs before the version branch, so the versioned client used below
             // must exist by then.
             InitBulkClient();
-            OperationResult oR = new OperationResult();
-            oR.Identifica = Identifica;
+            OperationResult result = new OperationResult();
+            result.Identifica = Identifica;
 
-            // Only versions 3, 4 and 5 send anything. Any other value returns oR with just
+            // Only versions 3, 4 and 5 send anything. Any other value returns result with just
             // Identifica set, and RetOk left at its default.
             if (mMVOVersao == 3)
             {
-                v3_wsBulk.G185BulkStolenRequest stobj = new v3_wsBulk.G185BulkStolenRequest();
                 v3_wsBulk.G185Request req = new v3_wsBulk.G185Request();
 
                 Object ReqHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The v3 body takes no NumeroNacional, so NHRN is never sent under v3.
-                Object ReqBody = v3_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                var ReqBody = v3_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
 
                 req.Header = (v3_wsBulk.RequestHeaderData_Type)ReqHeader;
-                req.Body = (v3_wsBulk.RequestBulkData_Type)ReqBody;
-                stobj.G185Request = req;
+                req.Body = ReqBody;
 
                 v3_wsBulk.G185Response res = null;
 
@@ -144,31 +142,29 @@ namespace MelveTro
                     // Header throws here and ends up as ex_Error.
                     SaveNotifications(res.Header, Identifica);
 
-                    oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                    oR.RetCode = res.Body.ReturnCode.code.ToString();
-                    oR.RetMsg = res.Body.ReturnCode.desc;
-                    oR.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                    result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                    result.RetCode = res.Body.ReturnCode.code.ToString();
+                    result.RetMsg = res.Body.ReturnCode.desc;
+                    result.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
                 }
                 catch (Exception ex)
                 {
                     // Any failure, whether transport or a null part of the reply, is reported as
                     // RetCode "ex_Error" with the exception message. RetOk is not set on this
                     // path.
-                    oR.RetCode = "ex_Error";
-                    oR.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsBulk.G185BulkStolenRequest stobj = new v4_wsBulk.G185BulkStolenRequest();
                 v4_wsBulk.G185Request req = new v4_wsBulk.G185Request();
 
                 Object ReqHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                Object ReqBody = v4_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                var ReqBody = v4_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
 
                 req.Header = (v4_wsBulk.RequestHeaderData_Type)ReqHeader;
-                req.Body = (v4_wsBulk.RequestBulkData_Type)ReqBody;
-                stobj.G185Request = req;
+                req.Body = ReqBody;
 
                 v4_wsBulk.G185Response res = null;
 
@@ -177,29 +173,27 @@ namespace MelveTro
                     res = v4_wsBulkClient.G185BulkStolen(req);
                     SaveNotifications(res.Header, Identifica);
 
-                    oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                    oR.RetCode = res.Body.ReturnCode.code.ToString();
-                    oR.RetMsg = res.Body.ReturnCode.desc;
+                    result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                    result.RetCode = res.Body.ReturnCode.code.ToString();
+                    result.RetMsg = res.Body.ReturnCode.desc;
 
-                    oR.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                    result.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
                 }
                 catch (Exception ex)
                 {
-                    oR.RetCode = "ex_Error";
-                    oR.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsBulk.G185BulkStolenRequest stobj = new v5_wsBulk.G185BulkStolenRequest();
                 v5_wsBulk.G185Request req = new v5_wsBulk.G185Request();
 
                 Object ReqHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                Object ReqBody = v5_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                var ReqBody = v5_SetBulkStolenRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
 
                 req.Header = (v5_wsBulk.RequestHeaderData_Type)ReqHeader;
-                req.Body = (v5_wsBulk.RequestBulkData_Type)ReqBody;
-                stobj.G185Request = req;
+                req.Body = ReqBody;
 
                 v5_wsBulk.G185Response res = null;
 
@@ -208,142 +202,142 @@ namespace MelveTro
                     res = v5_wsBulkClient.G185BulkStolen(req);
                     SaveNotifications(res.Header, Identifica);
 
-                    oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                    oR.RetCode = res.Body.ReturnCode.code.ToString();
-                    oR.RetMsg  = res.Body.ReturnCode.desc;
+                    result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                    result.RetCode = res.Body.ReturnCode.code.ToString();
+                    result.RetMsg  = res.Body.ReturnCode.desc;
                     // Only v5 replies carry sub_code and sub_desc. AppendSubCode returns the
-                    // object, and it is reassigned to oR.
-                    oR         = AppendSubCode(oR, res.Body.ReturnCode.sub_code, res.Body.ReturnCode.sub_desc);
+                    // object, and it is reassigned to result.
+                    result = AppendSubCode(result, res.Body.ReturnCode.sub_code, res.Body.ReturnCode.sub_desc);
 
-                    oR.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                    result.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
                 }
                 catch (Exception ex)
                 {
-                    oR.RetCode = "ex_Error";
-                    oR.RetMsg = ex.Message;
+                    result.RetCode = "ex_Error";
+                    result.RetMsg = ex.Message;
                 }
             }
 
-            return oR;
+            return result;
         }
 
         // G185
         private v3_wsBulk.RequestBulkData_Type v3_SetBulkStolenRequestBody(string Produto, string TipoCodigo, string Lote
                                                                          , string DataValidade, List<string> NumeroSeries)
         {
-            List<v3_wsBulk.RequestPack_Type> lpk = new List<v3_wsBulk.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            List<v3_wsBulk.RequestPack_Type> packList = new List<v3_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                v3_wsBulk.RequestPack_Type pk = new v3_wsBulk.RequestPack_Type();
-                pk.sn = s;
-                lpk.Add(pk);
+                v3_wsBulk.RequestPack_Type pack = new v3_wsBulk.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                packList.Add(pack);
             }
             //movido para o fim, para edição posterior sem recriar tudo
-            v3_wsBulk.RequestPack_Type[] rp = lpk.ToArray();
+            v3_wsBulk.RequestPack_Type[] Packs = packList.ToArray();
 
-            v3_wsBulk.ProductIdentifier_Type proIdt = new v3_wsBulk.ProductIdentifier_Type();
-            proIdt.Value = Produto;
+            v3_wsBulk.ProductIdentifier_Type ProductCode = new v3_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
-                proIdt.scheme = v3_wsBulk.CatalogProductScheme_Type.GTIN;
+                ProductCode.scheme = v3_wsBulk.CatalogProductScheme_Type.GTIN;
             }
             else
             {
-                proIdt.scheme = v3_wsBulk.CatalogProductScheme_Type.PPN;
+                ProductCode.scheme = v3_wsBulk.CatalogProductScheme_Type.PPN;
             }
-            v3_wsBulk.BaseBatch_Type batBseTyp = new v3_wsBulk.BaseBatch_Type();
-            batBseTyp.Id = Lote;
-            batBseTyp.ExpDate = CheckDataValidade(DataValidade);
-            v3_wsBulk.RequestProduct_Type reqPrdTyp = new v3_wsBulk.RequestProduct_Type();
-            reqPrdTyp.ProductCode = proIdt;
-            reqPrdTyp.Batch = batBseTyp;
+            v3_wsBulk.BaseBatch_Type Batch = new v3_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            v3_wsBulk.RequestProduct_Type Product = new v3_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
 
-            v3_wsBulk.RequestBulkData_Type reqBlkDTyp = new v3_wsBulk.RequestBulkData_Type();
-            reqBlkDTyp.Packs = rp;
-            reqBlkDTyp.Product = reqPrdTyp;
+            v3_wsBulk.RequestBulkData_Type RequestBody = new v3_wsBulk.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return reqBlkDTyp;
+            return RequestBody;
         }
 
         // v4
         private v4_wsBulk.RequestBulkData_Type v4_SetBulkStolenRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade
                                                                          , List<string> NumeroSeries, string NumeroNacional)
         {
-            List<v4_wsBulk.RequestPack_Type> lpk = new List<v4_wsBulk.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            List<v4_wsBulk.RequestPack_Type> packList = new List<v4_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                v4_wsBulk.RequestPack_Type pk = new v4_wsBulk.RequestPack_Type();
-                pk.sn = s;
-                lpk.Add(pk);
+                v4_wsBulk.RequestPack_Type pack = new v4_wsBulk.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                packList.Add(pack);
             }
             //movido para o fim, para edição posterior sem recriar tudo
-            v4_wsBulk.RequestPack_Type[] rp = lpk.ToArray();
+            v4_wsBulk.RequestPack_Type[] Packs = packList.ToArray();
 
-            v4_wsBulk.ProductIdentifier_Type proIdt = new v4_wsBulk.ProductIdentifier_Type();
-            proIdt.Value = Produto;
+            v4_wsBulk.ProductIdentifier_Type ProductCode = new v4_wsBulk.ProductIdentifier_Type();
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
-                proIdt.scheme = v4_wsBulk.CatalogProductSchema_Type.GTIN;
+                ProductCode.scheme = v4_wsBulk.CatalogProductSchema_Type.GTIN;
             }
             else
             {
-                proIdt.scheme = v4_wsBulk.CatalogProductSchema_Type.PPN;
+                ProductCode.scheme = v4_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            v4_wsBulk.BaseBatch_Type batBseTyp = new v4_wsBulk.BaseBatch_Type();
-            batBseTyp.Id = Lote;
-            batBseTyp.ExpDate = CheckDataValidade(DataValidade);
-            v4_wsBulk.RequestProduct_Type reqPrdTyp = new v4_wsBulk.RequestProduct_Type();
-            reqPrdTyp.ProductCode = proIdt;
-            reqPrdTyp.Batch = batBseTyp;
+            v4_wsBulk.BaseBatch_Type Batch = new v4_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            v4_wsBulk.RequestProduct_Type Product = new v4_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
             if (!NumeroNacional.Trim().Length.Equals(0))
-                reqPrdTyp.NHRN = NumeroNacional;
+                Product.NHRN = NumeroNacional;
 
-            v4_wsBulk.RequestBulkData_Type reqBlkDTyp = new v4_wsBulk.RequestBulkData_Type();
-            reqBlkDTyp.Packs = rp;
-            reqBlkDTyp.Product = reqPrdTyp;
+            v4_wsBulk.RequestBulkData_Type RequestBody = new v4_wsBulk.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return reqBlkDTyp;
+            return RequestBody;
         }
 
         // v5
         private v5_wsBulk.RequestBulkData_Type v5_SetBulkStolenRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade
                                                                           , List<string> NumeroSeries, string NumeroNacional)
         {
-            List<v5_wsBulk.RequestPack_Type> lpk = new List<v5_wsBulk.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            List<v5_wsBulk.RequestPack_Type> packList = new List<v5_wsBulk.RequestPack_Type>();
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                v5_wsBulk.RequestPack_Type pk = new v5_wsBulk.RequestPack_Type();
-                pk.sn = s;
-                lpk.Add(pk);
+                v5_wsBulk.RequestPack_Type pack = new v5_wsBulk.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                packList.Add(pack);
             }
             // movido para o fim, para edição posterior sem recriar tudo
-            v5_wsBulk.RequestPack_Type[] rp = lpk.ToArray();
+            v5_wsBulk.RequestPack_Type[] Packs = packList.ToArray();
 
-            v5_wsBulk.ProductIdentifier_Type proIdt
+            v5_wsBulk.ProductIdentifier_Type ProductCode
                 = new v5_wsBulk.ProductIdentifier_Type();
-            proIdt.Value = Produto;
+            ProductCode.Value = Produto;
             if (TipoCodigo.Equals("GTIN"))
             {
-                proIdt.scheme = v5_wsBulk.CatalogProductSchema_Type.GTIN;
+                ProductCode.scheme = v5_wsBulk.CatalogProductSchema_Type.GTIN;
             }
             else
             {
-                proIdt.scheme = v5_wsBulk.CatalogProductSchema_Type.PPN;
+                ProductCode.scheme = v5_wsBulk.CatalogProductSchema_Type.PPN;
             }
-            v5_wsBulk.BaseBatch_Type batBseTyp = new v5_wsBulk.BaseBatch_Type();
-            batBseTyp.Id = Lote;
-            batBseTyp.ExpDate = CheckDataValidade(DataValidade);
-            v5_wsBulk.RequestProduct_Type reqPrdTyp = new v5_wsBulk.RequestProduct_Type();
-            reqPrdTyp.ProductCode = proIdt;
-            reqPrdTyp.Batch = batBseTyp;
+            v5_wsBulk.BaseBatch_Type Batch = new v5_wsBulk.BaseBatch_Type();
+            Batch.Id = Lote;
+            Batch.ExpDate = CheckDataValidade(DataValidade);
+            v5_wsBulk.RequestProduct_Type Product = new v5_wsBulk.RequestProduct_Type();
+            Product.ProductCode = ProductCode;
+            Product.Batch = Batch;
             if (!NumeroNacional.Trim().Length.Equals(0))
-                reqPrdTyp.NHRN = NumeroNacional;
+                Product.NHRN = NumeroNacional;
 
-            v5_wsBulk.RequestBulkData_Type reqBlkDTyp = new v5_wsBulk.RequestBulkData_Type();
-            reqBlkDTyp.Packs = rp;
-            reqBlkDTyp.Product = reqPrdTyp;
+            v5_wsBulk.RequestBulkData_Type RequestBody = new v5_wsBulk.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return reqBlkDTyp;
+            return RequestBody;
         }
 
         #endregion
@@ -358,30 +352,28 @@ namespace MelveTro
             // The two-hour limit on retries for v3, v4 and the invalid-items path is measured from
             // this instant, once per call. Sleeps therefore count toward it, and a later retry
             // never restarts it.
-            DateTime dt60 = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             int sleepSeconds = 30;
 
             int loop = 1;
 
-            OperationResult oR;
+            OperationResult result;
 
             do
             {
-                oR = new OperationResult();
-                oR.Identifica = Identifica;
+                result = new OperationResult();
+                result.Identifica = Identifica;
 
                 TimeSpan ts;
                 if (mMVOVersao == 3)
                 {
-                    v3_wsBulk.G188RequestBulkPackResultRequest send = new v3_wsBulk.G188RequestBulkPackResultRequest();
                     v3_wsBulk.G188Request req = new v3_wsBulk.G188Request();
 
                     Object ReqHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica,false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                    Object ReqBody = v3_SetBulkPackResultRequestBody(RefIdentifica);
+                    var ReqBody = v3_SetBulkPackResultRequestBody(RefIdentifica);
 
                     req.Header = (v3_wsBulk.RequestHeaderData_Type)ReqHeader;
-                    req.Body = (v3_wsBulk.I6_ResultTransactionData_Type)ReqBody;
-                    send.G188Request = req;
+                    req.Body = ReqBody;
 
                     v3_wsBulk.G188Response res = null;
 
@@ -389,13 +381,13 @@ namespace MelveTro
                     {
                         res = v3_wsBulkClient.G188RequestBulkPackResult(req);
 
-                        oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                        oR.RetCode = res.Body.ReturnCode.code.ToString();
-                        oR.RetMsg = res.Body.ReturnCode.desc;
-                        oR.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                        result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                        result.RetCode = res.Body.ReturnCode.code.ToString();
+                        result.RetMsg = res.Body.ReturnCode.desc;
+                        result.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
 
                         // NMVS_FE_TX_02 is the still-pending code. On that reply the loop sleeps
-                        // and asks again, building a fresh oR each time. Only the last reply's
+                        // and asks again, building a fresh result each time. Only the last reply's
                         // values are returned.
                         if (res.Body.ReturnCode.code == v3_wsBulk.CatalogReturnCode_Type.NMVS_FE_TX_02)//Ainda não foi
                                                                                                        //concluída.<pending>
@@ -405,9 +397,9 @@ namespace MelveTro
 
                             // For a pending reply, v3 sleeps 30, 60, 120, 240... seconds, with no
                             // cap, so each wait is twice the last. Once two hours have passed
-                            // since dt60, it stops retrying. It then falls through with oR holding
-                            // the pending code and reads whatever Items came back.
-                            ts = DateTime.Now - dt60;
+                            // since startTime, it stops retrying. It then falls through with result
+                            // holding the pending code and reads whatever Items came back.
+                            ts = DateTime.Now - startTime;
                             if (ts.TotalHours <= 2)
                             {
                                 continue;
@@ -458,16 +450,16 @@ namespace MelveTro
                                     // The wait cycles 30, 60, 30, 60... seconds. Because
                                     // sleepSeconds is shared with the pending branch, an earlier
                                     // pending wait changes the starting point here.
-                                    if (!(sleepSeconds < 80))
+                                    if (sleepSeconds >= 80)
                                     {
                                         sleepSeconds = 30;
                                     }
 
                                     // Once past two hours, an invalid reply falls through to the
                                     // pack loop below. If packs is null there, it throws, and the
-                                    // outer catch only writes to the event log, so oR is returned
-                                    // with no pack results.
-                                    ts = DateTime.Now - dt60;
+                                    // outer catch only writes to the event log, so result is
+                                    // returned with no pack results.
+                                    ts = DateTime.Now - startTime;
                                     if (ts.TotalHours <= 2)
                                     {
                                         continue;
@@ -501,7 +493,7 @@ namespace MelveTro
                                         bp.packReturnCode = p.ReturnCode.code.ToString();
                                         bp.packReturnDesc = p.ReturnCode.desc;
 
-                                        oR.BulkPackResults.Add(bp);
+                                        result.BulkPackResults.Add(bp);
                                     }
                                 }
                             }
@@ -514,8 +506,8 @@ namespace MelveTro
                     }
                     catch (Exception ex)
                     {
-                        oR.RetCode = "ex_Error";
-                        oR.RetMsg = ex.Message;
+                        result.RetCode = "ex_Error";
+                        result.RetMsg = ex.Message;
                     }
                     // The break ends the do/while after any non-pending outcome, including a
                     // thrown call. Only the continue statements above cause another request to be
@@ -524,15 +516,13 @@ namespace MelveTro
                 }
                 else if (mMVOVersao == 4)
                 {
-                    v4_wsBulk.G188RequestBulkPackResultRequest send = new v4_wsBulk.G188RequestBulkPackResultRequest();
                     v4_wsBulk.G188Request req = new v4_wsBulk.G188Request();
 
                     Object ReqHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                    Object ReqBody = v4_SetBulkPackResultRequestBody(RefIdentifica);
+                    var ReqBody = v4_SetBulkPackResultRequestBody(RefIdentifica);
 
                     req.Header = (v4_wsBulk.RequestHeaderData_Type)ReqHeader;
-                    req.Body = (v4_wsBulk.I6_ResultTransactionData_Type)ReqBody;
-                    send.G188Request = req;
+                    req.Body = ReqBody;
 
                     v4_wsBulk.G188Response res = null;
 
@@ -540,17 +530,17 @@ namespace MelveTro
                     {
                         res = v4_wsBulkClient.G188RequestBulkPackResult(req);
 
-                        oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                        oR.RetCode = res.Body.ReturnCode.code.ToString();
-                        oR.RetMsg = res.Body.ReturnCode.desc;
-                        oR.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                        result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                        result.RetCode = res.Body.ReturnCode.code.ToString();
+                        result.RetMsg = res.Body.ReturnCode.desc;
+                        result.RetOk = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
 
                         if (res.Body.ReturnCode.code == v4_wsBulk.CatalogReturnCode_Type.NMVS_FE_TX_02)//Ainda não foi concluída.<pending>
                         {
                             System.Threading.Thread.Sleep(sleepSeconds * 1000);   // não exige que o next call seja diferido no tempo
                             sleepSeconds *= 2;
 
-                            ts = DateTime.Now - dt60;
+                            ts = DateTime.Now - startTime;
                             if (ts.TotalHours <= 2)
                             {
                                 continue;
@@ -589,12 +579,12 @@ namespace MelveTro
                                 {
                                     System.Threading.Thread.Sleep(sleepSeconds * 1000);   // não exige que o next call seja diferido no tempo
                                     sleepSeconds *= 2;
-                                    if (!(sleepSeconds < 80))
+                                    if (sleepSeconds >= 80)
                                     {
                                         sleepSeconds = 30;
                                     }
 
-                                    ts = DateTime.Now - dt60;
+                                    ts = DateTime.Now - startTime;
                                     if (ts.TotalHours <= 2)
                                     {
                                         continue;
@@ -621,7 +611,7 @@ namespace MelveTro
                                         bp.packReturnCode = p.ReturnCode.code.ToString();
                                         bp.packReturnDesc = p.ReturnCode.desc;
 
-                                        oR.BulkPackResults.Add(bp);
+                                        result.BulkPackResults.Add(bp);
                                     }
                                 }
                             }
@@ -634,22 +624,20 @@ namespace MelveTro
                     }
                     catch (Exception ex)
                     {
-                        oR.RetCode = "ex_Error";
-                        oR.RetMsg = ex.Message;
+                        result.RetCode = "ex_Error";
+                        result.RetMsg = ex.Message;
                     }
                     break;
                 }
                 else if (mMVOVersao == 5)
                 {
-                    v5_wsBulk.G188RequestBulkPackResultRequest send = new v5_wsBulk.G188RequestBulkPackResultRequest();
                     v5_wsBulk.G188Request req = new v5_wsBulk.G188Request();
 
                     Object ReqHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                    Object ReqBody = v5_SetBulkPackResultRequestBody(RefIdentifica);
+                    var ReqBody = v5_SetBulkPackResultRequestBody(RefIdentifica);
 
                     req.Header = (v5_wsBulk.RequestHeaderData_Type)ReqHeader;
-                    req.Body = (v5_wsBulk.I6_ResultTransactionData_Type)ReqBody;
-                    send.G188Request = req;
+                    req.Body = ReqBody;
 
                     v5_wsBulk.G188Response res = null;
 
@@ -657,11 +645,11 @@ namespace MelveTro
                     {
                         res = v5_wsBulkClient.G188RequestBulkPackResult(req);
 
-                        oR.IdentificaRet = res.Header.Transaction.NMVSTrxId;
-                        oR.RetCode = res.Body.ReturnCode.code.ToString();
-                        oR.RetMsg  = res.Body.ReturnCode.desc;
-                        oR         = AppendSubCode(oR, res.Body.ReturnCode.sub_code, res.Body.ReturnCode.sub_desc);
-                        oR.RetOk   = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
+                        result.IdentificaRet = res.Header.Transaction.NMVSTrxId;
+                        result.RetCode = res.Body.ReturnCode.code.ToString();
+                        result.RetMsg  = res.Body.ReturnCode.desc;
+                        result = AppendSubCode(result, res.Body.ReturnCode.sub_code, res.Body.ReturnCode.sub_desc);
+                        result.RetOk   = Bulk_CheckReturnOK(res.Body.ReturnCode.code);
 
                         if (res.Body.ReturnCode.code == v5_wsBulk.CatalogReturnCode_Type.NMVS_FE_TX_02)//Ainda não foi concluída.<pending>
                         {
@@ -670,7 +658,6 @@ namespace MelveTro
                             // min, 10 min, 1 h, 6 h, 24 h, 48 h. That totals about 79 h 12 min
                             // across seven waits. It has no two-hour limit.
                             TimeSpan tsleep;
-                            tsleep = new TimeSpan();
 
                             //Controle de espera
                             //30 segundos
@@ -791,17 +778,17 @@ namespace MelveTro
                                 if (invalid)
                                 {
                                     // This path still uses the doubling sleepSeconds and the
-                                    // two-hour limit from dt60, not the v5 loop schedule. Because
-                                    // the v5 pending waits can already exceed two hours, an
+                                    // two-hour limit from startTime, not the v5 loop schedule.
+                                    // Because the v5 pending waits can already exceed two hours, an
                                     // invalid reply after them is not retried.
                                     System.Threading.Thread.Sleep(sleepSeconds * 1000);   // não exige que o next call seja diferido no tempo
                                     sleepSeconds *= 2;
-                                    if (!(sleepSeconds < 80))
+                                    if (sleepSeconds >= 80)
                                     {
                                         sleepSeconds = 30;
                                     }
 
-                                    ts = DateTime.Now - dt60;
+                                    ts = DateTime.Now - startTime;
                                     if (ts.TotalHours <= 2)
                                     {
                                         continue;
@@ -828,7 +815,7 @@ namespace MelveTro
                                         bp.packReturnCode = p.ReturnCode.code.ToString();
                                         bp.packReturnDesc = p.ReturnCode.desc;
 
-                                        oR.BulkPackResults.Add(bp);
+                                        result.BulkPackResults.Add(bp);
                                     }
                                 }
                             }
@@ -841,22 +828,22 @@ namespace MelveTro
                     }
                     catch (Exception ex)
                     {
-                        oR.RetCode = "ex_Error";
-                        oR.RetMsg = ex.Message;
+                        result.RetCode = "ex_Error";
+                        result.RetMsg = ex.Message;
                     }
                     break;
                 }
                 else
                 {
-                    // Any version other than 3, 4 or 5 sends nothing and returns an oR with only
+                    // Any version other than 3, 4 or 5 sends nothing and returns a result with only
                     // Identifica set.
                     break;
                 }
 
             }
-            while (1 == 1);
+            while (true);
 
-            return oR;
+            return result;
         }
 
         //-----------------------------------------------------------------------------------------------------------------

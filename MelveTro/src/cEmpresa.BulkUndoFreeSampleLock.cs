@@ -36,25 +36,21 @@ namespace MelveTro {
 			// while mMVOVersao cannot change between them.
 			if (this.mMVOVersao == 3) {
 	
-				var Request = new v3_wsBulk.G167BulkUndoFreeSampleRequest();
-				var Body = new v3_wsBulk.G167Request();
+				var request = new v3_wsBulk.G167Request();
 	
 				// Building the header and body sits outside the try. A failure here, such as a
 				// null TipoCodigo or NumeroNacional or a failed cast below, reaches the caller as
 				// an exception instead of an "ex_Error" result.
 				object header   = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v3_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
+				var RequestContent = v3_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
 	
-				Body.Header = (v3_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v3_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G167Request = Body;
+				request.Header = (v3_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v3_wsBulk.G167Response response = null;
 				
 				try {
-					// Only Body is sent. Request is filled but never passed to the client.
-					response = v3_wsBulkClient.G167BulkUndoFreeSample(Body);
+					response = v3_wsBulkClient.G167BulkUndoFreeSample(request);
 
 					// Notifications are saved before the return code is read, so they are kept
 					// even when later field access throws. If saving throws, RetCode is left unset
@@ -82,23 +78,20 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 4) {
 	
-				var Request = new v4_wsBulk.G167BulkUndoFreeSampleRequest();
-				var Body = new v4_wsBulk.G167Request();
+				var request = new v4_wsBulk.G167Request();
 	
 				object header   = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
 				// From v4 on, the national number is passed so the product can carry an NHRN. v3
 				// ignores it.
-				object Msg = v4_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				var RequestContent = v4_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
 	
-				Body.Header = (v4_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v4_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G167Request = Body;
+				request.Header = (v4_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v4_wsBulk.G167Response response = null;
 				
 				try {
-					response = v4_wsBulkClient.G167BulkUndoFreeSample(Body);
+					response = v4_wsBulkClient.G167BulkUndoFreeSample(request);
 	
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -116,21 +109,18 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 5) {
 	
-				var Request = new v5_wsBulk.G167BulkUndoFreeSampleRequest();
-				var Body = new v5_wsBulk.G167Request();
+				var request = new v5_wsBulk.G167Request();
 	
 				object header   = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v5_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				var RequestContent = v5_SetBulkFreeSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
 	
-				Body.Header = (v5_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v5_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G167Request = Body;
+				request.Header = (v5_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v5_wsBulk.G167Response response = null;
 				
 				try {
-					response = v5_wsBulkClient.G167BulkUndoFreeSample(Body);
+					response = v5_wsBulkClient.G167BulkUndoFreeSample(request);
 	
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -320,23 +310,20 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 3) {
 	
-				var Request = new v3_wsBulk.G175BulkLocksRequest();
-				var Body = new v3_wsBulk.G175Request();
+				var request = new v3_wsBulk.G175Request();
 	
 				object header   = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
 				// The v3 lock body takes no national number. NumeroNacional has no effect when
 				// mMVOVersao is 3.
-				object Msg = v3_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+				var RequestContent = v3_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
 	
-				Body.Header = (v3_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v3_wsBulk.RequestBulkData_Type)Msg;
-	
-				Request.G175Request = Body;
+				request.Header = (v3_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v3_wsBulk.G175Response response = null;
 				
 				try {
-					response = v3_wsBulkClient.G175BulkLocks(Body);
+					response = v3_wsBulkClient.G175BulkLocks(request);
 
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -354,21 +341,18 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 4) {
 	
-				var Request = new v4_wsBulk.G175BulkLocksRequest();
-				var Body = new v4_wsBulk.G175Request();
+				var request = new v4_wsBulk.G175Request();
 	
 				object header   = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v4_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+				var RequestContent = v4_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
 	
-				Body.Header = (v4_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v4_wsBulk.RequestBulkData_Type)Msg;
-	
-				Request.G175Request = Body;
+				request.Header = (v4_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v4_wsBulk.G175Response response = null;
 				
 				try {
-					response = v4_wsBulkClient.G175BulkLocks(Body);
+					response = v4_wsBulkClient.G175BulkLocks(request);
 
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -386,21 +370,18 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 5) {
 	
-				var Request = new v5_wsBulk.G175BulkLocksRequest();
-				var Body = new v5_wsBulk.G175Request();
+				var request = new v5_wsBulk.G175Request();
 	
 				object header   = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v5_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+				var RequestContent = v5_SetBulkLockRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
 	
-				Body.Header = (v5_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v5_wsBulk.RequestBulkData_Type)Msg;
-	
-				Request.G175Request = Body;
+				request.Header = (v5_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v5_wsBulk.G175Response response = null;
 				
 				try {
-					response = v5_wsBulkClient.G175BulkLocks(Body);
+					response = v5_wsBulkClient.G175BulkLocks(request);
 
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -572,22 +553,19 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 3) {
 	
-				var Request = new v3_wsBulk.G177BulkUndoLockRequest();
-				var Body = new v3_wsBulk.G177Request();
+				var request = new v3_wsBulk.G177Request();
 	
 				object header   = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v3_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
+				var RequestContent = v3_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
 	
-				Body.Header = (v3_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v3_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G177Request = Body;
+				request.Header = (v3_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v3_wsBulk.G177Response response = null;
 				
 				try {
 					// Result handling here follows the same order and rules as G167 and G175.
-					response = v3_wsBulkClient.G177BulkUndoLock(Body);
+					response = v3_wsBulkClient.G177BulkUndoLock(request);
 
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -605,21 +583,18 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 4) {
 	
-				var Request = new v4_wsBulk.G177BulkUndoLockRequest();
-				var Body = new v4_wsBulk.G177Request();
+				var request = new v4_wsBulk.G177Request();
 	
 				object header   = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v4_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				var RequestContent = v4_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
 	
-				Body.Header = (v4_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v4_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G177Request = Body;
+				request.Header = (v4_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v4_wsBulk.G177Response response = null;
 				
 				try {
-					response = v4_wsBulkClient.G177BulkUndoLock(Body);
+					response = v4_wsBulkClient.G177BulkUndoLock(request);
 	
 					this.SaveNotifications(response.Header, Identifica);
 
@@ -637,21 +612,18 @@ namespace MelveTro {
 
 			if (this.mMVOVersao == 5) {
 	
-				var Request = new v5_wsBulk.G177BulkUndoLockRequest();
-				var Body = new v5_wsBulk.G177Request();
+				var request = new v5_wsBulk.G177Request();
 	
 				object header   = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-				object Msg = v5_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+				var RequestContent = v5_SetBulkLockUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
 	
-				Body.Header = (v5_wsBulk.RequestHeaderData_Type)header;
-				Body.Body   = (v5_wsBulk.RequestUndoBulkData_Type)Msg;
-	
-				Request.G177Request = Body;
+				request.Header = (v5_wsBulk.RequestHeaderData_Type)header;
+				request.Body   = RequestContent;
 	
 				v5_wsBulk.G177Response response = null;
 				
 				try {
-					response = v5_wsBulkClient.G177BulkUndoLock(Body);
+					response = v5_wsBulkClient.G177BulkUndoLock(request);
 	
 					this.SaveNotifications(response.Header, Identifica);
 

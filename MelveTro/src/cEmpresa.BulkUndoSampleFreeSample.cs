@@ -6,7 +6,7 @@ namespace MelveTro
 {
     public partial class cEmpresa
     {
-        #region G153_Colecionar
+        #region "G155 / G157 - BulkSample / BulkUndoSample"
         #region v4
         /// <summary>
         /// Builds the body of a bulk sample request for version 4. It has the same shape as the
@@ -155,9 +155,6 @@ namespace MelveTro
             // made, and the result goes back with only Identifica set.
             if (mMVOVersao == 3)
             {
-                // RequestBody wraps the request but is never sent. The client call takes request
-                // directly.
-                MelveTro.v3_wsBulk.G157BulkUndoSampleRequest RequestBody = new MelveTro.v3_wsBulk.G157BulkUndoSampleRequest();
                 MelveTro.v3_wsBulk.G157Request request = new MelveTro.v3_wsBulk.G157Request();
                 // The header builder returns object, so it is cast to the type used by this
                 // version. A mismatched builder would throw InvalidCastException here, outside the
@@ -165,12 +162,11 @@ namespace MelveTro
                 object RequestHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The version 3 undo body has no NHRN field, so NumeroNacional is not passed on
                 // this path.
-                object RequestContent = v3_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
-                // These casts sit outside the try. A failure while building the header or the body
-                // escapes G157 instead of becoming "ex_Error".
+                var RequestContent = v3_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica);
+                // The header cast sits outside the try. A failure while building the header or the
+                // body escapes G157 instead of becoming "ex_Error".
                 request.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v3_wsBulk.RequestUndoBulkData_Type)RequestContent;
-                RequestBody.G157Request = request;
+                request.Body = RequestContent;
 
 
                 MelveTro.v3_wsBulk.G157Response response = null;
@@ -200,15 +196,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                // RequestBody wraps the request but is never sent. The client call takes request
-                // directly.
-                MelveTro.v4_wsBulk.G157BulkUndoSampleRequest RequestBody = new MelveTro.v4_wsBulk.G157BulkUndoSampleRequest();
                 MelveTro.v4_wsBulk.G157Request request = new MelveTro.v4_wsBulk.G157Request();
                 object RequestHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object RequestContent = v4_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+                var RequestContent = v4_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
                 request.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v4_wsBulk.RequestUndoBulkData_Type)RequestContent;
-                RequestBody.G157Request = request;
+                request.Body = RequestContent;
 
 
                 MelveTro.v4_wsBulk.G157Response response = null;
@@ -231,13 +223,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                MelveTro.v5_wsBulk.G157BulkUndoSampleRequest RequestBody = new MelveTro.v5_wsBulk.G157BulkUndoSampleRequest();
                 MelveTro.v5_wsBulk.G157Request request = new MelveTro.v5_wsBulk.G157Request();
                 object RequestHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object RequestContent = v5_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
+                var RequestContent = v5_SetBulkSampleUndoRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, RefIdentifica, NumeroNacional);
                 request.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v5_wsBulk.RequestUndoBulkData_Type)RequestContent;
-                RequestBody.G157Request = request;
+                request.Body = RequestContent;
 
 
                 MelveTro.v5_wsBulk.G157Response response = null;
@@ -441,9 +431,9 @@ namespace MelveTro
             return RequestBody;
         }
         #endregion v5
-        #endregion G157_
+        #endregion "G155 / G157 - BulkSample / BulkUndoSample"
 
-        #region G165_Transferir
+        #region "G165 - BulkFreeSample"
         /// <summary>
         /// Releases a list of packs of one product and batch as free samples, in one bulk call.
         /// Branching and error handling are the same as in G157.
@@ -463,17 +453,15 @@ namespace MelveTro
             retorno.Identifica = Identifica;
             if (mMVOVersao == 3)
             {
-                MelveTro.v3_wsBulk.G165BulkFreeSampleRequest RequestBody = new MelveTro.v3_wsBulk.G165BulkFreeSampleRequest();
                 MelveTro.v3_wsBulk.G165Request request = new MelveTro.v3_wsBulk.G165Request();
                 object RequestHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
                 // The version 3 free-sample body has no NHRN field, so NumeroNacional is not
                 // passed on this path.
-                object RequestContent = v3_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                // These casts sit outside the try. A failure while building the header or the body
-                // escapes G165 instead of becoming "ex_Error".
+                var RequestContent = v3_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                // The header cast sits outside the try. A failure while building the header or the
+                // body escapes G165 instead of becoming "ex_Error".
                 request.Header = (MelveTro.v3_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v3_wsBulk.RequestBulkData_Type)RequestContent;
-                RequestBody.G165Request = request;
+                request.Body = RequestContent;
 
                 MelveTro.v3_wsBulk.G165Response response = null;
 
@@ -495,15 +483,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                // RequestBody wraps the request but is never sent. The client call takes request
-                // directly.
-                MelveTro.v4_wsBulk.G165BulkFreeSampleRequest RequestBody = new MelveTro.v4_wsBulk.G165BulkFreeSampleRequest();
                 MelveTro.v4_wsBulk.G165Request request = new MelveTro.v4_wsBulk.G165Request();
                 object RequestHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object RequestContent = v4_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                var RequestContent = v4_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 request.Header = (MelveTro.v4_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v4_wsBulk.RequestBulkData_Type)RequestContent;
-                RequestBody.G165Request = request;
+                request.Body = RequestContent;
 
                 MelveTro.v4_wsBulk.G165Response response = null;
 
@@ -527,13 +511,11 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                MelveTro.v5_wsBulk.G165BulkFreeSampleRequest RequestBody = new MelveTro.v5_wsBulk.G165BulkFreeSampleRequest();
                 MelveTro.v5_wsBulk.G165Request request = new MelveTro.v5_wsBulk.G165Request();
                 object RequestHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, mMVOClientLoginID, mMVOUserID, mMVOPassword, "");
-                object RequestContent = v5_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                var RequestContent = v5_SetBulkFreeSampleRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
                 request.Header = (MelveTro.v5_wsBulk.RequestHeaderData_Type)RequestHeader;
-                request.Body = (MelveTro.v5_wsBulk.RequestBulkData_Type)RequestContent;
-                RequestBody.G165Request = request;
+                request.Body = RequestContent;
 
                 MelveTro.v5_wsBulk.G165Response response = null;
 
@@ -723,6 +705,6 @@ namespace MelveTro
             return RequestBody;
         }
         #endregion v5
-        #endregion G165_
+        #endregion "G165 - BulkFreeSample"
     }
 }

@@ -42,20 +42,17 @@ namespace MelveTro
             // Versions other than 3, 4 and 5 make no call and return only the correlation key.
             if (this.mMVOVersao == 3)
             {
-                BulkV3.G115BulkVerifyRequest envio = new BulkV3.G115BulkVerifyRequest();
-
-                BulkV3.G115Request msg = new BulkV3.G115Request();
-                object objH = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                BulkV3.G115Request request = new BulkV3.G115Request();
+                object RequestHeader = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // Version 3 has no NHRN, so NumeroNacional is dropped for this version.
-                object objB = this.v3_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
-                msg.Header = ((BulkV3.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV3.RequestBulkData_Type)objB);
+                var RequestContent = this.v3_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries);
+                request.Header = (BulkV3.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                envio.G115Request = msg;
                 BulkV3.G115Response response = null;
                 try
                 {
-                    response = this.v3_wsBulkClient.G115BulkVerify(msg);
+                    response = this.v3_wsBulkClient.G115BulkVerify(request);
 
                     // Notifications are stored before the return code is read, so they survive a
                     // later failure in this block.
@@ -80,21 +77,18 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 4)
             {
-                BulkV4.G115BulkVerifyRequest envio = new BulkV4.G115BulkVerifyRequest();
-
-                BulkV4.G115Request msg = new BulkV4.G115Request();
-                object objH = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                BulkV4.G115Request request = new BulkV4.G115Request();
+                object RequestHeader = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // Version 4 passes NumeroNacional so the builder can add NHRN when it is not
                 // blank.
-                object objB = this.v4_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                msg.Header = ((BulkV4.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV4.RequestBulkData_Type)objB);
+                var RequestContent = this.v4_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = (BulkV4.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                envio.G115Request = msg;
                 BulkV4.G115Response response = null;
                 try
                 {
-                    response = this.v4_wsBulkClient.G115BulkVerify(msg);
+                    response = this.v4_wsBulkClient.G115BulkVerify(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -111,19 +105,16 @@ namespace MelveTro
             }
             else if (this.mMVOVersao == 5)
             {
-                BulkV5.G115BulkVerifyRequest envio = new BulkV5.G115BulkVerifyRequest();
+                BulkV5.G115Request request = new BulkV5.G115Request();
+                object RequestHeader = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                var RequestContent = this.v5_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
+                request.Header = (BulkV5.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                BulkV5.G115Request msg = new BulkV5.G115Request();
-                object objH = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object objB = this.v5_SetBulkVerifyRequestBody(Produto, TipoCodigo, Lote, DataValidade, NumeroSeries, NumeroNacional);
-                msg.Header = ((BulkV5.RequestHeaderData_Type)objH);
-                msg.Body = ((BulkV5.RequestBulkData_Type)objB);
-
-                envio.G115Request = msg;
                 BulkV5.G115Response response = null;
                 try
                 {
-                    response = this.v5_wsBulkClient.G115BulkVerify(msg);
+                    response = this.v5_wsBulkClient.G115BulkVerify(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -151,11 +142,11 @@ namespace MelveTro
             List<BulkV3.RequestPack_Type> listaPacks = new List<BulkV3.RequestPack_Type>();
             // One request pack is built per serial number in the same order; duplicates are sent
             // as given and a null list throws here.
-            foreach (string s in NumeroSeries)
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                BulkV3.RequestPack_Type PackTemp = new BulkV3.RequestPack_Type();
-                PackTemp.sn = s;
-                listaPacks.Add(PackTemp);
+                BulkV3.RequestPack_Type pack = new BulkV3.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                listaPacks.Add(pack);
             }
             BulkV3.RequestPack_Type[] Packs = listaPacks.ToArray();
 
@@ -184,11 +175,11 @@ namespace MelveTro
             Product.Batch = Batch;
 
             // build body
-            BulkV3.RequestBulkData_Type envio = new BulkV3.RequestBulkData_Type();
-            envio.Packs = Packs;
-            envio.Product = Product;
+            BulkV3.RequestBulkData_Type RequestBody = new BulkV3.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
         }
 
         private BulkV4.RequestBulkData_Type v4_SetBulkVerifyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string NumeroNacional)
@@ -196,11 +187,11 @@ namespace MelveTro
 
             // set Packs
             List<BulkV4.RequestPack_Type> listaPacks = new List<BulkV4.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                BulkV4.RequestPack_Type PackTemp = new BulkV4.RequestPack_Type();
-                PackTemp.sn = s;
-                listaPacks.Add(PackTemp);
+                BulkV4.RequestPack_Type pack = new BulkV4.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                listaPacks.Add(pack);
             }
             BulkV4.RequestPack_Type[] Packs = listaPacks.ToArray();
 
@@ -233,11 +224,11 @@ namespace MelveTro
 
 
             // build body
-            BulkV4.RequestBulkData_Type envio = new BulkV4.RequestBulkData_Type();
-            envio.Packs = Packs;
-            envio.Product = Product;
+            BulkV4.RequestBulkData_Type RequestBody = new BulkV4.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
         }
 
         private BulkV5.RequestBulkData_Type v5_SetBulkVerifyRequestBody(string Produto, string TipoCodigo, string Lote, string DataValidade, List<string> NumeroSeries, string NumeroNacional)
@@ -245,11 +236,11 @@ namespace MelveTro
 
             // set Packs
             List<BulkV5.RequestPack_Type> listaPacks = new List<BulkV5.RequestPack_Type>();
-            foreach (string s in NumeroSeries)
+            foreach (string NumeroSerie in NumeroSeries)
             {
-                BulkV5.RequestPack_Type PackTemp = new BulkV5.RequestPack_Type();
-                PackTemp.sn = s;
-                listaPacks.Add(PackTemp);
+                BulkV5.RequestPack_Type pack = new BulkV5.RequestPack_Type();
+                pack.sn = NumeroSerie;
+                listaPacks.Add(pack);
             }
             BulkV5.RequestPack_Type[] Packs = listaPacks.ToArray();
 
@@ -282,11 +273,11 @@ namespace MelveTro
 
 
             // build body
-            BulkV5.RequestBulkData_Type envio = new BulkV5.RequestBulkData_Type();
-            envio.Packs = Packs;
-            envio.Product = Product;
+            BulkV5.RequestBulkData_Type RequestBody = new BulkV5.RequestBulkData_Type();
+            RequestBody.Packs = Packs;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
         }
 
         #endregion

@@ -39,24 +39,20 @@ namespace MelveTro
             if (this.mMVOVersao == 3)
             {
 
-                // This wrapper is filled but never sent; the call below passes msg directly.
-                SinglePackV3.G182StolenManualEntryRequest envio = new SinglePackV3.G182StolenManualEntryRequest();
-
-                SinglePackV3.G182Request msg = new SinglePackV3.G182Request();
-                // The header builder returns object, so the casts below must match the v3
-                // generated types or they throw before the try block is reached.
-                object objH = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                SinglePackV3.G182Request request = new SinglePackV3.G182Request();
+                // The header builder returns object, so the cast below must match the v3
+                // generated type or it throws before the try block is reached.
+                object RequestHeader = v3_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // Version 3 takes no NHRN, so NumeroNacional is ignored on this branch.
-                object objB = this.v3_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie);
-                msg.Header = ((SinglePackV3.RequestHeaderData_Type)objH);
-                msg.Body = ((SinglePackV3.ManualRequestData_Type)objB);
+                var RequestContent = this.v3_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie);
+                request.Header = (SinglePackV3.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                envio.G182Request = msg;
                 SinglePackV3.G182Response response = null;
                 try
                 {
 
-                    response = this.v3_wsSinglePackClient.G182StolenManualEntry(msg);
+                    response = this.v3_wsSinglePackClient.G182StolenManualEntry(request);
 
                     // Notifications are saved before the body is read, so they are kept even when
                     // reading the body later throws.
@@ -109,21 +105,18 @@ namespace MelveTro
             else if (this.mMVOVersao == 4)
             {
 
-                SinglePackV4.G182StolenManualEntryRequest envio = new SinglePackV4.G182StolenManualEntryRequest();
-
-                SinglePackV4.G182Request msg = new SinglePackV4.G182Request();
-                object objH = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                SinglePackV4.G182Request request = new SinglePackV4.G182Request();
+                object RequestHeader = v4_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 // From version 4 the body builder also takes the national reimbursement number.
-                object objB = this.v4_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
-                msg.Header = ((SinglePackV4.RequestHeaderData_Type)objH);
-                msg.Body = ((SinglePackV4.ManualRequestData_Type)objB);
+                var RequestContent = this.v4_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                request.Header = (SinglePackV4.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                envio.G182Request = msg;
                 SinglePackV4.G182Response response = null;
                 try
                 {
 
-                    response = this.v4_wsSinglePackClient.G182StolenManualEntry(msg);
+                    response = this.v4_wsSinglePackClient.G182StolenManualEntry(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -167,22 +160,19 @@ namespace MelveTro
             else if (this.mMVOVersao == 5)
             {
 
-                SinglePackV5.G182StolenManualEntryRequest envio = new SinglePackV5.G182StolenManualEntryRequest();
+                SinglePackV5.G182Request request = new SinglePackV5.G182Request();
+                object RequestHeader = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
+                var RequestContent = this.v5_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
+                request.Header = (SinglePackV5.RequestHeaderData_Type)RequestHeader;
+                request.Body = RequestContent;
 
-                SinglePackV5.G182Request msg = new SinglePackV5.G182Request();
-                object objH = v5_Header.SetHeaderRequest("wsSinglePack", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
-                object objB = this.v5_SetSinglePackStolenManualEntryRequestBody(Produto, TipoCodigo, NumeroSerie, NumeroNacional);
-                msg.Header = ((SinglePackV5.RequestHeaderData_Type)objH);
-                msg.Body = ((SinglePackV5.ManualRequestData_Type)objB);
-
-                envio.G182Request = msg;
                 SinglePackV5.G182Response response = null;
                 try
                 {
 
-                    // Version 5 uses its own generated types, so the header and body casts must
-                    // match the v5 namespaces.
-                    response = this.v5_wsSinglePackClient.G182StolenManualEntry(msg);
+                    // Version 5 uses its own generated types, so the header cast must match the v5
+                    // namespace.
+                    response = this.v5_wsSinglePackClient.G182StolenManualEntry(request);
 
                     this.SaveNotifications(response.Header, Identifica);
 
@@ -259,11 +249,11 @@ namespace MelveTro
 
 
             // build body
-            SinglePackV3.ManualRequestData_Type envio = new SinglePackV3.ManualRequestData_Type();
-            envio.Pack = RequestPack;
-            envio.Product = Product;
+            SinglePackV3.ManualRequestData_Type RequestBody = new SinglePackV3.ManualRequestData_Type();
+            RequestBody.Pack = RequestPack;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
 
         }
 
@@ -309,11 +299,11 @@ namespace MelveTro
 
 
             // build body
-            SinglePackV4.ManualRequestData_Type envio = new SinglePackV4.ManualRequestData_Type();
-            envio.Pack = RequestPack;
-            envio.Product = Product;
+            SinglePackV4.ManualRequestData_Type RequestBody = new SinglePackV4.ManualRequestData_Type();
+            RequestBody.Pack = RequestPack;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
 
         }
 
@@ -359,11 +349,11 @@ namespace MelveTro
 
 
             // build body
-            SinglePackV5.ManualRequestData_Type envio = new SinglePackV5.ManualRequestData_Type();
-            envio.Pack = RequestPack;
-            envio.Product = Product;
+            SinglePackV5.ManualRequestData_Type RequestBody = new SinglePackV5.ManualRequestData_Type();
+            RequestBody.Pack = RequestPack;
+            RequestBody.Product = Product;
 
-            return envio;
+            return RequestBody;
 
         }
 
