@@ -20,8 +20,8 @@ namespace MelveTro
 
             // Only Identifica is filled in up front. If mMVOVersao is not 3, 4 or 5, no call is
             // made and this object comes back with nothing else set.
-            OperationResult result = new OperationResult();
-            result.Identifica = Identifica;
+            OperationResult sOperationResult = new OperationResult();
+            sOperationResult.Identifica = Identifica;
 
             // The three branches are parallel copies, one per interface version. The v3, v4 and v5
             // types cannot be mixed, so a change to one branch usually has to be repeated in the
@@ -87,28 +87,28 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v3_lG171Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.IdentificaRet = v3_lG171Response.Header.Transaction.NMVSTrxId;
                     // RetCode holds the numeric code as text. RetOk is worked out from the same
                     // code on its own, so the two must be read together.
-                    result.RetCode = v3_lG171Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v3_lG171Response.Body.ReturnCode.desc;
+                    sOperationResult.RetCode = v3_lG171Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v3_lG171Response.Body.ReturnCode.desc;
                     // On the exception path RetOk is never set, so it keeps its default value.
-                    result.RetOk = SinglePack_CheckReturnOK(v3_lG171Response.Body.ReturnCode.code);
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v3_lG171Response.Body.ReturnCode.code);
 
                     // Pack may be absent in the response. In that case RetReason and RetState are
                     // left unset rather than failing.
                     if (v3_lG171Response.Body.Pack != null)
                     {
-                        result.RetReason = v3_CatalogStateArr_IsNulo(v3_lG171Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v3_lG171Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v3_CatalogStateArr_IsNulo(v3_lG171Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v3_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
                     // "ex_Error" marks a local or transport exception, as opposed to a code
                     // returned by the service. RetMsg then carries the exception text.
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 4)
@@ -163,21 +163,21 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v4_lG171Response.Header.Transaction.NMVSTrxId;
-                    result.RetCode = v4_lG171Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v4_lG171Response.Body.ReturnCode.desc;
-                    result.RetOk = SinglePack_CheckReturnOK(v4_lG171Response.Body.ReturnCode.code);
+                    sOperationResult.IdentificaRet = v4_lG171Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.RetCode = v4_lG171Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v4_lG171Response.Body.ReturnCode.desc;
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v4_lG171Response.Body.ReturnCode.code);
 
                     if (v4_lG171Response.Body.Pack != null)
                     {
-                        result.RetReason = v4_CatalogStateArr_IsNulo(v4_lG171Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v4_lG171Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v4_CatalogStateArr_IsNulo(v4_lG171Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v4_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 5)
@@ -232,32 +232,32 @@ namespace MelveTro
 
                     //  (5)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v5_lG171Response.Header.Transaction.NMVSTrxId;
-                    result.RetCode = v5_lG171Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v5_lG171Response.Body.ReturnCode.desc;
+                    sOperationResult.IdentificaRet = v5_lG171Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.RetCode = v5_lG171Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v5_lG171Response.Body.ReturnCode.desc;
 
                     // AppendSubCode returns the result object, which is assigned back here. It
                     // runs after RetCode and RetMsg are set so that it works on their final
                     // values.
-                    result = this.AppendSubCode(result, v5_lG171Response.Body.ReturnCode.sub_code, v5_lG171Response.Body.ReturnCode.sub_desc);
+                    sOperationResult = this.AppendSubCode(sOperationResult, v5_lG171Response.Body.ReturnCode.sub_code, v5_lG171Response.Body.ReturnCode.sub_desc);
 
                     // RetOk depends only on the main code, never on the sub-code.
-                    result.RetOk = SinglePack_CheckReturnOK(v5_lG171Response.Body.ReturnCode.code);
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v5_lG171Response.Body.ReturnCode.code);
 
                     if (v5_lG171Response.Body.Pack != null)
                     {
-                        result.RetReason = v5_CatalogStateArr_IsNulo(v5_lG171Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v5_lG171Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v5_CatalogStateArr_IsNulo(v5_lG171Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v5_lG171Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
 
-            return result;
+            return sOperationResult;
 
         }  //  G171
 
@@ -456,8 +456,8 @@ namespace MelveTro
             // result with only Identifica set.
             InitSinglePackClient();
 
-            OperationResult result = new OperationResult();
-            result.Identifica = Identifica;
+            OperationResult sOperationResult = new OperationResult();
+            sOperationResult.Identifica = Identifica;
 
 
             if (mMVOVersao == 3)
@@ -513,22 +513,22 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v3_lG180Response.Header.Transaction.NMVSTrxId;
-                    result.RetCode = v3_lG180Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v3_lG180Response.Body.ReturnCode.desc;
-                    result.RetOk = SinglePack_CheckReturnOK(v3_lG180Response.Body.ReturnCode.code);
+                    sOperationResult.IdentificaRet = v3_lG180Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.RetCode = v3_lG180Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v3_lG180Response.Body.ReturnCode.desc;
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v3_lG180Response.Body.ReturnCode.code);
 
                     // RetReason and RetState are filled only when the response carries a Pack.
                     if (v3_lG180Response.Body.Pack != null)
                     {
-                        result.RetReason = v3_CatalogStateArr_IsNulo(v3_lG180Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v3_lG180Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v3_CatalogStateArr_IsNulo(v3_lG180Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v3_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 4)
@@ -580,21 +580,21 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v4_lG180Response.Header.Transaction.NMVSTrxId;
-                    result.RetCode = v4_lG180Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v4_lG180Response.Body.ReturnCode.desc;
-                    result.RetOk = SinglePack_CheckReturnOK(v4_lG180Response.Body.ReturnCode.code);
+                    sOperationResult.IdentificaRet = v4_lG180Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.RetCode = v4_lG180Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v4_lG180Response.Body.ReturnCode.desc;
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v4_lG180Response.Body.ReturnCode.code);
 
                     if (v4_lG180Response.Body.Pack != null)
                     {
-                        result.RetReason = v4_CatalogStateArr_IsNulo(v4_lG180Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v4_lG180Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v4_CatalogStateArr_IsNulo(v4_lG180Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v4_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
             else if (mMVOVersao == 5)
@@ -647,30 +647,30 @@ namespace MelveTro
 
                     //  (4)
                     //  Trata o retorno para devolver à aplicação
-                    result.IdentificaRet = v5_lG180Response.Header.Transaction.NMVSTrxId;
-                    result.RetCode = v5_lG180Response.Body.ReturnCode.code.ToString();
-                    result.RetMsg = v5_lG180Response.Body.ReturnCode.desc;
+                    sOperationResult.IdentificaRet = v5_lG180Response.Header.Transaction.NMVSTrxId;
+                    sOperationResult.RetCode = v5_lG180Response.Body.ReturnCode.code.ToString();
+                    sOperationResult.RetMsg = v5_lG180Response.Body.ReturnCode.desc;
 
                     // The sub-code is merged after RetCode and RetMsg are set, and before RetOk,
                     // which uses only the main code.
-                    result = this.AppendSubCode(result, v5_lG180Response.Body.ReturnCode.sub_code, v5_lG180Response.Body.ReturnCode.sub_desc);
+                    sOperationResult = this.AppendSubCode(sOperationResult, v5_lG180Response.Body.ReturnCode.sub_code, v5_lG180Response.Body.ReturnCode.sub_desc);
 
-                    result.RetOk = SinglePack_CheckReturnOK(v5_lG180Response.Body.ReturnCode.code);
+                    sOperationResult.RetOk = SinglePack_CheckReturnOK(v5_lG180Response.Body.ReturnCode.code);
 
                     if (v5_lG180Response.Body.Pack != null)
                     {
-                        result.RetReason = v5_CatalogStateArr_IsNulo(v5_lG180Response.Body.Pack.Reason);
-                        result.RetState = CyriVia.MainMod.String_IsNulo(v5_lG180Response.Body.Pack.state.ToString());
+                        sOperationResult.RetReason = v5_CatalogStateArr_IsNulo(v5_lG180Response.Body.Pack.Reason);
+                        sOperationResult.RetState = CyriVia.MainMod.String_IsNulo(v5_lG180Response.Body.Pack.state.ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    result.RetCode = "ex_Error";
-                    result.RetMsg = ex.Message;
+                    sOperationResult.RetCode = "ex_Error";
+                    sOperationResult.RetMsg = ex.Message;
                 }
             }
 
-            return result;
+            return sOperationResult;
 
         }  //  G180
 
