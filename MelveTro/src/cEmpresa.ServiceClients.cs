@@ -43,17 +43,12 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                // The wrapper request is filled in, but the service call below takes the inner
-                // G199Request directly.
-                v3_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest g199request = new v3_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest();
                 v3_wsBulk.G199Request req = new v3_wsBulk.G199Request();
 
                 // The header carries Identifica as the transaction id, so the caller's id is the
                 // one the system sees and can echo back.
                 object header = v3_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 req.Header = (v3_wsBulk.RequestHeaderData_Type)header;
-
-                g199request.G199Request = req;
 
                 v3_wsBulk.G199Response response = null;
 
@@ -80,13 +75,10 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest g199request = new v4_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest();
                 v4_wsBulk.G199Request req = new v4_wsBulk.G199Request();
 
                 object header = v4_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 req.Header = (v4_wsBulk.RequestHeaderData_Type)header;
-
-                g199request.G199Request = req;
 
                 v4_wsBulk.G199Response response = null;
 
@@ -106,13 +98,10 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest g199request = new v5_wsBulk.G199RequestPickupIdsForBulkTransactionResultRequest();
                 v5_wsBulk.G199Request req = new v5_wsBulk.G199Request();
 
                 object header = v5_Header.SetHeaderRequest("wsBulk", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 req.Header = (v5_wsBulk.RequestHeaderData_Type)header;
-
-                g199request.G199Request = req;
 
                 v5_wsBulk.G199Response response = null;
 
@@ -515,7 +504,6 @@ namespace MelveTro
             // methods, which do nothing for unknown versions.
             if (mMVOVersao == 3)
             {
-                v3_wsSupport.G445ChangePasswordRequest req = new v3_wsSupport.G445ChangePasswordRequest();
                 v3_wsSupport.G445Request g445Req = new v3_wsSupport.G445Request();
 
                 // Each password change gets a fresh GUID, passed through TiraTracinhosGuid, as its
@@ -526,8 +514,6 @@ namespace MelveTro
                 object body = v3_SetSupportRequestBody(newPassword);
                 g445Req.Header = (v3_wsSupport.RequestHeaderData_Type)header;
                 g445Req.Body = (v3_wsSupport.ChangePwdRequestData_Type)body;
-
-                req.G445Request = g445Req;
 
                 try
                 {
@@ -545,15 +531,12 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsSupport.G445ChangePasswordRequest req = new v4_wsSupport.G445ChangePasswordRequest();
                 v4_wsSupport.G445Request g445Req = new v4_wsSupport.G445Request();
 
                 object header = v4_Header.SetHeaderRequest("wsSupport", TiraTracinhosGuid(Guid.NewGuid().ToString()), false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 object body = v4_SetSupportRequestBody(newPassword);
                 g445Req.Header = (v4_wsSupport.RequestHeaderData_Type)header;
                 g445Req.Body = (v4_wsSupport.ChangePwdRequestData_Type)body;
-
-                req.G445Request = g445Req;
 
                 try
                 {
@@ -571,15 +554,12 @@ namespace MelveTro
             }
             else
             {
-                v5_wsSupport.G445ChangePasswordRequest req = new v5_wsSupport.G445ChangePasswordRequest();
                 v5_wsSupport.G445Request g445Req = new v5_wsSupport.G445Request();
 
                 object header = v5_Header.SetHeaderRequest("wsSupport", TiraTracinhosGuid(Guid.NewGuid().ToString()), false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
                 object body = v5_SetSupportRequestBody(newPassword);
                 g445Req.Header = (v5_wsSupport.RequestHeaderData_Type)header;
                 g445Req.Body = (v5_wsSupport.ChangePwdRequestData_Type)body;
-
-                req.G445Request = g445Req;
 
                 try
                 {
@@ -638,7 +618,6 @@ namespace MelveTro
 
             if (mMVOVersao == 3)
             {
-                v3_wsPki.G615DownloadClientCertificateRequest req = new v3_wsPki.G615DownloadClientCertificateRequest();
                 v3_wsPki.G615Request pkiReq = new v3_wsPki.G615Request();
 
                 // The header uses the caller's Identifica as the transaction id, as in G199.
@@ -647,8 +626,6 @@ namespace MelveTro
 
                 pkiReq.Header = (v3_wsPki.RequestHeaderData_Type)header;
                 pkiReq.Body = (v3_wsPki.DownloadCertRequestData_Type)body;
-
-                req.G615Request = pkiReq;
 
                 WSHttpBinding wsPkiBinding = new WSHttpBinding();
                 wsPkiBinding.Security.Mode = SecurityMode.Transport;
@@ -663,7 +640,6 @@ namespace MelveTro
             }
             else if (mMVOVersao == 4)
             {
-                v4_wsPki.G615DownloadClientCertificateRequest req = new v4_wsPki.G615DownloadClientCertificateRequest();
                 v4_wsPki.G615Request pkiReq = new v4_wsPki.G615Request();
 
                 Object header = v4_Header.SetHeaderRequest("wsPki", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
@@ -671,8 +647,6 @@ namespace MelveTro
 
                 pkiReq.Header = (v4_wsPki.RequestHeaderData_Type)header;
                 pkiReq.Body = (v4_wsPki.DownloadCertRequestData_Type)body;
-
-                req.G615Request = pkiReq;
 
                 WSHttpBinding wsPkiBinding = new WSHttpBinding();
                 wsPkiBinding.Security.Mode = SecurityMode.Transport;
@@ -685,7 +659,6 @@ namespace MelveTro
             }
             else if (mMVOVersao == 5)
             {
-                v5_wsPki.G615DownloadClientCertificateRequest req = new v5_wsPki.G615DownloadClientCertificateRequest();
                 v5_wsPki.G615Request pkiReq = new v5_wsPki.G615Request();
 
                 Object header = v5_Header.SetHeaderRequest("wsPki", Identifica, false, this.mMVOClientLoginID, this.mMVOUserID, this.mMVOPassword, "");
@@ -693,8 +666,6 @@ namespace MelveTro
 
                 pkiReq.Header = (v5_wsPki.RequestHeaderData_Type)header;
                 pkiReq.Body = (v5_wsPki.DownloadCertRequestData_Type)body;
-
-                req.G615Request = pkiReq;
 
                 WSHttpBinding wsPkiBinding = new WSHttpBinding();
                 wsPkiBinding.Security.Mode = SecurityMode.Transport;
